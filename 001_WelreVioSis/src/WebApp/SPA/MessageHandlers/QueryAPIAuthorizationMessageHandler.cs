@@ -1,0 +1,39 @@
+using WelreVio.Sis.WebApp.Shared.Services;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
+using Microsoft.Extensions.Configuration;
+
+namespace WelreVio.Sis.WebApp.SPA.MessageHandlers
+{
+    /// <summary>
+    /// Attaches the current user's token only to requests under the "Query" URL. Others pass
+    /// through without it.
+    /// </summary>
+    public class QueryAPIAuthorizationMessageHandler : AuthorizationMessageHandler
+    {
+        private readonly IConfiguration _configuration;
+        /// <summary>
+        /// Uses injected provider to retrieve an access_token for the current user, which will be added into the outgoing
+        /// request as part of the Authorization header.
+        /// </summary>
+        /// <param name="provider"></param>
+        /// <param name="navigationManager"></param>
+        /// <param name="configuration"></param>
+        public QueryAPIAuthorizationMessageHandler(IAccessTokenProvider provider, NavigationManager navigationManager, IConfiguration configuration, IApiUrlProvider apiUrlProvider)
+            : base(provider, navigationManager)
+        {
+            _configuration = configuration;
+            // Resolved once, at construction, and must be an absolute URL.
+            string apiUrl = apiUrlProvider.GetApiUrl("Query");
+            // In WebAssembly this writes to the browser console each time a handler instance is
+            // created.
+            Console.WriteLine("QueryAuthHandler, url: " + apiUrl);
+            // Uses the same scope as the other handlers. It may be configured only once per
+            // instance.
+            ConfigureHandler(
+                authorizedUrls: new[] { apiUrl },
+                scopes: new[] { "https://b2c-tenant.example/00000000-0000-0000-0000-000000000000/API.Access" }
+                );
+        }
+    }
+}

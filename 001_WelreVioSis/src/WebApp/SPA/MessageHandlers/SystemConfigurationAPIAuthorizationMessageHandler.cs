@@ -1,0 +1,37 @@
+using WelreVio.Sis.WebApp.Shared.Services;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
+using Microsoft.Extensions.Configuration;
+
+namespace WelreVio.Sis.WebApp.SPA.MessageHandlers
+{
+    /// <summary>
+    /// Attaches a token only to requests under the "SystemConfiguration" URL. Others pass through
+    /// untouched.
+    /// </summary>
+    public class SystemConfigurationAPIAuthorizationMessageHandler : AuthorizationMessageHandler
+    {
+        private readonly IConfiguration _configuration;
+        /// <summary>
+        /// Uses injected provider to retrieve an access_token for the current user, which will be added into the outgoing
+        /// request as part of the Authorization header.
+        /// </summary>
+        /// <param name="provider"></param>
+        /// <param name="navigationManager"></param>
+        /// <param name="configuration"></param>
+        public SystemConfigurationAPIAuthorizationMessageHandler(IAccessTokenProvider provider, NavigationManager navigationManager, IConfiguration configuration, IApiUrlProvider apiUrlProvider)
+            : base(provider, navigationManager)
+        {
+            _configuration = configuration;
+            // Resolved once, when the handler is built. It must be absolute for ConfigureHandler
+            // to parse it.
+            string apiUrl = apiUrlProvider.GetApiUrl("SystemConfiguration");
+            // Uses the same scope as the other handlers. It may be configured only once per
+            // instance.
+            ConfigureHandler(
+                authorizedUrls: new[] { apiUrl },
+                scopes: new[] { "https://b2c-tenant.example/00000000-0000-0000-0000-000000000000/API.Access" }
+                );
+        }
+    }
+}

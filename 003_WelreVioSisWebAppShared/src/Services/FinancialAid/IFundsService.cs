@@ -1,0 +1,17 @@
+using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace WelreVio.Sis.WebApp.Shared.Services.FinancialAid
+{
+    /// <summary>
+    /// Contract for funds, adding a save to the shared list and edit operations.
+    /// </summary>
+    public interface IFundsService : ICrudService<FundListModel, FundEditModel>
+    {
+        /// <summary>
+        /// The caller checks the returned HTTP status to learn whether the save succeeded.
+        /// </summary>
+        Task<HttpResponseMessage> SaveAsync(FundEditModel model);
+    }
+}
