@@ -1,3 +1,4 @@
+using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
 using System.Net.Http;
 using System.Threading.Tasks;

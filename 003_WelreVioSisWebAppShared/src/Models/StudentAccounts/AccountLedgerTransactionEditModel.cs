@@ -1,6 +1,6 @@
 using System;
 
-namespace WelreVio.Sis.WebApp.StudentAccounts.Models;
+namespace WelreVio.Sis.WebApp.Shared.Models.StudentAccounts;
 
 /// <summary>
 /// Editable ledger entry; the amount sign is not checked here.

@@ -1,6 +1,6 @@
 using System;
 
-namespace WelreVio.Sis.WebApp.StudentAccounts.Models;
+namespace WelreVio.Sis.WebApp.Shared.Models.StudentAccounts;
 
 /// <summary>
 /// Ledger row for display and selection; ChargeAmount and PaymentAmount are nullable, so each row
