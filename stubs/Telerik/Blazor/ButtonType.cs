@@ -1,0 +1,8 @@
+// Stand-in for Telerik UI for Blazor, written from this project's calls.
+namespace Telerik.Blazor;
+
+public enum ButtonType
+{
+    Button,
+    Submit
+}

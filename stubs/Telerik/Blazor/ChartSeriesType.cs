@@ -1,0 +1,10 @@
+// Stand-in for Telerik UI for Blazor, written from this project's calls.
+namespace Telerik.Blazor;
+
+public enum ChartSeriesType
+{
+    Pie,
+    Bar,
+    VerticalColumn,
+    Donut
+}

@@ -1,0 +1,11 @@
+// Stand-in for Telerik UI for Blazor, written from this project's calls.
+using System.Collections;
+using Telerik.DataSource;
+
+namespace Telerik.Blazor.Components;
+
+public class MultiColumnComboBoxReadEventArgs
+{
+    public DataSourceRequest Request { get; set; }
+    public IEnumerable Data { get; set; }
+}
