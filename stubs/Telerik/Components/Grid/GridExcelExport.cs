@@ -3,6 +3,8 @@ using Microsoft.AspNetCore.Components;
 
 namespace Telerik.Blazor.Components;
 
-public class GridExcelExport : ComponentBase
+public class GridExcelExport : GridPart
 {
+    [Parameter] public string FileName { get; set; }
+    [Parameter] public bool AllPages { get; set; }
 }

@@ -3,6 +3,8 @@ using Microsoft.AspNetCore.Components;
 
 namespace Telerik.Blazor.Components;
 
-public class GridPagerSettings : ComponentBase
+public class GridPagerSettings : GridPart
 {
+    [Parameter] public PagerInputType InputType { get; set; }
+    [Parameter] public List<int?> PageSizes { get; set; }
 }
