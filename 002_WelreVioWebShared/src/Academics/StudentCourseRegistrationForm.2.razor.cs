@@ -1,7 +1,5 @@
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
-using WelreVio.Sis.WebApp.Shared.Models.User;
-using WelreVio.Sis.WebApp.Shared.Utility;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
 using Telerik.Blazor.Components;
@@ -85,7 +83,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
             var items = _schedulerData.ToList();
             // The matches are copied with ToList before removing, because removing from the list
             // while enumerating it directly would throw.
-            foreach (var item in items.Where(w => w.EventType == SchedulerEventType.PT).ToList())
+            foreach (var item in items.Where(w => w.EventType == SchedulerEventType.PersonalTime).ToList())
                 items.Remove(item);
 
             foreach (var pt in _personalTimes)
@@ -124,7 +122,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                     Description = pt.Name,
                     SectionCode = string.Empty,
                     PrimaryFaculty = string.Empty,
-                    EventType = SchedulerEventType.PT
+                    EventType = SchedulerEventType.PersonalTime
                 });
             }
 
@@ -155,7 +153,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                     IsAllDay = true,
                     Description = $"{term.Name} {_loc[term.TermTypeName]} {_loc["START_DATE"]}",
                     Title = $"{term.Name} {_loc[term.TermTypeName]} {_loc["START"]}",
-                    EventType = SchedulerEventType.TS
+                    EventType = SchedulerEventType.TermStart
                 });
 
                 items.Add(new SchedulerDataModel
@@ -165,7 +163,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                     IsAllDay = true,
                     Description = $"{term.Name} {_loc[term.TermTypeName]} {_loc["END_DATE"]}",
                     Title = $"{term.Name} {_loc[term.TermTypeName]} {_loc["END"]}",
-                    EventType = SchedulerEventType.TE
+                    EventType = SchedulerEventType.TermEnd
                 });
 
                 // The comparison uses the untranslated type name. Academic Year terms get no
@@ -184,7 +182,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                                 IsAllDay = true,
                                 Description = $"{_loc["ADD_DROP_PERIOD"]} - {term.Name} {_loc[term.TermTypeName]}",
                                 Title = $"{_loc["ADD_DROP_PERIOD_FOR"]} {term.Name} {_loc[term.TermTypeName]}",
-                                EventType = SchedulerEventType.AD
+                                EventType = SchedulerEventType.TermAddDropPeriodEnd
                             });
                         }
 
@@ -202,7 +200,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                                 IsAllDay = true,
                                 Description = $"{_loc["REGISTRATION"]} - {term.Name} {_loc[term.TermTypeName]}",
                                 Title = $"{_loc["REGISTRATION_PERIOD_FOR"]} {term.Name} {_loc[term.TermTypeName]}",
-                                EventType = SchedulerEventType.TR
+                                EventType = SchedulerEventType.TermRegistrationStart
                             });
                         }
             }
@@ -227,7 +225,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                         IsAllDay = true,
                         Description = item.Name ?? "",
                         Title = item.Name,
-                        EventType = SchedulerEventType.GC
+                        EventType = SchedulerEventType.CalendarItem
                     });
 
                 else
@@ -290,7 +288,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
 
             switch (item.EventType)
             {
-                case SchedulerEventType.CC:
+                case SchedulerEventType.CourseMeetingTime:
                     // Course entries reuse the same "PC" pending rule as the section list, so the
                     // calendar and the list agree.
                     if (item.Status == "PC")
@@ -298,19 +296,19 @@ public partial class StudentCourseRegistrationForm : ComponentBase
                     else
                         args.Class = "calendar-scheduled-course-section";
                     break;
-                case SchedulerEventType.PT:
+                case SchedulerEventType.PersonalTime:
                     args.Class = "personal-time";
                     break;
-                case SchedulerEventType.TS:
+                case SchedulerEventType.TermStart:
                     args.Class = "calendar-term-start";
                     break;
-                case SchedulerEventType.TE:
+                case SchedulerEventType.TermEnd:
                     args.Class = "calendar-term-end";
                     break;
-                case SchedulerEventType.AD:
+                case SchedulerEventType.TermAddDropPeriodEnd:
                     args.Class = "calendar-term-add-drop";
                     break;
-                case SchedulerEventType.TR:
+                case SchedulerEventType.TermRegistrationStart:
                     args.Class = "calendar-term-registration";
                     break;
             }

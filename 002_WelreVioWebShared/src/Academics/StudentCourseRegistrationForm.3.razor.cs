@@ -222,11 +222,11 @@ namespace WelreVio.Web.Shared.Academics
         {
             if (args.Item is SchedulerDataModel schedulerItem)
             {
-                if (schedulerItem.EventType == SchedulerEventType.CourseSection)
+                if (schedulerItem.EventType == SchedulerEventType.CourseMeetingTime)
                 {
                     await ShowSectionDetails(schedulerItem.CourseId, schedulerItem.TermCourseSectionId);
                 }
-                if (schedulerItem.EventType == SchedulerEventType.PersonalCalTime)
+                if (schedulerItem.EventType == SchedulerEventType.PersonalTime)
                 {
                     _showPersonalTimes = true;
                 }

@@ -184,12 +184,12 @@ public partial class StudentCourseRegistrationForm : ComponentBase
         // Tab titles are localized, and each tab body is a separate render fragment.
         builder.OpenComponent<TabStripTab>(758);
         builder.AddComponentParameter(759, "Title", (string)_loc["CALENDAR"]);
-        builder.AddAttribute(760, "ChildContent", new RenderFragment(btw));
+        builder.AddAttribute(760, "ChildContent", new RenderFragment(RenderCalendarTab));
         builder.CloseComponent();
 
         builder.OpenComponent<TabStripTab>(881);
         builder.AddComponentParameter(882, "Title", (string)_loc["LIST"]);
-        builder.AddAttribute(883, "ChildContent", new RenderFragment(bue));
+        builder.AddAttribute(883, "ChildContent", new RenderFragment(RenderListTab));
         builder.CloseComponent();
     }
 }

@@ -1,7 +1,3 @@
-using WelreVio.Sis.WebApp.Shared.Commands.Academics;
-using WelreVio.Sis.WebApp.Shared.Commands.User;
-using WelreVio.Sis.WebApp.Shared.Constants.Academics;
-using WelreVio.Sis.WebApp.Shared.Infrastructure.Services;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;

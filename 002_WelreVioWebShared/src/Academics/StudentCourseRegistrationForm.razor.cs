@@ -4,7 +4,6 @@ using WelreVio.Web.Shared.Framework;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
-using WelreVio.Sis.WebApp.Shared.Models.Widgetable;
 using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration;

@@ -180,7 +180,7 @@ namespace WelreVio.Web.Shared.Academics
                                 IsAllDay = true,
                                 Description = $"{_loc["Add/Drop Period"]} - {tmp.Name} {_loc[tmp.TermTypeName]}",
                                 Title = $"{_loc["Add/Drop period for"]} {tmp.Name} {_loc[tmp.TermTypeName]}",
-                                EventType = SchedulerEventType.TermAddDrop,
+                                EventType = SchedulerEventType.TermAddDropPeriodEnd,
                             });
                         }
                     }
@@ -198,7 +198,7 @@ namespace WelreVio.Web.Shared.Academics
                                 IsAllDay = true,
                                 Description = $"{_loc["Registration"]} - {tmp.Name} {_loc[tmp.TermTypeName]}",
                                 Title = $"{_loc["Registration period for"]} {tmp.Name} {_loc[tmp.TermTypeName]}",
-                                EventType = SchedulerEventType.TermRegistration,
+                                EventType = SchedulerEventType.TermRegistrationStart,
                             });
                         }
                     }
@@ -232,7 +232,7 @@ namespace WelreVio.Web.Shared.Academics
                         IsAllDay = true,
                         Description = ci.Name ?? "",
                         Title = ci.Name,
-                        EventType = SchedulerEventType.CalendarEvent
+                        EventType = SchedulerEventType.CalendarItem
                     });
                 }
                 else
@@ -294,7 +294,7 @@ namespace WelreVio.Web.Shared.Academics
             var thisItem = args.Item as SchedulerDataModel;
             switch (thisItem.EventType)
             {
-                case SchedulerEventType.CourseSection:
+                case SchedulerEventType.CourseMeetingTime:
                     // Uses the same "PC" pending test as SetRegisteredClassesProperties, with
                     // calendar-specific class names.
                     if (thisItem.Status == "PC")
@@ -315,15 +315,15 @@ namespace WelreVio.Web.Shared.Academics
                 case SchedulerEventType.TermEnd:
                     args.Class = "calendar-term-end";
                     break;
-                case SchedulerEventType.TermAddDrop:
+                case SchedulerEventType.TermAddDropPeriodEnd:
                     args.Class = "calendar-term-add-drop";
                     break;
-                case SchedulerEventType.TermRegistration:
+                case SchedulerEventType.TermRegistrationStart:
                     args.Class = "calendar-term-registration";
                     break;
                 // Holidays, calendar events and unknown types get no extra class.
                 case SchedulerEventType.TermHoliday:
-                case SchedulerEventType.CalendarEvent:
+                case SchedulerEventType.CalendarItem:
                     break;
                 default:
                     break;

@@ -12,7 +12,6 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Telerik.Blazor;
 using Telerik.Blazor.Components;
-using WelreVio.Sis.WebApp.Shared.Services.Global;
 
 namespace WelreVio.Web.Shared.Academics
 {
@@ -260,7 +259,7 @@ namespace WelreVio.Web.Shared.Academics
         {
             if (args.Item is SchedulerDataModel schedulerItem)
             {
-                if (schedulerItem.EventType == SchedulerEventType.CourseSection)
+                if (schedulerItem.EventType == SchedulerEventType.CourseMeetingTime)
                 {
                     await ShowSectionDetails(schedulerItem.CourseId, schedulerItem.TermCourseSectionId);
                 }

@@ -669,7 +669,7 @@ namespace WelreVio.Web.Shared.Academics
                     course.AddAttribute(464, "Class", "course-action-button");
                     // IsAudit is read when the button is clicked, not when it is rendered, so
                     // ticking the audit box just before clicking is included.
-                    course.AddAttribute(465, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => HandleCourseRegAction(studentCourse, selectedSection, selectedSection.IsAudit)));
+                    course.AddAttribute(465, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, () => Item_Selected(selectedSection, studentCourse, selectedSection.IsAudit)));
                     course.AddAttribute(466, "ChildContent", (RenderFragment)(buttonContent =>
                     {
                         buttonContent.OpenElement(467, "span");

@@ -2,6 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 
+using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 
 using Microsoft.AspNetCore.Components;
@@ -87,7 +88,7 @@ namespace WelreVio.Web.Shared.Academics
                 // never runs on an invalid form.
                 builder.AddAttribute(34, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, new Func<Task>(HandleSaveNewPersonalTime)));
                 builder.AddAttribute(35, "FormItems", new RenderFragment(RenderPersonalTimeFormItems));
-                builder.AddAttribute(36, "FormButtons", new RenderFragment(RenderPersonalTimeFormButtons));
+                builder.AddAttribute(36, "FormButtons", new RenderFragment(RenderPersonalTimeButtons));
                 builder.CloseComponent();
                 builder.CloseElement();
                 builder.CloseElement();
@@ -96,7 +97,7 @@ namespace WelreVio.Web.Shared.Academics
             // The tab strip is rendered whatever the flags say, so hiding both panels still leaves
             // the tabs.
             builder.OpenComponent<TelerikTabStrip>(37);
-            builder.AddAttribute(38, "ChildContent", new RenderFragment(RenderTabStripContent));
+            builder.AddAttribute(38, "ChildContent", new RenderFragment(RenderTabs));
             builder.CloseComponent();
         }
 

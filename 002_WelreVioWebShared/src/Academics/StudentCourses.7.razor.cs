@@ -7,8 +7,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Models.Core;
-using WelreVio.Sis.WebApp.Shared.Models.Personnel;
 using WelreVio.Sis.WebApp.Shared.Models;
 using Telerik.Blazor;
 using Telerik.DataSource.Extensions;
@@ -25,19 +23,6 @@ namespace WelreVio.Web.Shared.Academics
         /// again inside the raw markup strings, so a change here has to be repeated there too.
         /// </summary>
         private const string CssScope = "b-q4orp8k08t";
-
-        private SchedulerDataModel[] _schedulerData;
-
-        private bool _showAddPersonalTime { get; set; }
-
-        private bool _slotButtonsVisible { get; set; }
-
-        DateTime _dayStart;
-        DateTime _workDayStart;
-        DateTime _dayEnd;
-        DateTime _workDayEnd;
-
-        [Inject] private IStringLocalizer<SharedResourceStrings> _loc { get; set; }
 
         /// <summary>
         /// Save is a submit button and has no click handler of its own, so saving depends on an
@@ -157,7 +142,7 @@ namespace WelreVio.Web.Shared.Academics
                 var item = context as SchedulerDataModel;
                 if (item != null)
                 {
-                    if (item.EventType == SchedulerEventType.Course)
+                    if (item.EventType == SchedulerEventType.CourseMeetingTime)
                     {
                         RenderCourseStatusIcon(template, item, 755);
                     }
@@ -182,7 +167,7 @@ namespace WelreVio.Web.Shared.Academics
                     template.AddContent(780, item.End.ToShortTimeString().Replace(" ", ""));
                     template.CloseElement();
                     template.AddMarkupContent(781, "<br b-q4orp8k08t>");
-                    if (item.EventType == SchedulerEventType.Course)
+                    if (item.EventType == SchedulerEventType.CourseMeetingTime)
                     {
                         template.OpenElement(782, "span");
                         template.AddAttribute(783, "style", "font-size: smaller;");
@@ -213,7 +198,7 @@ namespace WelreVio.Web.Shared.Academics
                 // Unlike the item template, this cast result is not checked for null. Any item
                 // here is dereferenced directly, so it must always be a SchedulerDataModel.
                 var item = context as SchedulerDataModel;
-                if (item.EventType == SchedulerEventType.Course)
+                if (item.EventType == SchedulerEventType.CourseMeetingTime)
                 {
                     RenderCourseStatusIcon(template, item, 800);
                 }
@@ -224,7 +209,7 @@ namespace WelreVio.Web.Shared.Academics
                 template.AddAttribute(815, CssScope);
                 template.AddContent(816, item.Title);
                 template.CloseElement();
-                if (item.EventType == SchedulerEventType.Course)
+                if (item.EventType == SchedulerEventType.CourseMeetingTime)
                 {
                     template.OpenElement(817, "span");
                     template.AddAttribute(818, CssScope);
@@ -306,7 +291,7 @@ namespace WelreVio.Web.Shared.Academics
             // The grid lists course events only, so personal-time items stay on the calendar. This
             // filter is re-run on every render, and _schedulerData must not be null by the time
             // the list tab renders.
-            builder.AddAttribute(860, "Data", _schedulerData.Where(w => w.EventType == SchedulerEventType.Course));
+            builder.AddAttribute(860, "Data", _schedulerData.Where(w => w.EventType == SchedulerEventType.CourseMeetingTime));
             builder.AddAttribute(861, "Pageable", true);
             builder.AddAttribute(862, "Sortable", true);
             builder.AddAttribute(863, "SortMode", SortMode.Multiple);

@@ -18,8 +18,6 @@ using WelreVio.Web.Shared.Framework;
 using System.Net.Http;
 using System.Text.Json;
 using Telerik.Blazor.Components.Splitter;
-using static WelreVio.Sis.WebApp.Shared.Constants;
-using static WelreVio.Sis.WebApp.Shared.SchedulerEditSlotTemplateData;
 
 
 namespace WelreVio.Web.Shared.Academics  // Note different namespace
@@ -48,23 +46,9 @@ namespace WelreVio.Web.Shared.Academics  // Note different namespace
 
         private StudentDetailModel _student { get; set; } = new StudentDetailModel();
 
-        private List<StudentCourseModel> _data;
-        private StudentCourseModel[] _filteredData;
-        private SchedulerDataModel[] _schedulerData;
-
-        [Inject] IJSRuntime _jsRuntime { get; set; }
-        [Inject] IUserProfileService _userProfileService { get; set; }
-        [Inject] IStudentsService _studentService { get; set; }
-        [Inject] IInstitutionsService _institutionService { get; set; }
-        [Inject] ITermCourseSectionsService _termCourseSectionService { get; set; }
-        [Inject] ITermsService _termService { get; set; }
-
-        private List<TermCourseSectionModel> _courseSectionList = new List<TermCourseSectionModel>();
-        private List<TermEditModel> _termList = new List<TermEditModel>();
         private TermEditModel _selectedTerm { get; set; }
         public int? AddCourseId { get; set; }
         private bool? _onRegistrationHold { get; set; }
-        [Inject] IStringLocalizer<SharedResourceStrings> _loc { get; set; }
         private bool _loading { get; set; } = false;
         private bool _pageable { get; set; }
         private double _termCredits { get; set; }

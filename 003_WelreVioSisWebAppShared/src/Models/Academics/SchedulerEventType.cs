@@ -12,5 +12,6 @@ public enum SchedulerEventType
     TermRegistrationStart,  
     TermRegistrationEnd,  
     TermAddDropPeriodEnd,
-    PersonalTime
+    PersonalTime,
+    TermHoliday
 }
