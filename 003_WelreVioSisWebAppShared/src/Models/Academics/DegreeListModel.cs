@@ -1,0 +1,9 @@
+namespace WelreVio.Sis.WebApp.Shared.Models.Academics
+{
+    public class DegreeListModel
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Code { get; set; }
+    }
+}

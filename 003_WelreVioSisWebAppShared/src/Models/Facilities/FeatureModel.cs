@@ -1,0 +1,6 @@
+namespace WelreVio.Sis.WebApp.Shared.Models.Facilities
+{
+    public class FeatureModel
+    {
+    }
+}
