@@ -157,12 +157,6 @@ namespace WelreVio.Sis.WebApp.Shared {
             }
         }
 
-        public static string WELCOME_TO_QUASALIX {
-            get {
-                return ResourceManager.GetString("WELCOME_TO_QUASALIX", resourceCulture);
-            }
-        }
-
         public static string WELCOME_TO_THE_REPORTING_TOOLS {
             get {
                 return ResourceManager.GetString("WELCOME_TO_THE_REPORTING_TOOLS", resourceCulture);

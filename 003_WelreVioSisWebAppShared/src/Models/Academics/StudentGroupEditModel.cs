@@ -35,15 +35,4 @@ namespace WelreVio.Sis.WebApp.Shared.Models.Academics
 
         public int? SnapshotSourceId { get; set; }
     }
-
-    /// <summary>
-    /// The stored values are 1 and 2, so a default (0) value matches neither member.
-    /// </summary>
-    public enum StudentGroupType
-    {
-        [EnumDisplay("Public")]
-        StudentGroupsPart = 1,
-        [EnumDisplay("Personal")]
-        StudentPersonalGroupsPart = 2,
-    }
 }

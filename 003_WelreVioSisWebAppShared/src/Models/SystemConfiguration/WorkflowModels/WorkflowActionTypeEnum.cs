@@ -3,7 +3,7 @@ namespace WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration.WorkflowModels
     /// <summary>
     /// Trigger is zero, so an unset action type reads as a trigger.
     /// </summary>
-    public enum ActionTypeEnum
+    public enum WorkflowActionTypeEnum
     {
         Trigger = 0,
         Integration = 1,
@@ -15,6 +15,6 @@ namespace WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration.WorkflowModels
         AddDocument = 7,
         AddInteraction = 8,
         UpdateStudent = 9,
-        AddUpdateHold = 10
+        AddHold = 10
     }
 }

@@ -1,0 +1,5 @@
+namespace WelreVio.Sis.WebApp.Shared.Models;
+
+public class StudentSearchFilter
+{
+}

@@ -1,0 +1,6 @@
+namespace WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration.WorkflowModels
+{
+    public class ConditionTypeModel
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace WelreVio.Sis.WebApp.Shared.Services.Navigation;
+
+public class NavItemType
+{
+}
