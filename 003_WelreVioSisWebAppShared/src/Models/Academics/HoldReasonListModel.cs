@@ -1,0 +1,7 @@
+namespace WelreVio.Sis.WebApp.Shared.Models.Academics;
+
+public class HoldReasonListModel
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+}

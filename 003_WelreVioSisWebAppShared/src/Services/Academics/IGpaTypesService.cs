@@ -1,0 +1,8 @@
+using WelreVio.Sis.WebApp.Shared.Models.Academics;
+
+namespace WelreVio.Sis.WebApp.Shared.Services.Academics;
+
+public interface IGpaTypesService
+{
+    Task<List<GpaTypeListModel>> GetListAsync();
+}

@@ -1,0 +1,5 @@
+namespace WelreVio.Sis.WebApp.Shared.Services.Admissions;
+
+public interface ILeadSourcesService
+{
+}
