@@ -75,7 +75,7 @@ public partial class SimpleStudentGrid
 
     [Inject] private IAdvisorsService _advisorService { get; set; } = default!;
     [Inject] private IShiftsService _shiftService { get; set; } = default!;
-    [Inject] private ICountriesService _countriesService { get; set; } = default!;
+    [Inject] private WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.ICountriesService _countriesService { get; set; } = default!;
     [Inject] private IGradeLevelsService _gradeLevelService { get; set; } = default!;
     [Inject] private IDegreesService _degreeService { get; set; } = default!;
     [Inject] private ILeadSourcesService _leadSourceService { get; set; } = default!;

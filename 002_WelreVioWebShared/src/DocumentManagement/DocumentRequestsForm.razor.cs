@@ -20,7 +20,7 @@ public partial class DocumentRequestsForm
 {
     [Parameter] public int StudentId { get; set; } = 0;
 
-    [Inject] IStudentsService _studentService { get; set; }
+    [Inject] WelreVio.Sis.WebApp.Shared.Services.Academics.IStudentsService _studentService { get; set; }
     [Inject] NavigationManager navigationManager { get; set; }
     [Inject] IJSRuntime jsRuntime { get; set; }
     [Inject] IStringLocalizer<WelreVio.Sis.WebApp.Shared.SharedResourceStrings> _loc { get; set; }

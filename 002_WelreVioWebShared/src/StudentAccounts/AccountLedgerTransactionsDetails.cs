@@ -27,7 +27,7 @@ namespace WelreVio.Web.Shared.StudentAccounts
     public class AccountLedgerTransactionsDetails : ComponentBase
     {
         [Inject] private ITermsService _termService { get; set; }
-        [Inject] private IStudentsService _studentsService { get; set; }
+        [Inject] private WelreVio.Sis.WebApp.Shared.Services.Academics.IStudentsService _studentsService { get; set; }
         [Inject] private IHttpClientFactory _httpClientFactory { get; set; }
         /// <summary>
         /// Every visible label and the header text come from these shared resource keys.
