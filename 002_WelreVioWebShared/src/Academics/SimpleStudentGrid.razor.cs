@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using WelreVio.Sis.WebApp.Shared;
 using System.Linq;
 using WelreVio.Sis.WebApp.Shared.Models.Admissions;
-using WelreVio.Sis.WebApp.Shared.Models.Financial;
 using Telerik.Blazor.Components;
 using WelreVio.Web.Shared.Common;
 using Telerik.Blazor.Components.Common.Grid.State;
@@ -26,7 +25,6 @@ using static WelreVio.Web.Shared.Common.ChartDisplay;
 using System.Threading;
 using Telerik.Blazor.Components.Common.Charts;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
-using WelreVio.Sis.WebApp.Shared.Models.Admin;
 using WelreVio.Sis.WebApp.Shared.Services.Admissions;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 

@@ -1,8 +1,6 @@
 using WelreVio.Sis.WebApp.Shared;
-using WelreVio.Sis.WebApp.Shared.Enums;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Models.Messages;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;

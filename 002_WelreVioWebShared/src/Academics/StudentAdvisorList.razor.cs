@@ -1,9 +1,7 @@
-using WelreVio.Sis.WebApp.Shared.Methods;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
-using WelreVio.Sis.WebApp.Shared.Services.Shared;
 using WelreVio.Web.Shared.Framework;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;

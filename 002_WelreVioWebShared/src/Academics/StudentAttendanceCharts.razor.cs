@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Extensions;
-using WelreVio.Sis.WebApp.Shared.Helpers;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services;

@@ -4,8 +4,6 @@ using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using Microsoft.AspNetCore.Components;
 
 using Telerik.Blazor.Components;
-using WelreVio.Sis.WebApp.Shared.Models.System;
-using WelreVio.Sis.WebApp.Shared.Models.SystemStudentProgram;
 using Telerik.DataSource;
 using Microsoft.Extensions.Localization;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;

@@ -10,7 +10,6 @@ using Telerik.Blazor.Components;
 
 using WelreVio.Web.Shared.Framework;
 using System.Net;
-using WelreVio.Sis.WebApp.Shared.Models.Common;
 
 namespace WelreVio.Web.Shared.Academics
 {

@@ -6,15 +6,11 @@ using Microsoft.Extensions.Localization;
 using Microsoft.AspNetCore.Components;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.WebApp.Shared;
-using WelreVio.Sis.WebApp.Shared.Providers;
 using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Admissions;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Admissions;
-using WelreVio.Sis.WebApp.Shared.Models.Maintenance;
-using WelreVio.Sis.WebApp.Shared.Models.StudentEnrolment;
 using WelreVio.Sis.WebApp.Shared.Services.Communication;
-using WelreVio.Sis.WebApp.Shared.Helpers;
 using WelreVio.Sis.WebApp.Shared.Models.Communication;
 using Telerik.Blazor;
 

@@ -15,7 +15,6 @@ using System.Net.Http.Json;
 using Telerik.Blazor;
 using Telerik.Blazor.Components;
 using Telerik.FontIcons;
-using WelreVio.Sis.WebApp.Shared.Models.System;
 
 namespace WelreVio.Web.Shared.Common
 {

@@ -5,7 +5,6 @@ using WelreVio.Sis.WebApp.Shared.Extensions.Telerik;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Admissions;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Models.Communications;
 using WelreVio.Sis.WebApp.Shared.Models.ConstantLists;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;

@@ -10,7 +10,6 @@ using WelreVio.Sis.WebApp.Shared.Extensions;
 using System.Linq;
 using static System.Net.WebRequestMethods;
 using Telerik.Blazor.Components.Upload;
-using WelreVio.Sis.WebApp.Shared.Models.Communications;
 using System.Net;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;

@@ -11,7 +11,6 @@ using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.StudentAccounts;
 using Telerik.Blazor;
-using WelreVio.Sis.WebApp.Shared.Utils;
 using System.Net.Http;
 using WelreVio.Sis.WebApp.Shared.Services.DocumentManagement;
 

@@ -1,6 +1,5 @@
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Models.Factbook;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,5 +1,4 @@
 using WelreVio.Sis.WebApp.Shared;
-using WelreVio.Sis.WebApp.Shared.DTO.Admissions;
 using WelreVio.Sis.WebApp.Shared.Models.Admissions;
 using WelreVio.Sis.WebApp.Shared.Services.Admissions;
 using Microsoft.AspNetCore.Components;

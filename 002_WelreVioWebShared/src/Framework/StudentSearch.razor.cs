@@ -1,6 +1,5 @@
 using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Extensions.Telerik;
-using WelreVio.Sis.WebApp.Shared.Helpers;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;

@@ -14,7 +14,6 @@ using Telerik.Blazor;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.StudentAccounts;
-using WelreVio.Web.Shared.Setup.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.StudentAccounts;
 using WelreVio.Sis.Academics.Components.Models;
 using Telerik.FontIcons;

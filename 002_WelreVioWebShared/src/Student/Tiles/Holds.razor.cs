@@ -1,9 +1,7 @@
 using asp = System.Web.HttpUtility;
 using WelreVio.Sis.WebApp.Shared.Extensions;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Models.Manual;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
-using WelreVio.Sis.WebApp.Shared.Services.Common;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Forms;
@@ -14,13 +12,7 @@ using System.Text.Json;
 using WelreVio.Sis.WebApp.Shared;
 using Microsoft.Extensions.Options;
 using Microsoft.Extensions.Localization;
-using WelreVio.Sis.WebApp.Shared.Manual;
-using WelreVio.Sis.WebApp.Shared.Models.Common;
 using WelreVio.Web.Shared.Framework;
-using WelreVio.Web.Shared.Student.People.Shared.Tables;
-using WelreVio.Web.Shared.Student.People.Components.Emergency;
-using WelreVio.Web.Shared.Student.People.Components.Medical;
-using WelreVio.Web.Shared.Student.Components.Overlays;
 using System.Net.Http.Json;
 
 namespace WelreVio.Web.Shared.Student.Tiles
