@@ -11,7 +11,6 @@ using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.StudentAccounts;
 using Telerik.Blazor;
-using WelreVio.Sis.WebApp.Shared.Utils;
 using System.Net.Http;
 using WelreVio.Sis.WebApp.Shared.Services.DocumentManagement;
 
@@ -20,7 +19,7 @@ public partial class DocumentRequestsForm
 {
     [Parameter] public int StudentId { get; set; } = 0;
 
-    [Inject] IStudentsService _studentService { get; set; }
+    [Inject] WelreVio.Sis.WebApp.Shared.Services.Academics.IStudentsService _studentService { get; set; }
     [Inject] NavigationManager navigationManager { get; set; }
     [Inject] IJSRuntime jsRuntime { get; set; }
     [Inject] IStringLocalizer<WelreVio.Sis.WebApp.Shared.SharedResourceStrings> _loc { get; set; }
