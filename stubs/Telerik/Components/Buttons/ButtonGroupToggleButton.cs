@@ -36,12 +36,7 @@ public class ButtonGroupToggleButton : ComponentBase
         builder.AddAttribute(3, "aria-pressed", Group?.Selected == this);
         builder.AddAttribute(4, "disabled", Group?.Enabled == false);
         builder.AddAttribute(5, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, Click));
-        if (Icon != null)
-        {
-            builder.OpenElement(6, "span");
-            builder.AddAttribute(7, "class", FontIconClass.For(Icon));
-            builder.CloseElement();
-        }
+        TelerikButton.RenderIcon(builder, 6, Icon);
         builder.AddContent(8, ChildContent);
         builder.CloseElement();
     }

@@ -31,12 +31,7 @@ public class TelerikDropDownButton : ComponentBase
         builder.AddAttribute(6, "title", Title);
         builder.AddAttribute(7, "aria-expanded", _open);
         builder.AddAttribute(8, "onclick", EventCallback.Factory.Create(this, () => _open = !_open));
-        if (Icon != null)
-        {
-            builder.OpenElement(9, "span");
-            builder.AddAttribute(10, "class", FontIconClass.For(Icon));
-            builder.CloseElement();
-        }
+        TelerikButton.RenderIcon(builder, 9, Icon);
         builder.AddContent(11, DropDownButtonContent);
         builder.CloseElement();
         if (_open)

@@ -13,8 +13,8 @@ public class TelerikFontIcon : ComponentBase
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenElement(0, "span");
-        builder.AddAttribute(1, "class", FontIconClass.For(Icon, Size));
-        builder.AddAttribute(2, "aria-hidden", "true");
+        builder.AddAttribute(1, "class", $"k-icon-{Size ?? "md"}");
+        TelerikButton.RenderIcon(builder, 2, Icon);
         builder.CloseElement();
     }
 }
