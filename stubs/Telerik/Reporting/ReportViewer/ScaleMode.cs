@@ -1,0 +1,7 @@
+// Stand-in for Telerik Reporting, written from this project's calls.
+namespace Telerik.ReportViewer.Blazor;
+
+public enum ScaleMode
+{
+    Specific
+}

@@ -1,0 +1,8 @@
+// Stand-in for Telerik Reporting, written from this project's calls.
+namespace Telerik.WebReportDesigner.Blazor;
+
+public class ToolboxAreaOptions
+{
+    public ToolboxAreaLayout Layout { get; set; }
+    public bool Collapsed { get; set; }
+}
