@@ -7,3 +7,13 @@ public class TreeViewDropEventArgs
     public object DestinationItem { get; set; }
     public TelerikTreeView DestinationTreeView { get; set; }
 }
+
+public enum ReorderBy
+{
+    Priority
+}
+
+public enum GanttNavigationMode
+{
+    List
+}

@@ -1,0 +1,12 @@
+// Stand-in for Telerik UI for Blazor, written from this project's calls.
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+
+namespace Telerik.Blazor.Components;
+
+public class GanttColumns : ComponentBase
+{
+    [Parameter] public RenderFragment ChildContent { get; set; }
+
+    protected override void BuildRenderTree(RenderTreeBuilder builder) => builder.AddContent(0, ChildContent);
+}

@@ -1,0 +1,10 @@
+// Stand-in for Telerik UI for Blazor, written from this project's calls.
+using Microsoft.AspNetCore.Components;
+
+namespace Telerik.Blazor.Components;
+
+public class GanttResourceColumn : ComponentBase
+{
+    [Parameter] public string Field { get; set; }
+    [Parameter] public string HeaderText { get; set; }
+}
