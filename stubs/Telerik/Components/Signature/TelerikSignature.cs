@@ -42,6 +42,12 @@ public class TelerikSignature : ComponentBase, IDisposable
         return ValueChanged.InvokeAsync(value);
     }
 
+    private Task Clear()
+    {
+        _drawn = null;
+        return ValueChanged.InvokeAsync("");
+    }
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenElement(0, "div");
@@ -53,7 +59,7 @@ public class TelerikSignature : ComponentBase, IDisposable
         builder.OpenElement(5, "button");
         builder.AddAttribute(6, "type", "button");
         builder.AddAttribute(7, "class", "k-button k-signature-clear");
-        builder.AddAttribute(8, "onclick", EventCallback.Factory.Create(this, () => Changed("")));
+        builder.AddAttribute(8, "onclick", EventCallback.Factory.Create(this, Clear));
         builder.AddContent(9, "\u2715");
         builder.CloseElement();
         builder.CloseElement();
