@@ -7,13 +7,3 @@ public class TreeViewDropEventArgs
     public object DestinationItem { get; set; }
     public TelerikTreeView DestinationTreeView { get; set; }
 }
-
-public enum ReorderBy
-{
-    Priority
-}
-
-public enum GanttNavigationMode
-{
-    List
-}
