@@ -56,6 +56,7 @@ public class TelerikTreeView : ComponentBase
             var expanded = _expanded.Contains(item);
             builder.OpenElement(2, "li");
             builder.AddAttribute(3, "class", "k-treeview-item");
+            builder.AddAttribute(21, "ondragstart", "event.dataTransfer.setData('text/plain', '')");
             builder.OpenElement(4, "div");
             builder.AddAttribute(5, "class", "k-treeview-mid");
             builder.AddAttribute(6, "draggable", Draggable ? "true" : "false");
