@@ -1,7 +1,0 @@
-// Stand-in for Telerik UI for Blazor, written from this project's calls.
-namespace Telerik.Blazor.Components;
-
-public class GanttTooltipTemplateContext
-{
-    public object DataItem { get; set; }
-}
