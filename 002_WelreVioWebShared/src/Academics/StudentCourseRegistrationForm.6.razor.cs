@@ -1,6 +1,4 @@
 #region using
-using GeneralPurpose.LibCommon;
-using WelreVio.Sis.SMB.UnitOfWork;
 using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using Microsoft.AspNetCore.Components;

@@ -128,7 +128,7 @@ public class InteractionListComponent : ComponentBase
         // form calls RefreshList, which switches back to the list.
         if (_viewStartSequence)
         {
-            builder.OpenComponent<InteractionSequencesComponent>(2);
+            builder.OpenComponent<InteractionStudentSequencesComponent>(2);
             builder.AddComponentParameter(3, "PersonId", PersonId);
             builder.AddComponentParameter(4, "Department", Department);
             builder.AddComponentParameter(5, "OnCloseForm", EventCallback.Factory.Create(this, RefreshList));
@@ -322,9 +322,9 @@ public class InteractionListComponent : ComponentBase
         builder.AddAttribute(1, "ChildContent", (RenderFragment)(header =>
         {
             header.OpenComponent<GridSettingsComponent<InteractionGridQueryResultModel>>(0);
-            header.AddComponentParameter(1, "GridName", "AdmissionsInteractionsListSettings");
-            header.AddComponentParameter(2, "Title", _loc["INTERACTIONS"].Value);
-            header.AddComponentParameter(3, "Grid", interactionsGrid);
+            header.AddComponentParameter(1, "Id", "AdmissionsInteractionsListSettings");
+            header.AddComponentParameter(2, "Label", _loc["INTERACTIONS"].Value);
+            header.AddComponentParameter(3, "GridRef", interactionsGrid);
             header.AddComponentReferenceCapture(4, reference => interactionsGridSettings = (GridSettingsComponent<InteractionGridQueryResultModel>)reference);
             header.CloseComponent();
         }));

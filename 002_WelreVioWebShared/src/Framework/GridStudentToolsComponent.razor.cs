@@ -98,8 +98,8 @@ namespace WelreVio.Web.Shared.Framework
 				// Rendered only when views can be saved and a key exists. Its reference is
 				// captured for OpenDefaultView.
 				builder.OpenComponent<GridSettingsComponent<TItem>>(0);
-				builder.AddComponentParameter(1, "SaveViewId", SaveViewId);
-				builder.AddComponentParameter(2, "PageTitle", PageTitle);
+				builder.AddComponentParameter(1, "Id", SaveViewId);
+				builder.AddComponentParameter(2, "Label", PageTitle);
 				builder.AddComponentParameter(3, "GridRef", GridRef);
 				builder.AddComponentReferenceCapture(4, component => _resultsGridSettings = (GridSettingsComponent<TItem>)component);
 				builder.CloseComponent();

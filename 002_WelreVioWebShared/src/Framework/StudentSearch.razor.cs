@@ -437,9 +437,9 @@ public class StudentSearch : ComponentBase
         builder.AddAttribute(1, "ChildContent", (RenderFragment)(headerBuilder =>
         {
             headerBuilder.OpenComponent<GridSettingsComponent<StudentQueryResponseModel>>(0);
-            headerBuilder.AddAttribute(1, "SettingsKey", "StudentMasterListGridSettings");
-            headerBuilder.AddAttribute(2, "Title", (string)_loc["Students"]);
-            headerBuilder.AddAttribute(3, "Grid", _resultsGridRef);
+            headerBuilder.AddAttribute(1, "Id", "StudentMasterListGridSettings");
+            headerBuilder.AddAttribute(2, "Label", (string)_loc["Students"]);
+            headerBuilder.AddAttribute(3, "GridRef", _resultsGridRef);
             headerBuilder.AddComponentReferenceCapture(4, value => _resultsGridSettings = (GridSettingsComponent<StudentQueryResponseModel>)value);
             headerBuilder.CloseComponent();
         }));

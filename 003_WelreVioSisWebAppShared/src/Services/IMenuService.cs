@@ -11,7 +11,13 @@ namespace WelreVio.Sis.WebApp.Shared.Services
         MainNavigation,
         StudentNavigation,
         ReportsNavigation,
-        ConfigurationNavigation
+        ConfigurationNavigation,
+        // The names the callers use.
+        Main = MainNavigation,
+        Module = MainNavigation,
+        Student = StudentNavigation,
+        Report = ReportsNavigation,
+        Configuration = ConfigurationNavigation
     }
 
     public interface IMenuService

@@ -8,6 +8,7 @@ using Telerik.Blazor.Components;
 using Telerik.Blazor.Components.Button;
 using Telerik.FontIcons;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
+using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Web.Shared.Framework;
 using WelreVio.Web.Shared.Common;
 using Microsoft.AspNetCore.Components.Web;
@@ -134,14 +135,14 @@ public class CatalogCourseDetails : ComponentBase
         {
             //add
             response = await client.PostAsJsonAsync($"Catalogs/{_entity.CatalogId}/Courses",
-                new Input<System.Collections.ObjectModel.Collection<CatalogCourseEditModel>>(
+                new EntityCollection<System.Collections.ObjectModel.Collection<CatalogCourseEditModel>>(
                     new System.Collections.ObjectModel.Collection<CatalogCourseEditModel> { _entity }));
         }
         else
         {
             //update
             response = await client.PutAsJsonAsync($"Catalogs/{_entity.CatalogId}/Courses/{_entity.CourseId}",
-               new Input<System.Collections.ObjectModel.Collection<CatalogCourseEditModel>>(
+               new EntityCollection<System.Collections.ObjectModel.Collection<CatalogCourseEditModel>>(
                     new System.Collections.ObjectModel.Collection<CatalogCourseEditModel> { _entity }));
         }
 

@@ -14,5 +14,13 @@ public enum DocumentRequestStatusEnum
     Canceled = 6,
     Ready = 7,
     Denied = 8,
-    Hidden = 9
+    Hidden = 9,
+    Completed = 10,
+    ExternalDocument = 11,
+    // The names the callers use for the statuses above.
+    Received = Pending,
+    Payment_Confirmation = PendingPaymentConfirmation,
+    InProcess = Processing,
+    ReadyForDownload = Ready,
+    Processed = Ready
 }

@@ -30,6 +30,13 @@ public partial class StudentProfileModel
     public int DefaultStudentId { get; set; }
     public int SelectedStudentId { get; set; }
 
+    // The selected enrolment's names, as the enrolment tile shows them.
+    public string InstitutionName => SelectedEnrollment?.InstitutionName;
+    public string CampusName => SelectedEnrollment?.CampusName;
+    public string ProgramName => SelectedEnrollment?.ProgramName;
+    public string StudentStatusName => SelectedEnrollment?.StudentStatusName;
+    private StudentEnrollmentModel? SelectedEnrollment => StudentEnrollments.FirstOrDefault(w => w.StudentId == SelectedStudentId) ?? GetDefaultStudentEnrollment();
+
     /// <summary>
     /// Returns null when no enrolment matches DefaultStudentId, including when the list is empty.
     /// </summary>
