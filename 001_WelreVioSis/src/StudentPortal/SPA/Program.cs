@@ -85,7 +85,7 @@ namespace WelreVio.Sis.StudentPortal.SPA
             builder.Services.AddTransient<ICoursesService, CoursesService>();
             builder.Services.AddTransient<ITermsService, TermsService>();
 
-            builder.Services.AddTransient<IInstitutionsService, InstitutionsService>();
+            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.IInstitutionsService, InstitutionsService>();
 
             builder.Services.AddTransient<IUserProfileService, UserProfileService>();
 

@@ -37,7 +37,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
     public class Profile : ComponentBase
     {
         [Inject]
-        private IPeopleService _peopleService { get; set; }
+        private WelreVio.Sis.WebApp.Shared.Services.Communication.IPeopleService _peopleService { get; set; }
 
         [CascadingParameter]
         bool isReadonly { get; set; }
@@ -46,7 +46,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
         private IRelationshipTypesService _relationshipTypeService { get; set; } = default!;
 
         [Inject]
-        private IInstitutionsService _institutionService { get; set; } = default!;
+        private WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.IInstitutionsService _institutionService { get; set; } = default!;
 
         [Inject]
         private IStudentsService _studentService { get; set; } = default!;

@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
 using Microsoft.AspNetCore.Components;
 
-namespace WelreVio.Sis.ApplicantPortal.SPA.Shared;
+namespace WelreVio.Sis.StudentPortal.SPA.Shared;
 
 /// <summary>
 /// Sign-in and sign-out links driven by the framework's authentication state rather than the
