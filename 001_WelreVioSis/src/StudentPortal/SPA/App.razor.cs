@@ -1,4 +1,3 @@
-using WelreVio.Sis.WebApp.Shared.Models.Records;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using System;

@@ -18,7 +18,6 @@ using Telerik.Blazor.Components;
 using WelreVio.Sis.WebApp.Shared.Services.Communication;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
 using WelreVio.Sis.WebApp.Shared.Models.Student;
-using WelreVio.Sis.WebApp.Shared.Models.Person;
 using WelreVio.Sis.WebApp.Shared.Models.Communication;
 
 namespace WelreVio.Sis.StudentPortal.SPA.Pages;

@@ -110,5 +110,225 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
             var list = await _academicsHttpClient.GetFromJsonAsync<StudentTermUsageModel[]>($"Students/{studentId}/TermUsage");
             return list.ToList();
         }
+
+        public Task<HttpResponseMessage> AddCourse(int studentId, int courseId, bool associated = false)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> AddHold(int studentId, StudentHoldAddNewModel holdModel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> AddNewEnrollmentAsync(NewStudentEnrollmentModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> AddStudentActivityAsync(int studentId, StudentActivityEditModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> ChangeProgramAsync(StudentDetailModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> ChangeProgramAsync(StudentProgramChangeModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteAdvisorAsync(int studentId, int advisorId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteCourseAsync(int studentId, int courseId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteDesignation(int studentId, StudentDesignationModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteStudentActivityAsync(int studentId, int activityId, StudentActivityEditModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteStudentOrganization(int studentId, StudentStudentOrganizationModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentAttendanceModel>> GetAttendanceListAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<StudentCourseModel?> GetCourseAsync(int studentId, int id, int? sectionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<StudentCourseModel?> GetCourseForRegistrationAsync(int studentId, int id, int? sectionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> GetCoursePrerequisites(int studentId, int courseId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<StudentDetailModel?> GetDetailsAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentGroupListModel>> GetGroupListAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentDetailModel>> GetListAsync(List<int> studentIds)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<WelreVio.Sis.WebApp.Shared.Models.Admissions.StudentMatchModel>> GetPossibleDupMatchesAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<WelreVio.Sis.WebApp.Shared.Models.FinancialAid.AdvisorListModel>> GetStudentAdvisorsAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentCourseModel>> GetStudentCourseSectionsAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentDesignationModel>> GetStudentDesignationsAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentProgramEnrollmentModel>> GetStudentEnrollments(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentRoomAssignmentModel>> GetStudentForRoomAssignmentAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<StudentStudentOrganizationModel> GetStudentOrganizationAsync(int studentId, int studentStudentOrganizationId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentStudentOrganizationModel>> GetStudentOrganizationsAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentStatusReportDetailModel>> GetStudentStatusReportDetailAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentStatusReportSummaryModel>> GetStudentStatusReportSummaryAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<WelreVio.Sis.WebApp.Shared.Models.StudentQueryResponseModel>> GetTopAsync(int amount)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StatusModel>> GetValidStatusTransitionsListAsync(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> LinkPortalAccount(int studentId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> MergeStudent(int studentId, StudentMergeModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> PostStatusChange(int studentId, StudentStatusChangeModel statusChangeModel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> PostStudentAttendanceListAsync(int studentId, StudentAttendanceModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> PostStudentGrade(int studentId, int? studentTermCourseSectionId, int courseId, int termId, string sectionCode, decimal? numericGrade, string letterGrade, string comment, string status, DateOnly? statusDate, bool canRetake)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> ReleaseHold(int studentId, StudentHoldReleaseModel releaseModel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> RemoveStudentGrade(int studentId, int studentTermCourseSectionId, int courseId, int termId, string sectionCode, string comment)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> SaveAdvisorAsync(int studentId, int advisorId, WelreVio.Sis.WebApp.Shared.Models.FinancialAid.AdvisorEditModel advisorModel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> SaveDesignation(int studentId, StudentDesignationModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> SaveStudentOrganization(int studentId, StudentStudentOrganizationModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> TransferProgramAsync(StudentProgramTransferModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> UndoStatusChange(int studentId, StudentUndoStatusModel releaseModel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> UpdateAsync(StudentDetailModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> UpdateStudentActivityAsync(int studentId, StudentActivityMessageModel model)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -117,4 +117,59 @@ public class TermCourseSectionsService
         var list = await this.HttpClient.GetFromJsonAsync<TermCourseSectionStatusChangeModel[]>("TermCourseSections/StatusChanges");
         return list.ToList();
     }
+
+    public Task ChangeStudentSection(int fromSectionId, int toSectionId, int studentId, bool isAudit)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<List<TermCourseSectionAssignmentModel>> GetAssignmentsBySectionIdAsync(int sectionId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<List<TermCourseSectionBookModel>> GetBooksAsync(int termId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<List<TermCourseSectionModel>> GetByCourseAsync(int courseId, int campusId, bool includeFullModel)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<List<TermCourseSectionLessonModel>> GetLessonsBySectionIdAsync(int sectionId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<TermCourseSectionModel> GetSimplifiedVersionByIdAsync(int termCourseSectionId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<IEnumerable<SpecificMeetingTimesStudentAttendancesModel>> GetSpecificMeetingStudentAttendanceAsync(int termCourseSectionId, int specificMeetingTimeId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<IEnumerable<TermCourseSectionSpecificMeetingTimeModel>> GetSpecificMeetingTimesBySectionAsync(int termCourseSectionId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> PostAttendanceBySpecificMeetingTimeAsync(int termCourseSectionId, int specificMeetingTimeId, List<SpecificMeetingTimesStudentAttendancesModel> data)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> PostBatchRegistrationAsync(BatchStudentRegistrationModel model)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> UpdateStudentCourseAsync(StudentCourseModel model, int studentId)
+    {
+        throw new NotImplementedException();
+    }
 }

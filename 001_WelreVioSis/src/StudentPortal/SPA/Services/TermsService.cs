@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Services;
 using System.Net.Http.Json;
-using WelreVio.Sis.WebApp.Shared.Models.Academics.Modules;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 
 namespace WelreVio.Sis.StudentPortal.SPA.Services
@@ -38,6 +37,46 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
         public async Task<List<TermEditModel>> GetEditItemListAsync()
         {
             return (await _academicsHttpClient.GetFromJsonAsync<TermEditModel[]>("Terms")).ToList();
+        }
+
+        public Task<HttpResponseMessage> CopyAsync(int fromId, int toId, TermCopyModel model)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeleteTermsAsync(int termId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> GenerateRandomExamCodes(int termId, int minValue, int maxValue, bool replaceExisting)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<TermCourseSectionModel>> GetAllCourseSectionsAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<TermEditModel>> GetChildrenAsync(int id, DateTime lowDate, DateTime highDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<TermRegistrationStudentDetailModel>> GetRegistrationStudentDetail(int termId, int courseId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<TermRegistrationSummaryModel>> GetRegistrationSummary(int termId, bool registeredStudentsOnly = false)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<StudentTermModel>> GetStartTermUsed()
+        {
+            throw new NotImplementedException();
         }
     }
 

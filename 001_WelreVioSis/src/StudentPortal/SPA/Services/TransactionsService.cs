@@ -62,5 +62,15 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
             return await _httpClient.PostAsync(
                 $"{TransactionsControllerName}/PaymentSession/{paymentSessionIdentifier}/Complete?savePaymentMethod={savePaymentMethod}", null);
         }
+
+        public Task<IEnumerable<AccountLedgerTransactionModel>> GetUndepositedTransactionsAsync(int bankAccountId, DateTimeOffset lowDate, DateTimeOffset highDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<bool> ValidateMonerisPayment(string token)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

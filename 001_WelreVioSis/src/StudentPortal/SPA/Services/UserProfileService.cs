@@ -84,6 +84,69 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
         {
             return await Task.FromResult(true);
         }
+
+        public Task<HttpResponseMessage> DeletePreferenceAsync(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> DeletePreferenceByNameAsync(string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public ApplicationActionItem? GetApplicationActions(string action)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<RoleListModel>?> GetPreferenceSharedRolesAsync(int appPreferenceId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<UserListModel>?> GetPreferenceSharedUsersAsync(int appPreferenceId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<bool> GetPreferenceSwitchAsync(string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<UserProfileModel?> GetProfileAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task SaveProfileAsync(UserProfileModel userProfile)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task SetPreferenceAsync(string name, int? value)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Portal preferences come from the student's default enrollment, so nothing is stored.
+        /// </summary>
+        public Task SetPreferenceAsync(string name, string value)
+        {
+            return Task.CompletedTask;
+        }
+
+        public Task<HttpResponseMessage> SetSharedPreferenceAsync(int id, List<int> sharedUsers, List<int> sharedRoles)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task SetupForPortalLogin(int portalUserId, int personId)
+        {
+            throw new NotImplementedException();
+        }
     }
 
 }

@@ -5,7 +5,6 @@ using WelreVio.Sis.WebApp.Shared.Models.Student;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration;
-using WelreVio.Sis.WebApp.Shared.Services.System;
 using WelreVio.Web.Shared.Framework;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;

@@ -15,4 +15,24 @@ public class StudentAcademicYearsService : CrudServiceBase<StudentAcademicYearLi
         // endpoints.
         ControllerSupportsCollections = true;
     }
+
+    public Task<HttpResponseMessage> CreateAsync(int studentId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> GenerateAwardsAsync(int id, int awardingMethodId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<IEnumerable<StudentAcademicYearPaymentPeriodModel>> GetStudentAcademicYearsWithPaymentPeriodsAsync(int studentId)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> SaveAsync(StudentAcademicYearEditModel model)
+    {
+        throw new NotImplementedException();
+    }
 }

@@ -28,4 +28,19 @@ public class StudentsService : CrudServiceBase<StudentListModel, StudentEditMode
         // class targets. The response is returned as is, so callers must check the status code.
         return await HttpClient.PutAsJsonAsync("FundSources/SetAcceptanceStatus", model);
     }
+
+    public Task<HttpResponseMessage> DeleteFundSourceAsync(FundSourceEditModel model)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> SaveAsync(StudentEditModel model)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Task<HttpResponseMessage> SaveFundSourceAsync(FundSourceEditModel model)
+    {
+        throw new NotImplementedException();
+    }
 }

@@ -12,4 +12,9 @@ public class TransactionTypesService : CrudServiceBase<TransactionTypeListModel,
     public TransactionTypesService(IHttpClientFactory httpClientFactory) : base(httpClientFactory)
     {
     }
+
+    public Task<HttpResponseMessage> UpdateTransactionTax(string taxType, List<int> transactionTypesId)
+    {
+        throw new NotImplementedException();
+    }
 }

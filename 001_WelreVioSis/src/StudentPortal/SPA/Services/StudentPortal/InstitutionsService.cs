@@ -68,5 +68,68 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services.StudentPortal
         {
             return await _httpClientFactory.CreateClient("StudentPortalAPIAnonymous").GetFromJsonAsync<InstitutionModel>($"PortalInformation/Institution?url={HttpUtility.UrlEncode(url)}");
         }
+
+        public Task<HttpResponseMessage> AddAsync(InstitutionModel item)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The portal sees only the student's own institution, so the list holds that one.
+        /// </summary>
+        public async Task<List<InstitutionModel>> GetListAsync()
+        {
+            return new List<InstitutionModel> { await GetAsync(0) };
+        }
+
+        public Task<List<InstitutionModel>> GetListAsync(bool activeOnly, int? id = null)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> UpdateAsync(InstitutionModel item)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> AddStudentPortalContactElementAsync(StudentPortalContentElementEditModel item)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> Copy(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<AnnouncementModel>?> GetAnnouncementsAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<InstitutionModel?> GetDefaultAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<List<SystemSettingModel>> GetInstitutionSettingsAsync()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<StudentPortalContentElementEditModel?> GetStudentPortalContentElementAsync(int id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> SaveInstitutionSettingsAsync(List<SystemSettingModel> settings)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Task<HttpResponseMessage> UpdateStudentPortalContactElementAsync(StudentPortalContentElementEditModel item)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

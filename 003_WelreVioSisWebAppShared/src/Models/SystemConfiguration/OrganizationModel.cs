@@ -1,4 +1,4 @@
-namespace WelreVio.Sis.StudentPortal.SPA.Models
+namespace WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration
 {
     /// <summary>
     /// Institution details. Every field may be null.
