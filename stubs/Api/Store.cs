@@ -1,4 +1,4 @@
-// Stand-in for the back-end API: the in-memory data (loaded from Data/seed.json at start) and who is calling.
+// Stand-in for the back-end API, written from this project's calls: the in-memory data (loaded from Data/seed.json at start) and who is calling.
 using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
