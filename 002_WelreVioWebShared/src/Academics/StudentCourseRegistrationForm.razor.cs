@@ -348,7 +348,7 @@ public partial class StudentCourseRegistrationForm : ComponentBase
             _termCredits = 0;
 
             // only get the (possibly cross-campus) semester class sections
-            _courseSectionList = await _termCourseSectionService.GetByTermAsync(_selectedTermId, _student.CampusId, checkHolds: false, crossCampusLogic: true);
+            _courseSectionList = await _termCourseSectionService.GetByTermAsync(_selectedTermId, _student.CampusId, true, true, checkHolds: false, crossCampusLogic: true);
             // for implementation simplicity, only work with active course sections
             _courseSectionList = (from p in _courseSectionList
                                   where p.TermCourseSectionStatusId == TermCourseSectionActiveStatus

@@ -555,7 +555,7 @@ public class InteractionDetailsComponent : ComponentBase
 
         _interactionDefinitions = await _interactionDefinitionService.GetListAsync(true, interactionDefinitionId);
         _interactionResults     = await _interactionResultService.GetListAsync(isActive: true, selectedInteractionResultId);
-        _staffList              = await _userService.GetListAsync(isActive: true, SelectedInteraction.StaffPersonId);
+        _staffList              = await _userService.GetListAsync(activeOnly: true, SelectedInteraction.StaffPersonId);
         _advisors               = await _advisorService.GetListAsync(false);
 
         _filteredInteractionDefinitions = _interactionDefinitions;

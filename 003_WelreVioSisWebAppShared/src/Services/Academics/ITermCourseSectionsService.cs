@@ -18,7 +18,9 @@ public interface ITermCourseSectionsService : ICrudService<
         int termId,
         int campusId,
         bool includeFullModel,
-        bool includeMeetingTimes = false
+        bool includeMeetingTimes = false,
+        bool checkHolds = true,
+        bool crossCampusLogic = false
     );
     Task<List<TermCourseSectionModel>> GetByCourseAsync(int courseId, int campusId, bool includeFullModel);
     Task<TermCourseSectionModel> GetSimplifiedVersionByIdAsync(int termCourseSectionId);
@@ -29,12 +31,12 @@ public interface ITermCourseSectionsService : ICrudService<
     /// Two overloads; the one without isAudit does not set the audit flag.
     /// </summary>
     Task SaveStudentSelectedCourse(int id, int studentId, string comment, bool overrideRegHold, bool overridePrereqs);
-    Task SaveStudentSelectedCourse(int id, int studentId, bool isAudit, string comment, bool overrideRegHold, bool overridePrereqs);
+    Task SaveStudentSelectedCourse(int id, int studentId, bool isAudit, string comment = "", bool overrideRegHold = false, bool overridePrereqs = false);
     Task RemoveStudentSelectedCourse(int id, int studentId);
     /// <summary>
     /// gradeScaleId is nullable, so registration can proceed without choosing a grade scale.
     /// </summary>
-    Task<HttpResponseMessage> RegisterStudent(int id, int studentId, bool isRetake, string comment, bool overrideRegHold, bool overridePrereqs, int? gradeScaleId);
+    Task<HttpResponseMessage> RegisterStudent(int id, int studentId, bool isRetake, string comment = "", bool overrideRegHold = false, bool overridePrereqs = false, int? gradeScaleId = null);
     Task<HttpResponseMessage> UnregisterStudentSelectedCourse(int id, int studentId);
     /// <summary>
     /// Moves the student from one section to another; the isAudit overload also sets the audit flag

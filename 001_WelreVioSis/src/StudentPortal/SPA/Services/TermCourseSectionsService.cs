@@ -26,9 +26,9 @@ public class TermCourseSectionsService
     /// Boolean options go out as "1" or "0" query values; termId and campusId are always sent, so a
     /// zero is passed as 0 rather than left out.
     /// </summary>
-    public async Task<List<TermCourseSectionModel>> GetByTermAsync(int termId, int campusId, bool includeFullModel, bool includeMeetingTimes = false)
+    public async Task<List<TermCourseSectionModel>> GetByTermAsync(int termId, int campusId, bool includeFullModel, bool includeMeetingTimes = false, bool checkHolds = true, bool crossCampusLogic = false)
     {
-        var list = await _academicsHttpClient.GetFromJsonAsync<TermCourseSectionModel[]>($"TermCourseSections?termId={termId}&campusId={campusId}&fullModel={(includeFullModel ? "1" : "0")}&meetingTimes={(includeMeetingTimes ? "1" : "0")}");
+        var list = await _academicsHttpClient.GetFromJsonAsync<TermCourseSectionModel[]>($"TermCourseSections?termId={termId}&campusId={campusId}&fullModel={(includeFullModel ? "1" : "0")}&meetingTimes={(includeMeetingTimes ? "1" : "0")}&checkHolds={(checkHolds ? "1" : "0")}&crossCampusLogic={(crossCampusLogic ? "1" : "0")}");
         return list.ToList();
     }
 
