@@ -5,5 +5,5 @@ namespace WelreVio.Sis.StudentPortal.SPA.Helpers;
 /// </summary>
 public static class IntegrationSections
 {
-    public const int LMS = 2;
+    public const int LMS = 3;
 }
