@@ -77,135 +77,7 @@ namespace WelreVio.Sis.StudentPortal.SPA
             // The same instance is shared by the DI registration and the URL lookups below, so the
             // named clients and injected services see one set of base addresses.
             var apiUrlProvider = new ApiUrlProvider(spaAddress, apiBaseEndpoint, false);
-            builder.Services.AddSingleton<IApiUrlProvider>(sp => apiUrlProvider);
-
-            builder.Services.AddScoped<HttpClientAddRequestHeaderMessageHandler>();
-
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Academics.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentsService>();
-            builder.Services.AddTransient<ICoursesService, CoursesService>();
-            builder.Services.AddTransient<ITermsService, TermsService>();
-
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.IInstitutionsService, InstitutionsService>();
-
-            builder.Services.AddTransient<IUserProfileService, UserProfileService>();
-
-            builder.Services.AddTransient<ITermCourseSectionsService, TermCourseSectionsService>();
-
-
-            // Fully qualified because DocumentManagement and Communication each define an
-            // IPeopleService; the same applies to the IStudentsService and IProgramsService pairs.
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.DocumentManagement.IPeopleService, PeopleService>();
-            builder.Services.AddTransient<IDocumentsService, DocumentsService>();
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Admissions.IProgramsService, WelreVio.Sis.StudentPortal.SPA.Services.ProgramsService>();
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Academics.IProgramsService, WelreVio.Sis.StudentPortal.SPA.Services.AcademicsProgramsService>();
-            builder.Services.AddTransient<IProgramApplicationsService, ProgramApplicationsService>();
-            builder.Services.AddTransient<ISelectListService, SelectListService>();
-            builder.Services.AddTransient<IOrganizationsService, OrganizationsService>();
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Communication.IPeopleService, CommunicationPeopleService>();
-            builder.Services.AddTransient<IRelationshipTypesService, RelationshipTypesService>();
-            builder.Services.AddTransient<IDocumentationRequestsService<WelreVio.Sis.WebApp.Shared.Models.DocumentManagement.DocumentationRequestModel>, StudentDocumentRequestsService>();
-            builder.Services.AddTransient<IDocumentDefinitionsService, DocumentDefinitionsService>();
-            builder.Services.AddTransient<IDocumentationRequestDefinitionsService, DocumentationRequestDefinitionsService>();
-            builder.Services.AddTransient<IIntegrationSectionsService, IntegrationSectionsService>();
-            builder.Services.AddTransient<IEmployerJobsService, EmployerJobsService>();
-            builder.Services.AddTransient<ITransactionsService, TransactionsService>();
-            builder.Services.AddTransient<IStudentAcademicYearsService, WelreVio.Sis.StudentPortal.SPA.Services.FinancialAid.StudentAcademicYearsService>();
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.FinancialAid.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.FinancialAid.StudentsService>();
-            builder.Services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.StudentAccounts.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.StudentsService>();
-
-            builder.Services.AddTransient<ITransactionTypesService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.TransactionTypesService>();
-            builder.Services.AddTransient<ITransactionDescriptionsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.TransactionDescriptionsService>();
-
-            // Singleton, so menu state lasts for the whole browser session rather than per
-            // component.
-            builder.Services.AddSingleton<IMenuService, MenuService>();
-
-            builder.Services.AddScoped<AdmissionsAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<AdmissionsReportsAuthorizationMessageHandler>();
-            builder.Services.AddScoped<CareerServicesAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<CommunicationsAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<FacilitiesAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<DocumentManagementAPIAuthorizationMessageHandler>();
-
-            // Registers IDocumentDefinitionsService a second time with the same implementation;
-            // the later registration is the one resolved for a single injection.
-            builder.Services.AddTransient<IDocumentDefinitionsService, DocumentDefinitionsService>();
-
-            builder.Services.AddScoped<FinancialAidAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<SystemConfigurationAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<AcademicsAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<StudentAccountsAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<StudentPortalAPIAuthorizationMessageHandler>();
-            builder.Services.AddScoped<ReportsAuthorizationMessageHandler>();
-            builder.Services.AddScoped<QueryAPIAuthorizationMessageHandler>();
-
-            var admissionsUri = apiUrlProvider.GetApiUrl("Admissions");
-            var documentManagementUri = apiUrlProvider.GetApiUrl("DocumentManagement");
-            var communicationsUri = apiUrlProvider.GetApiUrl("Communications");
-            var financialAidUri = apiUrlProvider.GetApiUrl("FinancialAid");
-            var systemConfigurationUri = apiUrlProvider.GetApiUrl("SystemConfiguration");
-            var academicsUri = apiUrlProvider.GetApiUrl("Academics");
-            var studentPortalUri = apiUrlProvider.GetApiUrl("StudentPortal");
-            var reportsUri = apiUrlProvider.GetApiUrl("Reports");
-            var careerServicesUri = apiUrlProvider.GetApiUrl("CareerServices");
-            var studentAccountsUri = apiUrlProvider.GetApiUrl("StudentAccounts");
-
-            // Handlers run in the order added: the shared header handler first, then the area's
-            // authorization handler.
-            builder.Services.AddHttpClient("StudentPortalAPI", client => client.BaseAddress = new Uri(studentPortalUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<StudentPortalAPIAuthorizationMessageHandler>();
-
-            // Same base address as "StudentPortalAPI" but without an authorization handler, for
-            // calls made before or without sign-in.
-            builder.Services.AddHttpClient("StudentPortalAPIAnonymous", client => client.BaseAddress = new Uri(studentPortalUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>();
-
-            builder.Services.AddHttpClient("Reports", client => client.BaseAddress = new Uri(reportsUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<ReportsAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("AcademicsAPI", client => client.BaseAddress = new Uri(academicsUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<AcademicsAPIAuthorizationMessageHandler>();
-
-
-            builder.Services.AddHttpClient("FinancialAidAPI", client => client.BaseAddress = new Uri(financialAidUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<FinancialAidAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("SystemConfigurationAPI", client => client.BaseAddress = new Uri(systemConfigurationUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<SystemConfigurationAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("AdmissionsAPI", client => client.BaseAddress = new Uri(admissionsUri))
-                            .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-                            .AddHttpMessageHandler<AdmissionsAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("DocumentManagementAPI", client => client.BaseAddress = new Uri(documentManagementUri))
-                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-                .AddHttpMessageHandler<DocumentManagementAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("CommunicationsAPI", client => client.BaseAddress = new Uri(communicationsUri))
-                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-                .AddHttpMessageHandler<CommunicationsAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("StudentAccountsAPI", client => client.BaseAddress = new Uri(studentAccountsUri))
-              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-              .AddHttpMessageHandler<StudentAccountsAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddHttpClient("CareerServicesAPI", client => client.BaseAddress = new Uri(careerServicesUri))
-                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-                .AddHttpMessageHandler<CareerServicesAPIAuthorizationMessageHandler>();
-
-            // The Query base URL is looked up inside the lambda, so GetApiUrl runs when the client
-            // is first created, not during startup.
-            builder.Services.AddHttpClient("QueryAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("Query")))
-                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
-                .AddHttpMessageHandler<QueryAPIAuthorizationMessageHandler>();
-
-            builder.Services.AddLocalization();
-            builder.Services.AddTelerikBlazor();
+            ConfigureServices(builder.Services, apiUrlProvider);
             builder.Services.AddMsalAuthentication(options =>
             {
                 builder.Configuration.Bind("AzureAdB2C", options.ProviderOptions.Authentication);
@@ -247,6 +119,142 @@ namespace WelreVio.Sis.StudentPortal.SPA
             CultureInfo.DefaultThreadCurrentUICulture = ci;
 
             await host.RunAsync();
+        }
+
+        /// <summary>
+        /// The services, named HTTP clients and message handlers of the portal; the tests register them the same way.
+        /// </summary>
+        public static void ConfigureServices(IServiceCollection services, ApiUrlProvider apiUrlProvider)
+        {
+            services.AddSingleton<IApiUrlProvider>(sp => apiUrlProvider);
+
+            services.AddScoped<HttpClientAddRequestHeaderMessageHandler>();
+
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Academics.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentsService>();
+            services.AddTransient<ICoursesService, CoursesService>();
+            services.AddTransient<ITermsService, TermsService>();
+
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.IInstitutionsService, InstitutionsService>();
+
+            services.AddTransient<IUserProfileService, UserProfileService>();
+
+            services.AddTransient<ITermCourseSectionsService, TermCourseSectionsService>();
+
+
+            // Fully qualified because DocumentManagement and Communication each define an
+            // IPeopleService; the same applies to the IStudentsService and IProgramsService pairs.
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.DocumentManagement.IPeopleService, PeopleService>();
+            services.AddTransient<IDocumentsService, DocumentsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Admissions.IProgramsService, WelreVio.Sis.StudentPortal.SPA.Services.ProgramsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Academics.IProgramsService, WelreVio.Sis.StudentPortal.SPA.Services.AcademicsProgramsService>();
+            services.AddTransient<IProgramApplicationsService, ProgramApplicationsService>();
+            services.AddTransient<ISelectListService, SelectListService>();
+            services.AddTransient<IOrganizationsService, OrganizationsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Communication.IPeopleService, CommunicationPeopleService>();
+            services.AddTransient<IRelationshipTypesService, RelationshipTypesService>();
+            services.AddTransient<IDocumentationRequestsService<WelreVio.Sis.WebApp.Shared.Models.DocumentManagement.DocumentationRequestModel>, StudentDocumentRequestsService>();
+            services.AddTransient<IDocumentDefinitionsService, DocumentDefinitionsService>();
+            services.AddTransient<IDocumentationRequestDefinitionsService, DocumentationRequestDefinitionsService>();
+            services.AddTransient<IIntegrationSectionsService, IntegrationSectionsService>();
+            services.AddTransient<IEmployerJobsService, EmployerJobsService>();
+            services.AddTransient<ITransactionsService, TransactionsService>();
+            services.AddTransient<IStudentAcademicYearsService, WelreVio.Sis.StudentPortal.SPA.Services.FinancialAid.StudentAcademicYearsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.FinancialAid.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.FinancialAid.StudentsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.StudentAccounts.IStudentsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.StudentsService>();
+
+            services.AddTransient<ITransactionTypesService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.TransactionTypesService>();
+            services.AddTransient<ITransactionDescriptionsService, WelreVio.Sis.StudentPortal.SPA.Services.StudentAccounts.TransactionDescriptionsService>();
+
+            // Singleton, so menu state lasts for the whole browser session rather than per
+            // component.
+            services.AddSingleton<IMenuService, MenuService>();
+
+            services.AddScoped<AdmissionsAPIAuthorizationMessageHandler>();
+            services.AddScoped<AdmissionsReportsAuthorizationMessageHandler>();
+            services.AddScoped<CareerServicesAPIAuthorizationMessageHandler>();
+            services.AddScoped<CommunicationsAPIAuthorizationMessageHandler>();
+            services.AddScoped<FacilitiesAPIAuthorizationMessageHandler>();
+            services.AddScoped<DocumentManagementAPIAuthorizationMessageHandler>();
+
+            // Registers IDocumentDefinitionsService a second time with the same implementation;
+            // the later registration is the one resolved for a single injection.
+            services.AddTransient<IDocumentDefinitionsService, DocumentDefinitionsService>();
+
+            services.AddScoped<FinancialAidAPIAuthorizationMessageHandler>();
+            services.AddScoped<SystemConfigurationAPIAuthorizationMessageHandler>();
+            services.AddScoped<AcademicsAPIAuthorizationMessageHandler>();
+            services.AddScoped<StudentAccountsAPIAuthorizationMessageHandler>();
+            services.AddScoped<StudentPortalAPIAuthorizationMessageHandler>();
+            services.AddScoped<ReportsAuthorizationMessageHandler>();
+            services.AddScoped<QueryAPIAuthorizationMessageHandler>();
+
+            var admissionsUri = apiUrlProvider.GetApiUrl("Admissions");
+            var documentManagementUri = apiUrlProvider.GetApiUrl("DocumentManagement");
+            var communicationsUri = apiUrlProvider.GetApiUrl("Communications");
+            var financialAidUri = apiUrlProvider.GetApiUrl("FinancialAid");
+            var systemConfigurationUri = apiUrlProvider.GetApiUrl("SystemConfiguration");
+            var academicsUri = apiUrlProvider.GetApiUrl("Academics");
+            var studentPortalUri = apiUrlProvider.GetApiUrl("StudentPortal");
+            var reportsUri = apiUrlProvider.GetApiUrl("Reports");
+            var careerServicesUri = apiUrlProvider.GetApiUrl("CareerServices");
+            var studentAccountsUri = apiUrlProvider.GetApiUrl("StudentAccounts");
+
+            // Handlers run in the order added: the shared header handler first, then the area's
+            // authorization handler.
+            services.AddHttpClient("StudentPortalAPI", client => client.BaseAddress = new Uri(studentPortalUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<StudentPortalAPIAuthorizationMessageHandler>();
+
+            // Same base address as "StudentPortalAPI" but without an authorization handler, for
+            // calls made before or without sign-in.
+            services.AddHttpClient("StudentPortalAPIAnonymous", client => client.BaseAddress = new Uri(studentPortalUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>();
+
+            services.AddHttpClient("Reports", client => client.BaseAddress = new Uri(reportsUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<ReportsAuthorizationMessageHandler>();
+
+            services.AddHttpClient("AcademicsAPI", client => client.BaseAddress = new Uri(academicsUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<AcademicsAPIAuthorizationMessageHandler>();
+
+
+            services.AddHttpClient("FinancialAidAPI", client => client.BaseAddress = new Uri(financialAidUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<FinancialAidAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("SystemConfigurationAPI", client => client.BaseAddress = new Uri(systemConfigurationUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<SystemConfigurationAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("AdmissionsAPI", client => client.BaseAddress = new Uri(admissionsUri))
+                            .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+                            .AddHttpMessageHandler<AdmissionsAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("DocumentManagementAPI", client => client.BaseAddress = new Uri(documentManagementUri))
+                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+                .AddHttpMessageHandler<DocumentManagementAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("CommunicationsAPI", client => client.BaseAddress = new Uri(communicationsUri))
+                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+                .AddHttpMessageHandler<CommunicationsAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("StudentAccountsAPI", client => client.BaseAddress = new Uri(studentAccountsUri))
+              .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+              .AddHttpMessageHandler<StudentAccountsAPIAuthorizationMessageHandler>();
+
+            services.AddHttpClient("CareerServicesAPI", client => client.BaseAddress = new Uri(careerServicesUri))
+                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+                .AddHttpMessageHandler<CareerServicesAPIAuthorizationMessageHandler>();
+
+            // The Query base URL is looked up inside the lambda, so GetApiUrl runs when the client
+            // is first created, not during startup.
+            services.AddHttpClient("QueryAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("Query")))
+                .AddHttpMessageHandler<HttpClientAddRequestHeaderMessageHandler>()
+                .AddHttpMessageHandler<QueryAPIAuthorizationMessageHandler>();
+
+            services.AddLocalization();
+            services.AddTelerikBlazor();
         }
     }
 }

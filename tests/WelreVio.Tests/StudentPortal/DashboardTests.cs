@@ -1,0 +1,88 @@
+using System.Text.Json.Nodes;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using WelreVio.Sis.StudentPortal.SPA.Shared;
+using WelreVio.Stubs.Api;
+using Xunit;
+using Index = WelreVio.Sis.StudentPortal.SPA.Pages.Index;
+
+namespace WelreVio.Tests.StudentPortal;
+
+public class DashboardTests : IDisposable
+{
+    private readonly ApiHost _api = new();
+
+    public void Dispose() => _api.Dispose();
+
+    private static IRenderedComponent<MainLayout> RenderDashboard(PortalContext portal) =>
+        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
+        {
+            b.OpenComponent<Index>(0);
+            b.CloseComponent();
+        })));
+
+    [Fact]
+    public void Signed_in_student_sees_their_dashboard_and_can_switch_enrollment()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderDashboard(portal);
+
+        page.WaitForAssertion(() =>
+        {
+            Assert.Contains("Maria Lopez", page.Markup);
+            Assert.Contains("Associate of Applied Science in Information Technology", page.Markup);
+            Assert.Contains("$769.50", page.Markup);
+            Assert.Contains("COM105", page.Markup);
+            Assert.Contains("Immunization Records Missing", page.Markup);
+            Assert.Contains("Daniel Okafor", page.Markup);
+            Assert.Contains("Northwind Moodle", page.Markup);
+            Assert.Contains("Final exam week", page.Markup);
+        }, TimeSpan.FromSeconds(10));
+
+        page.FindAll("button").First(b => b.TextContent.Trim() == "Graduated").Click();
+
+        Assert.Equal("1001", portal.Session["current-student"]);
+        var reloaded = RenderDashboard(portal);
+        reloaded.WaitForAssertion(() =>
+        {
+            var viewing = reloaded.Markup[reloaded.Markup.IndexOf("CURRENTLY_VIEWING")..reloaded.Markup.IndexOf("OTHER_STUDENT_ENROLLMENTS")];
+            Assert.Contains("Certificate in Web Development", viewing);
+        }, TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void A_hold_that_blocks_portal_login_sends_the_student_to_login_disabled()
+    {
+        _api.Data.Table("Holds").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["HoldReasonId"] = 4, ["DatePlacedOnHold"] = "2026-12-01T09:00:00+00:00" });
+        using var portal = new PortalContext(_api);
+        var navigation = portal.Services.GetRequiredService<NavigationManager>();
+
+        var page = RenderDashboard(portal);
+
+        page.WaitForState(() => navigation.Uri.EndsWith("/LoginDisabled"), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void An_unaccepted_login_consent_sends_the_student_to_consent()
+    {
+        _api.Data.Table("AcceptedTermsOfUse").Clear();
+        using var portal = new PortalContext(_api);
+        var navigation = portal.Services.GetRequiredService<NavigationManager>();
+
+        var page = RenderDashboard(portal);
+
+        page.WaitForState(() => navigation.Uri.EndsWith("/consent"), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void A_sign_in_with_no_student_account_shows_the_invalid_login_card()
+    {
+        using var portal = new PortalContext(_api, "nobody@students.northwind.example");
+
+        var page = RenderDashboard(portal);
+
+        page.WaitForAssertion(() => Assert.Contains("INVALID_LOGIN", page.Markup), TimeSpan.FromSeconds(10));
+        Assert.Equal("http://localhost/", portal.Services.GetRequiredService<NavigationManager>().Uri);
+    }
+}
