@@ -1,0 +1,1 @@
+// The Student Portal's scripts for its account, payments and reports pages.
