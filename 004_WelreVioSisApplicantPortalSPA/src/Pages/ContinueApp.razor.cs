@@ -293,7 +293,7 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
                 {
                     // The login state has to be set first, because the lookup that follows uses
                     // its Id.
-                    LoginState.SetLoginState(s);
+                    await LoginState.SetLoginState(s);
                     var model = await _applicantService.GetByIdAsync(LoginState.Id);
 
                     if (model.ProgramId == null)

@@ -8,7 +8,6 @@ using WelreVio.Sis.WebApp.Shared.Services.Admissions;
 using WelreVio.Sis.WebApp.Shared.Services.Communication;
 using WelreVio.Sis.WebApp.Shared.Services.DocumentManagement;
 using WelreVio.Web.Shared.Framework;
-using WelreVio.Web.Shared.HttpClientProviders;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
@@ -78,7 +77,7 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
         private IDataEntityCustomFieldValuesService _customFieldValueService { get; set; }
 
         [Inject]
-        private IPeopleService _peopleService { get; set; }
+        private WelreVio.Sis.WebApp.Shared.Services.DocumentManagement.IPeopleService _peopleService { get; set; }
 
         [Inject]
         private IDocumentDefinitionsService _documentDefinitionService { get; set; }

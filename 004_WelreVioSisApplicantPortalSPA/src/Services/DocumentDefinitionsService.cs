@@ -46,5 +46,13 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Services
         {
             return await _httpClient.GetFromJsonAsync<List<DocumentDefinitionListModel>>($"OnlineApplicantDocuments/DocumentDefinitions");
         }
+
+        public Task<HttpResponseMessage> AddAsync(DocumentDefinitionEditModel item) => throw new NotImplementedException();
+
+        public Task<HttpResponseMessage> UpdateAsync(DocumentDefinitionEditModel item) => throw new NotImplementedException();
+
+        public Task<List<DocumentReviewerModel>> GetRequiredDocumentReviewers(int documentId) => throw new NotImplementedException();
+
+        public Task<HttpResponseMessage> SaveDocumentDefinitionExtensionsAsync(int documentDefinitionId, List<ExtensionModel> model) => throw new NotImplementedException();
     }
 }

@@ -47,5 +47,15 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Services
             // thrown on failure, so callers must check IsSuccessStatusCode.
             return await _httpClient.PostAsync($"{ControllerName}/Documents/{documentId}/Image", content);
         }
+
+        public Task<byte[]> GetDocumentContentAsync(int id) => throw new NotImplementedException();
+
+        public Task<List<SignedDocumentSearchResultModel>> SearchSignedDocuments(int personId) => throw new NotImplementedException();
+
+        public Task<byte[]> GetSignedDocumentContentAsync(string accountId, string documentId) => throw new NotImplementedException();
+
+        public Task<List<IntegrationPreferenceModel>> GetProviderInfo() => throw new NotImplementedException();
+
+        public Task<HttpResponseMessage> DeleteDocumentAsync(int id) => throw new NotImplementedException();
     }
 }

@@ -28,4 +28,14 @@ public class HighSchoolsService(IHttpClientFactory httpClientFactory) : IHighSch
     {
         return await _httpClient.GetFromJsonAsync<List<HighSchoolListModel>>($"OnlineApplicants/HighSchools/Top/{amount}");
     }
+
+    public async Task<HighSchoolEditModel> GetAsync(int id) => await _httpClient.GetFromJsonAsync<HighSchoolEditModel>($"OnlineApplicants/HighSchools/{id}");
+
+    public Task<List<HighSchoolListModel>> GetListAsync() => throw new NotImplementedException();
+
+    public Task<List<HighSchoolListModel>> GetListAsync(bool activeOnly, int? id = null) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddAsync(HighSchoolEditModel item) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateAsync(HighSchoolEditModel item) => throw new NotImplementedException();
 }

@@ -17,4 +17,40 @@ public class InstitutionsService(IHttpClientFactory httpClientFactory) : IInstit
     [return: MaybeNull]
     public async Task<InstitutionModel?> GetAsync(int id) => await _httpClient.GetFromJsonAsync<InstitutionModel>
             ($"OnlineApplicants/Institutions/{id}");
+
+    public Task<List<InstitutionModel>> GetListAsync() => throw new NotImplementedException();
+
+    public Task<List<InstitutionModel>> GetListAsync(bool activeOnly, int? id = null) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddAsync(InstitutionModel item) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateAsync(InstitutionModel item) => throw new NotImplementedException();
+
+    public Task<InstitutionModel?> GetDefaultAsync() => throw new NotImplementedException();
+
+    public Task<List<AnnouncementModel>?> GetAnnouncementsAsync() => throw new NotImplementedException();
+
+    public Task<List<CalendarItemListModel>?> GetCalendarItemsAsync() => throw new NotImplementedException();
+
+    public Task<List<StudentPortalContentElementListModel>?> GetStudentPortalContentElementsAsync() => throw new NotImplementedException();
+
+    public Task<List<StudentPortalContentElementListModel>?> GetStudentPortalContentElementsAsync(int studentStatusId) => throw new NotImplementedException();
+
+    public Task<StudentPortalContentElementEditModel?> GetStudentPortalContentElementAsync(int id) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateStudentPortalContactElementAsync(StudentPortalContentElementEditModel item) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddStudentPortalContactElementAsync(StudentPortalContentElementEditModel item) => throw new NotImplementedException();
+
+    public Task<List<SystemSettingModel>> GetInstitutionSettingsAsync() => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> SaveInstitutionSettingsAsync(List<SystemSettingModel> settings) => throw new NotImplementedException();
+
+    public Task<List<TermOfUseDetailModel>?> GetConsentForms() => throw new NotImplementedException();
+
+    public Task<AcceptedTermOfUseModel> GetAcceptedConsentForms(int studentId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> Copy(int id) => throw new NotImplementedException();
+
+    public Task<InstitutionModel?> GetStudentPortalSettingsByUrl(string url) => throw new NotImplementedException();
 }

@@ -30,4 +30,24 @@ public class LeadApplicationsService(IHttpClientFactory httpClientFactory) : ILe
     {
         return await _httpClient.GetFromJsonAsync<LeadApplicationEditModel>($"OnlineApplicants/LeadApplications/Institution/{institutionId}");
     }
+
+    public Task<LeadApplicationEditModel> GetAsync(int id) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddAsync(LeadApplicationEditModel item) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateAsync(LeadApplicationEditModel item) => throw new NotImplementedException();
+
+    public Task<LeadApplicationPageEditModel> GetLeadApplicationPageAsync(int leadApplicationId, int pageId) => throw new NotImplementedException();
+
+    public Task<List<LeadApplicationPageListModel>> GetLeadApplicationPagesAsync(int leadApplicationId) => throw new NotImplementedException();
+
+    public Task<LeadApplicationFieldModel> GetLeadApplicationFieldAsync(int leadApplicationId, int pageId, int fieldId) => throw new NotImplementedException();
+
+    public Task<List<LeadApplicationFieldModel>> GetLeadApplicationFieldsAsync(int leadApplicationId, int pageId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddLeadApplicationPagesAsync(int leadApplicationId, LeadApplicationPageEditModel model) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateLeadApplicationPagesAsync(int leadApplicationId, int pageId, LeadApplicationPageEditModel model) => throw new NotImplementedException();
+
+    public Task<List<WelreVio.Sis.WebApp.Shared.Models.ReferenceItemModel>> GetPropertyNames() => throw new NotImplementedException();
 }

@@ -48,4 +48,6 @@ public class PeopleService(IHttpClientFactory httpClientFactory) : IPeopleServic
     /// </summary>
     public async Task<HttpResponseMessage> AddDocumentReviewAsync(int personId, int documentId, DocumentReviewModel model) =>
     await _httpClient.PostAsJsonAsync($"{ControllerName}/{PeopleCollectionName}/{personId}/{DocumentsCollectionName}/{documentId}/{ReviewsCollectionName}", model);
+
+    public Task<PersonModel> GetAsync(int id) => throw new NotImplementedException();
 }

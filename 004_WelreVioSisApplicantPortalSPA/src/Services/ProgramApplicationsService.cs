@@ -26,4 +26,24 @@ public class ProgramApplicationsService(IHttpClientFactory httpClientFactory) : 
     {
         return await _httpClient.GetFromJsonAsync<List<ProgramApplicationListModel>>("OnlineApplicants/ProgramApplications");
     }
+
+    public async Task<ProgramApplicationEditModel> GetAsync(int id) => await _httpClient.GetFromJsonAsync<ProgramApplicationEditModel>($"OnlineApplicants/ProgramApplications/{id}");
+
+    public Task<HttpResponseMessage> AddAsync(ProgramApplicationEditModel item) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateAsync(ProgramApplicationEditModel item) => throw new NotImplementedException();
+
+    public Task<ProgramApplicationPageEditModel> GetProgramApplicationPageAsync(int programApplicationId, int pageId) => throw new NotImplementedException();
+
+    public Task<List<ProgramApplicationPageListModel>> GetProgramApplicationPagesAsync(int programApplicationId) => throw new NotImplementedException();
+
+    public Task<ProgramApplicationFieldModel> GetProgramApplicationFieldAsync(int programApplicationId, int pageId, int fieldId) => throw new NotImplementedException();
+
+    public Task<List<ProgramApplicationFieldModel>> GetProgramApplicationFieldsAsync(int programApplicationId, int pageId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddProgramApplicationPagesAsync(int programApplicationId, ProgramApplicationPageEditModel model) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> UpdateProgramApplicationPagesAsync(int programApplicationId, int pageId, ProgramApplicationPageEditModel model) => throw new NotImplementedException();
+
+    public Task<List<WelreVio.Sis.WebApp.Shared.Models.ReferenceItemModel>> GetPropertyNames() => throw new NotImplementedException();
 }

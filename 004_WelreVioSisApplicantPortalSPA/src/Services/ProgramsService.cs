@@ -19,4 +19,14 @@ public class ProgramsService(IHttpClientFactory httpClientFactory) : IProgramsSe
         return await HttpClient.GetFromJsonAsync<List<ProgramDocumentDefinitionModel>>
             ($"OnlineApplicants/Programs/{programId}/ApplicantDocumentDefinitions");
     }
+
+    public Task<List<ProgramExamModel>> GetProgramExamsAsync(int programId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> AddProgramExamAsync(int programId, int examId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> RemoveProgramExamAsync(int programId, int examId) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> SaveProgramDocumentDefinitionsAsync(int programId, List<ProgramDocumentDefinitionModel> model) => throw new NotImplementedException();
+
+    public Task<HttpResponseMessage> RemoveProgramDocumentDefinitionAsync(int programId, int documentDefinitionId) => throw new NotImplementedException();
 }

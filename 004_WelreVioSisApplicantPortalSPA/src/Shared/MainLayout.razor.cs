@@ -169,6 +169,10 @@ public class MainLayout : LayoutComponentBase
             {
                 await _jsRuntime.InvokeAsync<string>("saveUserSessionSetting", "default-institution", _institution.Id.ToString());
             }
+            else
+            {
+                _institution = new InstitutionModel();
+            }
         }
     }
 }
