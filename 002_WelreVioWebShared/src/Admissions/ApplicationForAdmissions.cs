@@ -202,7 +202,7 @@ namespace WelreVio.Web.Shared.Admissions
 
             // There is no Next button on the last page. Count() throws if ProgramApplicationPages
             // is null, although the step rendering above allows a null list.
-            if (stepIndex != _programApplication.ProgramApplicationPages.Count() - 1)
+            if (stepIndex != _programApplication.ProgramApplicationPages?.Count() - 1)
             {
                 builder.OpenComponent<TelerikButton>(113);
                 builder.AddComponentParameter(114, "Enabled", _nextEnabled);
