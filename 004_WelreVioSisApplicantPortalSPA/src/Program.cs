@@ -2,34 +2,33 @@ using Blazored.LocalStorage;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Telerik.Blazor.Services.Extensions;
-using WelreVio.Sis.ApplicantPortal.SPA;
 using WelreVio.Sis.ApplicantPortal.SPA.Services;
 using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Sis.WebApp.Shared.Services.Admissions;
 using WelreVio.Sis.WebApp.Shared.Services.Communication;
 using WelreVio.Sis.WebApp.Shared.Services.DocumentManagement;
 
-var builder = WebAssemblyHostBuilder.CreateDefault(args);
-builder.RootComponents.Add<App>("#app");
-builder.RootComponents.Add<HeadOutlet>("head::after");
-
-var apiUrlProvider = new ApiUrlProvider(builder.HostEnvironment.BaseAddress, builder.Configuration["ApiBaseEndpoint"] ?? "https://localhost");
-builder.Services.AddSingleton<IApiUrlProvider>(apiUrlProvider);
-builder.Services.AddHttpClient("AdmissionsAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("Admissions")));
-builder.Services.AddHttpClient("DocumentManagementAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("DocumentManagement")));
-Startup.AddServices(builder.Services);
-
-await builder.Build().RunAsync();
-
 namespace WelreVio.Sis.ApplicantPortal.SPA
 {
-    public static class Startup
+    public class Program
     {
-        /// <summary>
-        /// Everything the pages inject besides the named HttpClients.
-        /// </summary>
-        public static void AddServices(IServiceCollection services)
+        public static async Task Main(string[] args)
         {
+            var builder = WebAssemblyHostBuilder.CreateDefault(args);
+            builder.RootComponents.Add<App>("#app");
+            builder.RootComponents.Add<HeadOutlet>("head::after");
+            AddServices(builder.Services, new ApiUrlProvider(builder.HostEnvironment.BaseAddress, builder.Configuration["ApiBaseEndpoint"] ?? "https://localhost"));
+            await builder.Build().RunAsync();
+        }
+
+        /// <summary>
+        /// The named API clients (module addresses from the provider) and everything the pages inject.
+        /// </summary>
+        public static void AddServices(IServiceCollection services, IApiUrlProvider apiUrlProvider)
+        {
+            services.AddSingleton(apiUrlProvider);
+            services.AddHttpClient("AdmissionsAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("Admissions")));
+            services.AddHttpClient("DocumentManagementAPI", client => client.BaseAddress = new Uri(apiUrlProvider.GetApiUrl("DocumentManagement")));
             services.AddLocalization();
             services.AddTelerikBlazor();
             services.AddBlazoredLocalStorage();
