@@ -29,7 +29,11 @@ public class JobTests : PortalContext
         Assert.Null(Applicant("casey@mail.example").S("Password"));
 
         cut.Find("#pwd2").Input("Secret-123");
+        var storageWrite = JSInterop.SetupVoid("localStorage.setItem", _ => true);
         cut.Find("form").Submit();
+        // The sign-in state is stored before the applicant is looked up by its id, as a browser's storage answers later.
+        WaitFor(() => Assert.Single(storageWrite.Invocations));
+        storageWrite.SetVoidResult();
         At("/program");
         Assert.Equal("Secret-123", Applicant("casey@mail.example").S("Password"));
         cut.WaitForAssertion(() => Assert.Contains("SIGN_OUT", cut.Markup), TimeSpan.FromSeconds(10));

@@ -1,0 +1,70 @@
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Nodes;
+using Bunit;
+using WelreVio.Sis.ApplicantPortal.SPA.Shared;
+using WelreVio.Sis.WebApp.Shared.Models.Admissions;
+using WelreVio.Stubs.Api;
+using Xunit;
+
+namespace WelreVio.Tests.ApplicantPortal;
+
+public class RuleTests : PortalContext
+{
+    [Fact]
+    public void Next_refuses_a_page_with_a_required_field_empty_and_submit_checks_every_page()
+    {
+        var cut = Open("/leads/1/apply");
+        Wait(cut, "#FirstName").Input("Avery");
+        cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
+        Assert.Contains("PLEASE_ENTER_VALUES_FOR_ALL_REQUIRED_FIELDS", cut.Markup);
+        Assert.NotNull(cut.Find("#LastName"));
+
+        cut.Find("#LastName").Input("Stone");
+        cut.Find("#EmailAddress").Input("avery@mail.example");
+        cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
+        Wait(cut, "#ProgramId");
+        cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click();
+
+        var missing = cut.FindAll("ul.text-error li").Select(li => li.TextContent).ToList();
+        Assert.Equal(["Your interest: Program.", "Your interest: How did you hear about us?."], missing);
+        Assert.Empty(Db.T("Leads"));
+    }
+
+    [Fact]
+    public void Leads_waits_for_a_choice_when_several_institutions_take_requests()
+    {
+        Db.Table("Institutions").Add(new JsonObject { ["Id"] = 2, ["Name"] = "Southport College" });
+        Db.Table("LeadApplications").Add(new JsonObject { ["Id"] = 2, ["InstitutionId"] = 2, ["Name"] = "Southport requests" });
+
+        var cut = Open("/leads");
+        cut.Find("[id='institutionId']").ParentElement!.QuerySelector("button")!.Click();
+        cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll("li.k-list-item").Count), TimeSpan.FromSeconds(10));
+        Assert.Equal("http://localhost/leads", Nav.Uri);
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task IsSignedIn_reads_the_state_stored_under_sessinfo(bool stored)
+    {
+        JSInterop.Setup<bool>("localStorage.hasOwnProperty", "sessinfo").SetResult(stored);
+        JSInterop.Setup<string>("localStorage.getItem", "sessinfo").SetResult("""{"Id":1,"FirstName":"Jordan","Token":"t-1","InstitutionId":1}""");
+        var cut = Render<LoginState>();
+        var state = cut.Instance;
+        var signedIn = false;
+
+        await cut.InvokeAsync(async () => signedIn = await state.IsSignedIn());
+        Assert.Equal(stored, signedIn);
+        Assert.Equal(stored ? ("Jordan", "t-1") : ("", ""), (state.FirstName, state.Token));
+    }
+
+    [Fact]
+    public void Password_must_be_confirmed()
+    {
+        var errors = new List<ValidationResult>();
+        var model = new PasswordModel { Password = "Secret-123", ConfirmPassword = "Secret-999" };
+
+        Assert.False(Validator.TryValidateObject(model, new ValidationContext(model), errors, true));
+        Assert.Equal(nameof(PasswordModel.ConfirmPassword), errors.Single().MemberNames.Single());
+    }
+}
