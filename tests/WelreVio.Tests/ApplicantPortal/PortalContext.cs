@@ -46,7 +46,11 @@ public abstract class PortalContext : BunitContext
     protected IRenderedComponent<App> Open(string url)
     {
         Nav.NavigateTo(url);
-        return _app ??= Render<App>();
+        if (_app != null) return _app;
+        _app = Render<App>();
+        // The layout re-renders once the institution arrives; forms are filled after that.
+        _app.WaitForAssertion(() => Assert.Contains("Northwind Technical College Admissions", _app.Markup), TimeSpan.FromSeconds(10));
+        return _app;
     }
 
     protected void At(string path) => WaitFor(() => Assert.Equal("http://localhost/" + path.TrimStart('/'), Nav.Uri));
