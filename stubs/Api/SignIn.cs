@@ -85,7 +85,8 @@ public static class SignIn
         api.MapGet("oauth2/v2.0/logout", (HttpContext context) =>
             string.IsNullOrEmpty(context.Request.Query["post_logout_redirect_uri"])
                 ? Results.Text("Signed out.")
-                : Results.Redirect(context.Request.Query["post_logout_redirect_uri"].ToString()));
+                : Results.Redirect(context.Request.Query["post_logout_redirect_uri"].ToString()
+                    + (string.IsNullOrEmpty(context.Request.Query["state"]) ? "" : "?state=" + Uri.EscapeDataString(context.Request.Query["state"].ToString()))));
     }
 
     static string Origin(HttpContext context) => $"{context.Request.Scheme}://{context.Request.Host}";
