@@ -399,9 +399,8 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
                     _uploadResult += "Upload failed, error code: " + uploadResult.ErrorCode;
                 }
             }
-            // With no file selected, a delete is sent on every successful save, whether or not a
-            // picture currently exists.
-            if (_file == null) //clear picture mean delete if picture exists.
+            // A delete is sent only when the picture was removed in this visit.
+            if (_imageChanged && _file == null) //clear picture mean delete if picture exists.
             {
                 using HttpClient httpClient = _httpClientFactory.CreateClient("StudentPortalAPI");
                 response = await httpClient.DeleteAsync("Profile/ProfilePicture");
@@ -902,6 +901,16 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
             {
                 group.OpenComponent<FormItem>(92);
                 group.AddAttribute(93, "Template", (RenderFragment)RenderPrivacyGrid);
+                group.CloseComponent();
+                group.OpenComponent<FormItem>(106);
+                group.AddAttribute(107, "Template", (RenderFragment)(link =>
+                {
+                    link.OpenElement(108, "a");
+                    link.AddAttribute(109, "class", "consent-link");
+                    link.AddAttribute(110, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleConsentClick));
+                    link.AddContent(111, _loc["STUDENT_DISCLOSURE_AND_CONSENT"].Value);
+                    link.CloseElement();
+                }));
                 group.CloseComponent();
             }));
             items.CloseComponent();
