@@ -23,9 +23,9 @@ public static class Profile
     public record ReleaseValue(int Id, List<int>? StudentInformationReleaseTypes, bool AllowRelease, string? GrantedToName, int RelationshipTypeId);
     public record ReleasesMessage(bool HasConfirmedDisclosureAndConsent, List<ReleaseValue>? StudentInformationReleases);
 
-    /// <summary>The caller's own person record for a route id; null (404) for anyone else's.</summary>
+    /// <summary>The caller's own person record for a route id (0 means the caller); null (404) for anyone else's.</summary>
     static JsonObject? Me(Store db, HttpContext context, int personId) =>
-        db.Who(context)!.Person is { } person && person.I("Id") == personId ? person : null;
+        db.Who(context)!.Person is { } person && (personId <= 0 || person.I("Id") == personId) ? person : null;
 
     static IResult Invalid(string field, string message) => Results.ValidationProblem(new Dictionary<string, string[]> { [field] = [message] });
 
@@ -134,6 +134,7 @@ public static class Profile
             if (person is null) return Results.NotFound();
             var model = new JsonObject { ["Id"] = personId, ["StudentIdentifier"] = db.Who(context)!.Student?.S("StudentIdentifier") };
             foreach (var field in PersonFields) model[field] = person[field == "BirthDate" ? "DateOfBirth" : field]?.DeepClone();
+            foreach (var flag in new[] { "BlockFERPAInformation", "SendtoFaServicer", "PushtoFaServicer" }) model[flag] = person.B(flag);
             model["FullName"] = string.Join(" ", new[] { person.S("FirstName"), person.S("MiddleName"), person.S("LastName"), person.S("Suffix") }.Where(n => !string.IsNullOrWhiteSpace(n)));
             return Results.Json(model);
         });
@@ -224,7 +225,7 @@ public static class Profile
         });
 
         communications.MapGet("People/{personId:int}/Contacts", (Store db, HttpContext context, int personId) =>
-            Me(db, context, personId) is null ? Results.NotFound() : Results.Json(db.T("Contacts").Where(c => c.I("PersonId") == personId).Select(c =>
+            Me(db, context, personId) is not { } person ? Results.NotFound() : Results.Json(db.T("Contacts").Where(c => c.I("PersonId") == person.I("Id")).Select(c =>
             {
                 var copy = c.DeepClone().AsObject();
                 copy.Remove("PersonId");

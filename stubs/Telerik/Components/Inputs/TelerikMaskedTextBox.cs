@@ -10,6 +10,7 @@ public class TelerikMaskedTextBox : TelerikInputBase<string>
     [Parameter] public string Mask { get; set; }
     [Parameter] public bool MaskOnFocus { get; set; }
     [Parameter] public string InputMode { get; set; }
+    [Parameter] public bool IncludeLiterals { get; set; }
     [Parameter] public EventCallback<object> OnChange { get; set; }
 
     private string ApplyMask(string text)
@@ -34,9 +35,13 @@ public class TelerikMaskedTextBox : TelerikInputBase<string>
         return result.ToString();
     }
 
+    // Like Telerik's default (IncludeLiterals false), the value holds only what was typed into the mask's digit places.
+    private string WithoutLiterals(string masked) =>
+        IncludeLiterals || string.IsNullOrEmpty(Mask) || masked == null ? masked : new string(masked.Where((c, i) => i < Mask.Length && Mask[i] == '0').ToArray());
+
     private async Task ChangeAsync(ChangeEventArgs e)
     {
-        await SetValueAsync(ApplyMask(e.Value?.ToString()));
+        await SetValueAsync(WithoutLiterals(ApplyMask(e.Value?.ToString())));
         await OnChange.InvokeAsync(Value);
     }
 
@@ -45,7 +50,7 @@ public class TelerikMaskedTextBox : TelerikInputBase<string>
         builder.OpenElement(0, "input");
         builder.AddAttribute(1, "id", Id);
         builder.AddAttribute(2, "class", $"k-maskedtextbox k-input{InvalidClass}");
-        builder.AddAttribute(3, "value", Value);
+        builder.AddAttribute(3, "value", ApplyMask(Value));
         builder.AddAttribute(4, "placeholder", Mask?.Replace('0', '_'));
         builder.AddAttribute(5, "inputmode", InputMode);
         builder.AddAttribute(6, "disabled", !Enabled);
