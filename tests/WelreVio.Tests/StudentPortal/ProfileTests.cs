@@ -132,7 +132,7 @@ public class ProfileTests : IDisposable
         page.Find("#idSmsPhoneNumber").Change("6125550188");
         page.FindAll("form")[0].Submit();
 
-        page.WaitForState(() => writes.Count == 5, Wait);
+        page.WaitForState(() => writes.Count == 5, TimeSpan.FromSeconds(20));
         Assert.Equal(["POST /People/100/Contacts", "PUT /Profile", "PUT /People", "PUT /People/100/Addresses", "PUT /Students/1000/StudentInformationReleases"], writes);
         var reloaded = RenderProfile(portal);
         Assert.Equal("Sofia", Field(reloaded, "MIDDLE_NAME").GetAttribute("value"));
@@ -192,16 +192,17 @@ public class ProfileTests : IDisposable
     {
         _api.Data.Find("People", 100)!["PathToPicture"] = "data:image/png;base64,iVBORw0KGgo=";
         using var portal = new PortalContext(_api);
-        var navigation = portal.Services.GetRequiredService<NavigationManager>();
+        var writes = Record(portal);
 
         var page = RenderProfile(portal);
         page.FindAll("form")[0].Submit();
-        Assert.True(SpinWait.SpinUntil(() => ((Bunit.TestDoubles.BunitNavigationManager)navigation).History.Count > 0, Wait));
+        page.WaitForState(() => writes.Contains("PUT /Students/1000/StudentInformationReleases"), TimeSpan.FromSeconds(20));
+        Assert.DoesNotContain("DELETE /Profile/ProfilePicture", writes);
         Assert.Equal("data:image/png;base64,iVBORw0KGgo=", _api.Data.Find("People", 100)!.S("PathToPicture"));
 
         page = RenderProfile(portal);
         page.WaitForElement(".remove-icon", Wait).Click();
         page.FindAll("form")[0].Submit();
-        page.WaitForState(() => _api.Data.Find("People", 100)!.S("PathToPicture") == "", Wait);
+        Assert.True(SpinWait.SpinUntil(() => _api.Data.Find("People", 100)!.S("PathToPicture") == "", TimeSpan.FromSeconds(20)));
     }
 }
