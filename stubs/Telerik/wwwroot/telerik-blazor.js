@@ -36,3 +36,12 @@ export function tooltip(selector, content) {
     const text = content.textContent.trim();
     if (text) document.querySelectorAll(selector).forEach(t => t.title = text);
 }
+
+export async function reportView(element, serviceUrl, token, report, parameters) {
+    const response = await fetch(`${serviceUrl}/render`, {
+        method: 'POST',
+        headers: { 'Content-Type': 'application/json', ...(token ? { Authorization: `Bearer ${token}` } : {}) },
+        body: JSON.stringify({ Report: report, Parameters: parameters })
+    });
+    element.innerHTML = response.ok ? await response.text() : `<p class="trv-error">The report service answered ${response.status}.</p>`;
+}

@@ -5,7 +5,7 @@ using Microsoft.JSInterop;
 
 namespace Telerik.ReportViewer.Blazor;
 
-// Shows which report the viewer would request from the report service, with its parameters.
+// Shows which report the viewer requests from the report service, with its parameters, and the service's rendering of it.
 public class ReportViewer : ComponentBase, IDisposable
 {
     public ReportViewer()
@@ -13,10 +13,13 @@ public class ReportViewer : ComponentBase, IDisposable
         Commands = new ReportViewerCommands(
             new ReportViewerCommand(_ => JS.InvokeVoidAsync("print").AsTask()),
             new ReportViewerCommand(_ => Task.CompletedTask),
-            new ReportViewerCommand(_ => InvokeAsync(StateHasChanged)));
+            new ReportViewerCommand(_ => ShowAsync()));
     }
 
     [Inject] private IJSRuntime JS { get; set; }
+
+    private ElementReference _pages;
+    private string _shown;
 
     [Parameter] public string ViewerId { get; set; }
     [Parameter] public string ServiceUrl { get; set; }
@@ -39,6 +42,21 @@ public class ReportViewer : ComponentBase, IDisposable
 
     public void Dispose()
     {
+    }
+
+    protected override async Task OnAfterRenderAsync(bool firstRender)
+    {
+        var source = ReportSource == null ? null : ReportSource.Report + System.Text.Json.JsonSerializer.Serialize(ReportSource.Parameters);
+        if (source == _shown) return;
+        _shown = source;
+        await ShowAsync();
+    }
+
+    private async Task ShowAsync()
+    {
+        if (ReportSource == null) return;
+        var module = await Telerik.Blazor.Components.StandInScript.Module(JS);
+        await module.InvokeVoidAsync("reportView", _pages, ServiceUrl, AuthenticationToken, ReportSource.Report, ReportSource.Parameters);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -67,6 +85,10 @@ public class ReportViewer : ComponentBase, IDisposable
             builder.CloseElement();
             builder.CloseElement();
         }
+        builder.CloseElement();
+        builder.OpenElement(16, "div");
+        builder.AddAttribute(17, "class", "trv-pages");
+        builder.AddElementReferenceCapture(18, element => _pages = element);
         builder.CloseElement();
         builder.CloseElement();
     }

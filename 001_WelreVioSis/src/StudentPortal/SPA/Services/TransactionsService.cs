@@ -68,9 +68,10 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
             throw new NotImplementedException();
         }
 
-        public Task<bool> ValidateMonerisPayment(string token)
+        public async Task<bool> ValidateMonerisPayment(string token)
         {
-            throw new NotImplementedException();
+            return await _httpClient.GetFromJsonAsync<bool>(
+                $"{TransactionsControllerName}/Moneris/{Uri.EscapeDataString(token)}/Validate");
         }
     }
 }
