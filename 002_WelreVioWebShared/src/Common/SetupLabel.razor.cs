@@ -100,7 +100,7 @@ public partial class SetupLabel : ComponentBase
 
         // Only second-level menu items are searched, and the scan stops at the first grant; a
         // non-matching path keeps looking.
-        for (var i=0; i< authorizedMenuItems.Count && !_isAllowed; i++)
+        for (var i=0; i< authorizedMenuItems?.Count && !_isAllowed; i++)
         {
             var menu = authorizedMenuItems[i];
 

@@ -76,8 +76,11 @@ public class TelerikGrid<TItem> : ComponentBase, IGridOwner
     private IEnumerable<ComponentBase> Columns => _parts.Where(p => p is GridColumn or GridCommandColumn or GridCheckboxColumn);
     private T Part<T>() where T : ComponentBase => _parts.OfType<T>().FirstOrDefault();
 
+    private bool _attached;
+
     protected override async Task OnInitializedAsync()
     {
+        _attached = true;
         var args = new GridStateEventArgs<TItem> { GridState = new GridState<TItem>() };
         await OnStateInit.InvokeAsync(args);
         ApplyState(args.GridState);
@@ -119,7 +122,11 @@ public class TelerikGrid<TItem> : ComponentBase, IGridOwner
         await RefreshAsync();
     }
 
-    public void Rebind() => _ = InvokeAsync(RefreshAsync);
+    // A grid instance that was never rendered has nothing to rebind.
+    public void Rebind()
+    {
+        if (_attached) _ = InvokeAsync(RefreshAsync);
+    }
 
     private void ApplyState(GridState<TItem> state)
     {
