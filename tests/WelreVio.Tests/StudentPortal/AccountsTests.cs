@@ -91,6 +91,7 @@ public class AccountsTests : IDisposable
         Act(() => page.Find("#customamount").Change("125.00"));
         Act(() => page.Find("#transactiontypes + button").Click());
         Act(() => page.FindAll(".k-popup li").First(li => li.TextContent.Contains("Card Payment")).MouseDown());
+        Act(() => Assert.Contains(page.FindAll(".k-combobox input"), i => i.GetAttribute("value") == "Tuition payment"));
         Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "CONTINUE").Click());
 
         var frame = page.WaitForElement("iframe[title=Payment]", TimeSpan.FromSeconds(10));
