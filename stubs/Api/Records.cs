@@ -94,7 +94,8 @@ public static class Records
             return row;
         }).ToList();
         var standing = rows.Where(r => !((string)r["Status"]!).StartsWith('I')).Select(r => r.I("CourseId")).ToHashSet();
-        var programCourses = program is null ? [] : program.Ids("MajorCourseIds").Concat(program.Ids("MinorCourseIds")).Distinct();
+        var programCourses = (program is null ? [] : program.Ids("MajorCourseIds").Concat(program.Ids("MinorCourseIds")))
+            .Concat(db.T("CoursePlans").Where(p => p.I("StudentId") == student.I("Id") && p.B("Added")).Select(p => p.I("CourseId"))).Distinct();
         rows.AddRange(programCourses.Where(id => !standing.Contains(id)).Select(id =>
         {
             var row = CourseRow(db, student, program, db.Find("Courses", id)!);
@@ -110,11 +111,12 @@ public static class Records
     {
         var inProgram = program is not null && program.Ids("MajorCourseIds").Concat(program.Ids("MinorCourseIds")).Contains(course.I("Id"));
         var credits = course.M("Credits");
+        var plan = db.T("CoursePlans").FirstOrDefault(p => p.I("StudentId") == student.I("Id") && p.I("CourseId") == course.I("Id"));
         return new JsonObject
         {
             ["StudentId"] = student.I("Id"), ["CourseId"] = course.I("Id"), ["CourseName"] = course.S("Name"), ["CourseCode"] = course.S("Code"),
             ["CreditHours"] = credits, ["CourseCreditHours"] = credits, ["MinimumCreditHours"] = credits, ["MaximumCreditHours"] = credits,
-            ["ClockOrCredit"] = program?.S("ClockOrCredit"), ["Status"] = "", ["StatusName"] = "", ["StudentCourseOriginTypeId"] = inProgram ? 1 : 0
+            ["ClockOrCredit"] = program?.S("ClockOrCredit"), ["Status"] = "", ["StatusName"] = "", ["StudentCourseOriginTypeId"] = inProgram ? 1 : plan?.B("Added") == true ? 2 : 0, ["PlannedTermId"] = plan?.N("PlannedTermId")
         };
     }
 

@@ -129,6 +129,30 @@ public partial class StudentCourseRegistrationForm : ComponentBase
         builder.OpenComponent<TelerikTabStrip>(22);
         builder.AddAttribute(23, "ChildContent", new RenderFragment(RenderViewTabs));
         builder.CloseComponent();
+
+        builder.OpenComponent<TelerikWindow>(24);
+        builder.AddAttribute(25, "Visible", showPrerequisites);
+        builder.AddAttribute(26, "Modal", true);
+        builder.AddAttribute(27, "Centered", true);
+        builder.AddAttribute(28, "WindowTitle", (RenderFragment)(title =>
+        {
+            title.AddContent(0, $"{_loc["PREREQUISITES"]}: {course.Code} - {course.Name}");
+            title.OpenElement(1, "span");
+            title.AddAttribute(2, "title", _loc["CLOSE"].Value);
+            title.AddAttribute(3, "style", "float: right; cursor: pointer; padding-left: 1rem;");
+            title.AddAttribute(4, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleClosePrerequisitesClick));
+            title.AddMarkupContent(5, "<i class=\"fal fa-window-close\"></i>");
+            title.CloseElement();
+        }));
+        builder.AddAttribute(29, "WindowContent", (RenderFragment)(content =>
+        {
+            content.OpenComponent<CoursePrerequisites>(0);
+            content.AddAttribute(1, "CourseRuleGroups", course.CoursePrerequisiteGroups);
+            content.AddAttribute(2, "ShowInEvaluationMode", true);
+            content.AddAttribute(3, "StudentPrereqResults", prereqRuleResults);
+            content.CloseComponent();
+        }));
+        builder.CloseComponent();
     }
 
     private void RenderCalendarTab(RenderTreeBuilder builder)

@@ -139,6 +139,12 @@ namespace WelreVio.Sis.StudentPortal.SPA
             services.AddTransient<IUserProfileService, UserProfileService>();
 
             services.AddTransient<ITermCourseSectionsService, TermCourseSectionsService>();
+            services.AddTransient<IGradeScalesService, WelreVio.Sis.StudentPortal.SPA.Services.Academics.GradeScalesService>();
+            services.AddTransient<IAttributesService, WelreVio.Sis.StudentPortal.SPA.Services.Academics.AttributesService>();
+            services.AddTransient<IGpaTypesService, WelreVio.Sis.StudentPortal.SPA.Services.Academics.GpaTypesService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Academics.IGradeLevelsService, WelreVio.Sis.StudentPortal.SPA.Services.Academics.GradeLevelsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.Admissions.IExamsService, WelreVio.Sis.StudentPortal.SPA.Services.Admissions.ExamsService>();
+            services.AddTransient<WelreVio.Sis.WebApp.Shared.Services.DocumentManagement.IDocumentStatusesService, WelreVio.Sis.StudentPortal.SPA.Services.DocumentManagement.DocumentStatusesService>();
 
 
             // Fully qualified because DocumentManagement and Communication each define an

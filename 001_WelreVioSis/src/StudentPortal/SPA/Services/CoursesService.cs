@@ -6,7 +6,7 @@ using System.Net.Http.Json;
 namespace WelreVio.Sis.StudentPortal.SPA.Services;
 
 /// <summary>
-/// Only GetListAsync is implemented; the other members throw NotImplementedException.
+/// GetListAsync and GetAsync are implemented; the other members throw NotImplementedException.
 /// </summary>
 public class CoursesService : CrudServiceBase<CourseListModel, CourseEditModel>, ICoursesService
 {
@@ -34,10 +34,34 @@ public class CoursesService : CrudServiceBase<CourseListModel, CourseEditModel>,
         return returnList;
     }
 
-    public override Task<CourseEditModel?> GetAsync(int id)
+    /// <summary>
+    /// Prerequisite rules arrive as plain CourseRule records; each is rebuilt as the rule kind its
+    /// Name gives, which CoursePrereqRule needs to show it.
+    /// </summary>
+    public override async Task<CourseEditModel?> GetAsync(int id)
     {
-        throw new NotImplementedException();
+        var course = await base.GetAsync(id);
+        foreach (var group in course?.CoursePrerequisiteGroups ?? [])
+        {
+            group.CoursePrerequisiteItems = group.CoursePrerequisiteItems.Select(r => r.Name switch
+            {
+                "REQUIRED_COURSE" => new PriorCourseRule(r.Name, r.Id, r.ItemId, r.ItemStatusId, r.MinimumValue, r.AllowConcurrent, r.AllowInProgress),
+                "COURSE_WITH_ATTRIBUTE" => new PriorCourseWithAttributeRule(r.Name, r.Id, r.ItemId, r.ItemStatusId, r.MinimumValue, r.AllowConcurrent, r.AllowInProgress),
+                "MIN_GPA" => new MinGpaRule(r.Name, r.Id, r.ItemId, r.MinimumValue),
+                "MAX_CREDITS_REMAINING" => new MaxCreditsRemainingRule(r.Name, r.Id, r.MaximumValue),
+                "MAX_HOURS_REMAINING" => new MaxHoursRemainingRule(r.Name, r.Id, r.MaximumValue),
+                "MIN_CREDITS_COMPLETE" => new MinCreditsCompleteRule(r.Name, r.Id, r.MinimumValue),
+                "MIN_HOURS_COMPLETE" => new MinHoursCompleteRule(r.Name, r.Id, r.MinimumValue),
+                "MIN_GRADE_LEVEL" => new MinGradeLevelRule(r.Name, r.Id, r.ItemId),
+                "REQUIRED_TEST" => new RequiredEntraceTestRule(r.Name, r.Id, r.ItemId, r.ItemStatusId, r.MinimumValue),
+                "REQUIRED_DOCUMENT" => new RequiredDocumentRule(r.Name, r.Id, r.ItemId, r.ItemStatusId),
+                _ => r
+            }).ToList();
+        }
+        return course;
     }
+
+    protected override string GetApiEndpointName(Type serviceType) => "AcademicsAPI";
 
     public Task<HttpResponseMessage> SaveAsync(CourseEditModel model)
     {

@@ -111,9 +111,9 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
             return list.ToList();
         }
 
-        public Task<HttpResponseMessage> AddCourse(int studentId, int courseId, bool associated = false)
+        public async Task<HttpResponseMessage> AddCourse(int studentId, int courseId, bool associated = false)
         {
-            throw new NotImplementedException();
+            return await _httpClient.PostAsync($"Students/courses/{courseId}?associated={(associated ? "true" : "false")}", null);
         }
 
         public Task<HttpResponseMessage> AddHold(int studentId, StudentHoldAddNewModel holdModel)
@@ -181,9 +181,9 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
             throw new NotImplementedException();
         }
 
-        public Task<HttpResponseMessage> GetCoursePrerequisites(int studentId, int courseId)
+        public async Task<HttpResponseMessage> GetCoursePrerequisites(int studentId, int courseId)
         {
-            throw new NotImplementedException();
+            return await _httpClient.GetAsync($"Students/courses/{courseId}/Prerequisites");
         }
 
         public Task<StudentDetailModel?> GetDetailsAsync(int studentId)

@@ -118,9 +118,15 @@ public class TermCourseSectionsService
         return list.ToList();
     }
 
-    public Task ChangeStudentSection(int fromSectionId, int toSectionId, int studentId, bool isAudit)
+    public async Task ChangeStudentSection(int fromSectionId, int toSectionId, int studentId, bool isAudit)
     {
-        throw new NotImplementedException();
+        await _portalHttpClient.PutAsJsonAsync($"TermCourseSections/{fromSectionId}/Students/ChangeSection",
+            new StudentChangeSectionModel
+            {
+                FromTermCourseSectionId = fromSectionId,
+                ToTermCourseSectionId = toSectionId,
+                IsAudit = isAudit
+            });
     }
 
     public Task<List<TermCourseSectionAssignmentModel>> GetAssignmentsBySectionIdAsync(int sectionId)

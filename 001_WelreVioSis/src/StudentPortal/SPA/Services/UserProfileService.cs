@@ -25,15 +25,11 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services
         }
 
         /// <summary>
-        /// Returns null until GetPreferencesAsync has loaded the profile, so that call must come
-        /// first.
+        /// Loads the profile on first use when GetPreferencesAsync has not run yet.
         /// </summary>
         public async Task<UserPreferenceItem> GetPreferenceAsync(string name, string defaultValue)
         {
-            if (_studentProfile == null)
-            {
-                return null;
-            }
+            _studentProfile ??= await _client.GetFromJsonAsync<StudentProfileModel>("Profile");
             var defaultStudentEnrollment = _studentProfile.GetDefaultStudentEnrollment();
             UserPreferenceItem result;
             // Only "Campus", "Institution" and "CampusName" are taken from the default enrollment;

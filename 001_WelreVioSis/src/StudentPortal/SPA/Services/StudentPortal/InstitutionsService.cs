@@ -32,7 +32,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Services.StudentPortal
 
         public async Task<List<CalendarItemListModel>> GetCalendarItemsAsync()
         {
-            return await Task.FromResult(new List<CalendarItemListModel>());
+            return await _httpClient.GetFromJsonAsync<List<CalendarItemListModel>>("Institutions/CalendarItems");
         }
 
         public async Task<List<StudentPortalContentElementListModel>> GetStudentPortalContentElementsAsync(int statusId)
