@@ -72,7 +72,7 @@ public static class Records
             var status = StatusCode(r.S("Status"), r.S("Grade"), term, db.Now);
             row["Id"] = r.I("Id");
             row["StudentTermCourseSectionId"] = section is null ? null : r.I("Id");
-            row["TermCourseSectionId"] = section?.I("Id");
+            row["TermCourseSectionId"] = status.StartsWith('I') ? null : section?.I("Id");
             row["TermCourseSectionStatusId"] = section?.I("StatusId");
             row["Status"] = status;
             row["StatusName"] = StatusNames.GetValueOrDefault(status, r.S("Status") ?? "");

@@ -1,4 +1,5 @@
 // Stand-in for the back-end API, written from this project's calls: the endpoints of the Student Portal's course registration and degree planning.
+using System.Globalization;
 using System.Text.Json.Nodes;
 
 namespace WelreVio.Stubs.Api;
@@ -214,8 +215,8 @@ public static class Registration
             var progress = StudentPortal.Progress(db, student);
             return Results.Json(new
             {
-                ProgramId = program.I("Id"), ProgramName = program.S("Name"), CreditsRequired = program.M("TotalCredits"), CreditsComplete = progress.M("CreditsComplete"),
-                OverallGpa = progress.M("OverallGpa"), IntitutionalGpa = progress.M("InstitutionalGpa"), ClockOrCredit = program.S("ClockOrCredit"),
+                ProgramId = program.I("Id"), ProgramName = program.S("Name"), CreditsRequired = program.M("TotalCredits"), CreditsComplete = Num(progress["CreditsComplete"]),
+                OverallGpa = Num(progress["OverallGpa"]), IntitutionalGpa = Num(progress["InstitutionalGpa"]), ClockOrCredit = program.S("ClockOrCredit"),
                 Categories = db.T("ProgramRequirements").Where(c => c.I("ProgramId") == program.I("Id")).Select(c => new
                 {
                     Id = c.I("Id"), ProgramCategoryId = c.I("Id"), Name = c.S("Name"), CourseCount = c.Ids("CourseIds").Count(),
@@ -246,6 +247,8 @@ public static class Registration
         if (plan is null && create) db.Table("CoursePlans").Add(plan = new JsonObject { ["StudentId"] = student.I("Id"), ["CourseId"] = courseId });
         return plan;
     }
+
+    static decimal Num(JsonNode? value) => decimal.Parse(value!.ToJsonString(), CultureInfo.InvariantCulture);
 
     static int CourseOf(Store db, JsonObject registration) => registration.N("CourseId") ?? db.Find("Sections", registration.N("SectionId"))!.I("CourseId");
 
@@ -300,8 +303,8 @@ public static class Registration
                 || r.S("Status") == "Pending Confirmation" && rule.B("AllowConcurrent")
                 || grades.FirstOrDefault(g => g.S("Code") == r.S("Grade")) is { } grade && grade.B("Passing")
                    && (rule.I("ItemStatusId") <= 0 || grade.M("Points") >= grades[rule.I("ItemStatusId") - 1].M("Points"))),
-            "MIN_CREDITS_COMPLETE" => progress.M("CreditsComplete") >= rule.M("MinimumValue"),
-            "MIN_GPA" => progress.M(rule.I("ItemId") == 2 ? "InstitutionalGpa" : "OverallGpa") >= rule.M("MinimumValue"),
+            "MIN_CREDITS_COMPLETE" => Num(progress["CreditsComplete"]) >= rule.M("MinimumValue"),
+            "MIN_GPA" => Num(progress[rule.I("ItemId") == 2 ? "InstitutionalGpa" : "OverallGpa"]) >= rule.M("MinimumValue"),
             _ => false
         };
         var results = new JsonArray();

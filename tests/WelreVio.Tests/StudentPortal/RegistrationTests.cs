@@ -1,0 +1,169 @@
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using AngleSharp.Dom;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using WelreVio.Sis.StudentPortal.SPA.Pages;
+using WelreVio.Sis.StudentPortal.SPA.Shared;
+using WelreVio.Sis.WebApp.Shared.Models.Academics;
+using WelreVio.Sis.WebApp.Shared.Services.Academics;
+using WelreVio.Stubs.Api;
+using Xunit;
+
+namespace WelreVio.Tests.StudentPortal;
+
+public class RegistrationTests : IDisposable
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    private readonly ApiHost _api = new();
+
+    public void Dispose() => _api.Dispose();
+
+    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal) where TPage : IComponent =>
+        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
+        {
+            b.OpenComponent<TPage>(0);
+            b.CloseComponent();
+        })));
+
+    private static IRenderedComponent<MainLayout> OpenRegistration(PortalContext portal, string term)
+    {
+        var page = RenderPage<CourseRegistration>(portal);
+        page.WaitForAssertion(() =>
+        {
+            Assert.NotEmpty(page.FindAll("[id^=crse-]"));
+            Assert.DoesNotContain("LOADING_TERM_COURSE_SECTIONS", page.Markup);
+        }, Wait);
+        page.Find(".k-combobox .k-input-button").Click();
+        page.WaitForAssertion(() => page.FindAll("tr.k-table-row").First(tr => tr.TextContent.Contains(term)).MouseDown(), Wait);
+        page.WaitForAssertion(() => Assert.NotNull(page.Find("#crse-12")), Wait);
+        return page;
+    }
+
+    private static void Click(IRenderedComponent<MainLayout> page, string selector) => page.WaitForAssertion(() => page.Find(selector).Click(), Wait);
+
+    private static IElement Mid(IRenderedComponent<MainLayout> page, string text, int skip = 0) =>
+        page.FindAll(".k-treeview-mid").Where(e => e.TextContent.Contains(text)).Skip(skip).First();
+
+    private static IElement Term(IRenderedComponent<MainLayout> page, string name) =>
+        page.FindAll(".k-treeview").Last().QuerySelectorAll(".k-treeview-mid").First(e => e.TextContent.Contains(name));
+
+    private static void Drag(IRenderedComponent<MainLayout> page, string course, string term)
+    {
+        page.WaitForAssertion(() => Mid(page, course).DragStart(), Wait);
+        page.WaitForAssertion(() => Term(page, term).Drop(), Wait);
+    }
+
+    private JsonObject? Plan(int courseId) => _api.Data.T("CoursePlans").FirstOrDefault(p => p.I("StudentId") == 1000 && p.I("CourseId") == courseId);
+
+    [Fact]
+    public void A_section_picked_and_confirmed_is_registered()
+    {
+        using var portal = new PortalContext(_api);
+        var page = OpenRegistration(portal, "Spring 2027");
+
+        Click(page, "#crse-19 .available-course-section");
+        Click(page, "#crse-19 button.course-action-button");
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-19 .pending-course-section")), Wait);
+        page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click();
+
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-19 .scheduled-course-section")), Wait);
+        Assert.Contains(_api.Data.T("Registrations"), r => r.I("StudentId") == 1000 && r.N("SectionId") == 603 && r.S("Status") == "Active");
+    }
+
+    [Fact]
+    public void A_course_dropped_on_a_term_is_planned_there()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<DegreePlanning>(portal);
+        page.WaitForAssertion(() => Assert.Contains("BUS210", page.Markup), Wait);
+
+        Drag(page, "BUS210", "Fall 2026");
+
+        page.WaitForAssertion(() => Assert.Equal(5, Plan(19)?.N("PlannedTermId")), Wait);
+        var reloaded = RenderPage<DegreePlanning>(portal);
+        reloaded.WaitForAssertion(() => Assert.Contains("BUS210", Term(reloaded, "Fall 2026").ParentElement!.TextContent), Wait);
+    }
+
+    [Fact]
+    public void A_section_that_overlaps_a_personal_time_warns_of_the_conflict()
+    {
+        using var portal = new PortalContext(_api);
+        var page = OpenRegistration(portal, "Spring 2027");
+
+        Click(page, "#crse-12 .available-course-section");
+        Assert.DoesNotContain("POSSIBLE_TIME_CONFLICTS", page.Find("#crse-12").TextContent);
+
+        Click(page, "#crse-19 .available-course-section");
+        Assert.Contains("POSSIBLE_TIME_CONFLICTS", page.Find("#crse-19").TextContent);
+        Assert.Contains("Work shift [WEDNESDAY]", page.Find("#crse-19").TextContent);
+        Assert.DoesNotContain("MONDAY", page.Find("#crse-19").TextContent);
+    }
+
+    [Fact]
+    public void A_registration_hold_hides_confirmation_and_the_api_refuses_to_register()
+    {
+        _api.Data.Table("Holds").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["HoldReasonId"] = 3, ["DatePlacedOnHold"] = "2026-12-01T09:00:00+00:00" });
+        using var portal = new PortalContext(_api);
+        var page = OpenRegistration(portal, "Spring 2027");
+
+        page.WaitForAssertion(() => Assert.Contains("REGISTRATION_HOLD", page.Markup), Wait);
+        Assert.DoesNotContain(page.FindAll("button"), b => b.TextContent == "CONFIRM_REGISTRATION");
+        var response = portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(603, -1, false, "", false, false, null).Result;
+        Assert.Contains("REGISTRATION_HOLD", response.Content.ReadAsStringAsync().Result);
+        Assert.DoesNotContain(_api.Data.T("Registrations"), r => r.N("SectionId") == 603);
+    }
+
+    [Fact]
+    public void Prerequisites_need_every_rule_of_an_and_group_and_one_of_an_or_group()
+    {
+        using var portal = new PortalContext(_api);
+        var students = portal.Services.GetRequiredService<IStudentsService>();
+        PrerequisiteModel Evaluate() => students.GetCoursePrerequisites(-1, 15).Result.Content.ReadFromJsonAsync<PrerequisiteModel>().Result!;
+
+        var before = Evaluate();
+        Assert.False(before.IsOk);
+        var rules = before.GroupResults.SelectMany(g => g.RuleResults).ToDictionary(r => r.RuleId, r => r.IsOk);
+        Assert.Equal(new Dictionary<int, bool> { [1] = true, [2] = false, [3] = false, [4] = false }, rules);
+        var refused = portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(602, -1, false, "", false, false, null).Result;
+        Assert.Contains("PREREQUISITE_VALIDATION_FAILED", refused.Content.ReadAsStringAsync().Result);
+
+        // CIS240 passed with a B: 31 credits complete, and the OR group is met by the course though the GPA is not.
+        _api.Data.Table("Registrations").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["CourseId"] = 12, ["Status"] = "Transfer", ["Grade"] = "B", ["IsTransfer"] = true });
+        var after = Evaluate();
+        Assert.True(after.IsOk);
+        Assert.False(after.GroupResults.SelectMany(g => g.RuleResults).Single(r => r.RuleId == 3).IsOk);
+        Assert.True(portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(602, -1, false, "", false, false, null).Result.IsSuccessStatusCode);
+
+        // The link to a course's prerequisites is offered only where the form is hosted for staff.
+        portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
+        var form = portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
+        {
+            b.OpenComponent<WelreVio.Web.Shared.Academics.StudentCourseRegistrationForm>(0);
+            b.AddComponentParameter(1, "StudentId", -1);
+            b.AddComponentParameter(2, "RegistrationFromAdminPortal", true);
+            b.CloseComponent();
+        })));
+        form.WaitForAssertion(() => form.FindAll("#crse-15 button").First(s => s.TextContent == "VIEW_PREREQUISITES").Click(), Wait);
+        form.WaitForAssertion(() => Assert.Contains("MIN_CREDITS_COMPLETE", form.Find(".k-window").TextContent), Wait);
+    }
+
+    [Fact]
+    public void Planning_in_a_what_if_program_saves_nothing()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<DegreePlanning>(portal);
+        page.WaitForAssertion(() => Assert.Contains("BUS210", page.Markup), Wait);
+        page.FindAll(".k-tabstrip-items li").Last().Click();
+        page.WaitForAssertion(() => page.FindAll(".k-tabstrip-content .k-combobox .k-input-button").Last().Click(), Wait);
+        page.WaitForAssertion(() => page.FindAll("li.k-list-item").First(li => li.TextContent.Contains("Certificate in Web Development")).MouseDown(), Wait);
+        page.WaitForAssertion(() => Assert.Contains("WEB102", page.Markup), Wait);
+
+        Drag(page, "WEB102", "Spring 2027");
+
+        page.WaitForAssertion(() => Assert.Contains("WEB102", Term(page, "Spring 2027").ParentElement!.TextContent), Wait);
+        Assert.Null(Plan(17));
+        Assert.Single(_api.Data.T("CoursePlans"));
+    }
+}
