@@ -16,7 +16,7 @@ public class RuleTests : PortalContext
         var cut = Open("/leads/1/apply");
         Wait(cut, "#FirstName").Input("Avery");
         cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
-        Assert.Contains("PLEASE_ENTER_VALUES_FOR_ALL_REQUIRED_FIELDS", cut.Markup);
+        cut.WaitForAssertion(() => Assert.Contains("PLEASE_ENTER_VALUES_FOR_ALL_REQUIRED_FIELDS", cut.Markup), TimeSpan.FromSeconds(10));
         Assert.NotNull(cut.Find("#LastName"));
 
         cut.Find("#LastName").Input("Stone");
@@ -25,8 +25,7 @@ public class RuleTests : PortalContext
         Wait(cut, "#ProgramId");
         cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click();
 
-        var missing = cut.FindAll("ul.text-error li").Select(li => li.TextContent).ToList();
-        Assert.Equal(["Your interest: Program.", "Your interest: How did you hear about us?."], missing);
+        cut.WaitForAssertion(() => Assert.Equal(["Your interest: Program.", "Your interest: How did you hear about us?."], cut.FindAll("ul.text-error li").Select(li => li.TextContent)), TimeSpan.FromSeconds(10));
         Assert.Empty(Db.T("Leads"));
     }
 

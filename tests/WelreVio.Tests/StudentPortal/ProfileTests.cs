@@ -170,6 +170,7 @@ public class ProfileTests : IDisposable
         edits[1].Click();
         void Enter(string value, string confirm)
         {
+            page.WaitForAssertion(() => Assert.Equal(2, page.FindAll(".k-window input[type=password]").Count), Wait);
             var inputs = page.FindAll(".k-window input[type=password]");
             inputs[0].Input(value);
             inputs[1].Input(confirm);

@@ -51,11 +51,11 @@ public class RecordsTests : IDisposable
         Assert.Equal(["Fall 2026 [FA26]", "Spring 2026 [SP26]", "Fall 2025 [FA25]"], page.FindAll("h6").Select(h => h.TextContent).Where(t => t.Contains('[')));
         Assert.DoesNotContain("FA26-5592", page.Markup);
         page.FindAll("span").First(s => s.TextContent == "SHOW_VALUE").MouseOver();
-        Assert.Contains("VALUE:  FA26-5592", page.Markup);
+        page.WaitForAssertion(() => Assert.Contains("VALUE:  FA26-5592", page.Markup), Wait);
 
         page.Find("span[title=CLOSE]").Click();
-        page.FindAll("button").First(b => b.TextContent == "VIEW_UNOFFICIAL_TRANSCRIPT").Click();
-        Assert.EndsWith("/grades/report", navigation.Uri);
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent == "VIEW_UNOFFICIAL_TRANSCRIPT").Click(), Wait);
+        page.WaitForState(() => navigation.Uri.EndsWith("/grades/report"), Wait);
     }
 
     [Fact]
@@ -70,7 +70,7 @@ public class RecordsTests : IDisposable
         Assert.Contains("Fall 2026Web Application Development01Daniel Okafor", Rows(page)[0].Replace("CIS210", ""));
 
         page.FindAll("button").First(b => b.TextContent == "VIEW_PRINT_SCHEDULE").Click();
-        Assert.EndsWith("/classschedule/report", navigation.Uri);
+        page.WaitForState(() => navigation.Uri.EndsWith("/classschedule/report"), Wait);
     }
 
     [Fact]
