@@ -1,0 +1,197 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using AngleSharp.Dom;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Forms;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Telerik.Blazor.Components;
+using WelreVio.Sis.StudentPortal.SPA.Pages;
+using WelreVio.Sis.StudentPortal.SPA.Shared;
+using WelreVio.Web.Shared.DocumentManagement;
+using Xunit;
+
+namespace WelreVio.Tests.StudentPortal;
+
+public class DocumentsTests : IDisposable
+{
+    private readonly ApiHost _api = new();
+
+    public void Dispose() => _api.Dispose();
+
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
+    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal, int? id = null) where TPage : IComponent =>
+        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
+        {
+            b.OpenComponent<TPage>(0);
+            if (id != null) b.AddComponentParameter(1, "id", id.Value);
+            b.CloseComponent();
+        })));
+
+    /// <summary>Opens the index-th combo box of the component and picks the entry that shows the text, as a click in its list does.</summary>
+    private static void Pick<T>(IRenderedComponent<T> host, int index, string text) where T : IComponent
+    {
+        IElement Combo() => host.FindAll(".k-combobox")[index];
+        host.WaitForAssertion(() =>
+        {
+            if (Combo().QuerySelector(".k-popup") is null) host.InvokeAsync(() => Combo().QuerySelector(".k-input-button")!.Click()).Wait();
+            Assert.Contains(Combo().QuerySelectorAll(".k-popup li, .k-popup tr"), e => e.TextContent.Contains(text));
+        }, Wait);
+        host.InvokeAsync(() => Combo().QuerySelectorAll(".k-popup li, .k-popup tr").First(e => e.TextContent.Contains(text)).TriggerEvent("onmousedown", new MouseEventArgs())).Wait();
+    }
+
+    private static void Click<T>(IRenderedComponent<T> host, Func<IElement, bool> button) where T : IComponent =>
+        host.InvokeAsync(() => host.FindAll("button").First(button).Click()).Wait();
+
+    /// <summary>Picks a file in the form's file input; the form renders that input anew when a document is chosen.</summary>
+    private static void Upload(IRenderedComponent<RequiredDocumentsForm> form, string fileName) =>
+        form.WaitForAssertion(() => form.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("%PDF-1.4 scan", fileName, contentType: "application/pdf")), Wait);
+
+    private JsonObject Row(string table, int id) => _api.Data.Find(table, id)!;
+
+    private async Task<HttpClient> DocumentManagement()
+    {
+        var client = _api.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("https://localhost:44339/") });
+        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await _api.SignInAsync(ApiHost.Student));
+        return client;
+    }
+
+    [Fact]
+    public void A_required_document_is_uploaded_and_shown_as_received()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<Documents>(portal);
+        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
+        var form = page.FindComponent<RequiredDocumentsForm>();
+
+        Pick(form, 0, "Immunization record");
+        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        Upload(form, "immunization-scan.pdf");
+
+        page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
+        var document = Row("Documents", 1);
+        Assert.Equal(1, (int)document["DocumentStatusId"]!);
+        Assert.Equal("%PDF-1.4 scan", Convert.FromBase64String((string)_api.Data.T("Files").Single(f => (string?)f["Name"] == (string?)document["StorageIdentifier"])["Content"]!).Aggregate("", (s, b) => s + (char)b));
+        Assert.Contains(_api.Data.T("DocumentReviews"), r => (int)r["DocumentId"]! == 1 && (int)r["ReviewedByPersonId"]! == 204);
+
+        var reloaded = RenderPage<Documents>(portal);
+        reloaded.WaitForAssertion(() => Assert.Contains("Immunization record:</span><span>[immunization-scan.pdf]", reloaded.Markup.Replace("\n", "")), Wait);
+    }
+
+    [Fact]
+    public void A_free_dynamic_document_is_requested_and_opens_as_a_dynamic_report()
+    {
+        using var portal = new PortalContext(_api);
+        var navigation = portal.Services.GetRequiredService<NavigationManager>();
+        var page = RenderPage<Documents>(portal);
+        var form = page.FindComponent<DocumentRequestsForm>();
+        form.WaitForAssertion(() => Assert.Contains("Letter of good standing", form.Markup), Wait);
+
+        Click(form, b => b.TextContent.Contains("REQUEST_NEW_DOCUMENT"));
+        Pick(form, 0, "Unofficial transcript");
+        Click(form, b => b.TextContent.Trim() == "SAVE");
+
+        form.WaitForAssertion(() => Assert.Contains(form.FindAll("tbody tr"), r => r.TextContent.Contains("Unofficial transcript")), Wait);
+        var added = _api.Data.T("DocumentationRequests").Single(r => (int)r["Id"]! == 5);
+        Assert.Equal(1, (int)added["DocumentationRequestDefinitionId"]!);
+        Assert.Equal(7, (int)added["StatusId"]!);
+        form.InvokeAsync(() => form.FindAll("tbody tr").Last(r => r.TextContent.Contains("Unofficial transcript")).QuerySelector("button")!.Click()).Wait();
+        form.WaitForAssertion(() => Assert.EndsWith("/dynamicreport/5", navigation.Uri), Wait);
+    }
+
+    [Fact]
+    public void A_processed_dynamic_request_is_shown_as_its_generated_pdf()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<DynamicReport>(portal, 1);
+
+        page.WaitForAssertion(() => Assert.StartsWith("%PDF-", System.Text.Encoding.ASCII.GetString(page.FindComponent<TelerikPdfViewer>().Instance.Data[..5])), Wait);
+        Assert.Contains("Maria Lopez - Enrollment verification letter", page.Markup);
+    }
+
+    [Theory]
+    [InlineData(1, "scan.PDF", 0)]
+    [InlineData(1, "photo.jpeg", 3)]
+    [InlineData(1, "notes.txt", 3)]
+    [InlineData(1, "scan.pdf.exe", 3)]
+    [InlineData(3, "photo-id.png", 0)]
+    [InlineData(3, "photo-id.pdf", 3)]
+    public async Task Only_a_file_of_an_extension_the_definition_allows_is_stored(int documentId, string fileName, int errorCode)
+    {
+        using var client = await DocumentManagement();
+        using var content = new MultipartFormDataContent { { new ByteArrayContent([1, 2, 3]), "\"files\"", fileName } };
+
+        var result = await (await client.PostAsync($"Documents/{documentId}/Image", content)).Content.ReadFromJsonAsync<JsonObject>();
+
+        Assert.Equal(errorCode, (int)result!["ErrorCode"]!);
+        Assert.Equal(errorCode == 0, Row("Documents", documentId)["StorageIdentifier"] is not null);
+    }
+
+    [Fact]
+    public void The_form_refuses_a_file_of_a_type_not_allowed_without_sending_it()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<Documents>(portal);
+        page.WaitForAssertion(() => Assert.Contains("Photo ID", page.Markup), Wait);
+        var form = page.FindComponent<RequiredDocumentsForm>();
+
+        Pick(form, 0, "Photo ID");
+        page.WaitForAssertion(() => Assert.Contains("jpg, png", form.Markup), Wait);
+        Upload(form, "photo-id.pdf");
+
+        page.WaitForAssertion(() => Assert.Equal("Invalid Format", form.Find(".k-combobox input").GetAttribute("value")), Wait);
+        Assert.Null(Row("Documents", 3)["StorageIdentifier"]);
+        Assert.Null(Row("Documents", 3)["DateReceived"]);
+    }
+
+    [Fact]
+    public void A_chargeable_request_waits_for_payment_until_its_payment_session_is_completed()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderPage<Documents>(portal);
+        var form = page.FindComponent<DocumentRequestsForm>();
+        form.WaitForAssertion(() => Assert.Contains("Letter of good standing", form.Markup), Wait);
+
+        Click(form, b => b.TextContent.Contains("REQUEST_NEW_DOCUMENT"));
+        Pick(form, 0, "Enrollment verification letter");
+        Click(form, b => b.TextContent.Trim() == "SAVE");
+        Assert.Contains("TERM_SELECTION_IS_REQUIRED_FOR_THIS_DOCUMENT", form.Markup);
+        Pick(form, 1, "Fall 2026");
+        Click(form, b => b.TextContent.Trim() == "SAVE");
+
+        form.WaitForAssertion(() => Assert.Contains("PAY_FOR_THIS_DOCUMENT ($5.00)", form.Markup), Wait);
+        var request = Row("DocumentationRequests", 5);
+        Assert.Equal((0, 5m, 5), ((int)request["StatusId"]!, (decimal)request["ChargeAmount"]!, (int)request["TermId"]!));
+
+        var session = new JsonObject { ["EntityType"] = "document", ["EntityId"] = 5, ["Status"] = "PM" };
+        _api.Data.Table("PaymentSessions").Add(session);
+        Click(form, b => b.GetAttribute("title") == "REFRESH");
+        form.WaitForAssertion(() => Assert.Contains("PAY_FOR_THIS_DOCUMENT ($5.00)", form.Markup), Wait);
+
+        session["Status"] = "CO";
+        Click(form, b => b.GetAttribute("title") == "REFRESH");
+        form.WaitForAssertion(() => Assert.DoesNotContain("PAY_FOR_THIS_DOCUMENT", form.Markup), Wait);
+        Assert.Equal(7, (int)Row("DocumentationRequests", 5)["StatusId"]!);
+    }
+
+    [Theory]
+    [InlineData(1, null, HttpStatusCode.OK, 7)]
+    [InlineData(2, null, HttpStatusCode.OK, 0)]
+    [InlineData(4, null, HttpStatusCode.OK, 3)]
+    [InlineData(3, 6, HttpStatusCode.BadRequest, null)]
+    [InlineData(5, null, HttpStatusCode.BadRequest, null)]
+    public async Task A_request_takes_its_status_from_its_definition_and_the_students_terms(int definitionId, int? termId, HttpStatusCode answer, int? status)
+    {
+        using var client = await DocumentManagement();
+
+        var response = await client.PostAsJsonAsync("DocumentationRequests", new { DocumentRequests = new[] { new { StudentId = 1000, DocumentationRequestDefinitionId = definitionId, TermId = termId, StatusId = 7 } } });
+
+        Assert.Equal(answer, response.StatusCode);
+        Assert.Equal(status, (int?)_api.Data.Find("DocumentationRequests", 5)?["StatusId"]);
+    }
+}
