@@ -14,6 +14,7 @@ public static class Documents
 {
     public const long MaxFileSize = 15 * 1024 * 1024;
     const int PendingPayment = 0, PaymentConfirmed = 2, Received = 3, InProcess = 4, Ready = 7;
+    const int DocumentPending = 1, DocumentReceived = 2;
 
     public static void Map(Func<string, bool, RouteGroupBuilder> module)
     {
@@ -36,7 +37,7 @@ public static class Documents
             if (string.IsNullOrWhiteSpace((string?)body["StorageIdentifier"]))
             {
                 document["StorageIdentifier"] = document["OriginalFileName"] = document["DateAccepted"] = null;
-                document["DocumentStatusId"] = 0;
+                document["DocumentStatusId"] = DocumentPending;
                 db.Table("DocumentReviews").RemoveAll(r => (int)r!["DocumentId"]! == id);
             }
             return Results.Ok();
@@ -69,7 +70,7 @@ public static class Documents
             var document = Own(db, context, db.Who(context)!.Person?.I("Id") ?? 0, id);
             if (document is null) return Results.NotFound();
             var file = context.Request.HasFormContentType ? (await context.Request.ReadFormAsync()).Files.GetFile("files") : null;
-            var error = UploadError(db, Definition(db, document), file?.FileName, file?.Length ?? 0);
+            var error = UploadError(Definition(db, document), file?.FileName, file?.Length ?? 0);
             if (error != 0) return Results.Json(new { Uploaded = false, ErrorCode = error, StoredFileName = (string?)null });
             using var content = new MemoryStream();
             await file!.CopyToAsync(content);
@@ -77,7 +78,7 @@ public static class Documents
             db.Table("Files").Add(new JsonObject { ["Name"] = name, ["ContentType"] = file.ContentType, ["Content"] = Convert.ToBase64String(content.ToArray()) });
             document["StorageIdentifier"] = name;
             document["OriginalFileName"] = file.FileName;
-            document["DocumentStatusId"] = 1;
+            document["DocumentStatusId"] = DocumentReceived;
             document["DateReceived"] ??= db.Now.ToString("s");
             return Results.Json(new { Uploaded = true, ErrorCode = 0, StoredFileName = FileUrl(context, name) });
         });
@@ -92,7 +93,7 @@ public static class Documents
 
         documents.MapGet("DocumentDefinitions/{id:int}/Extensions", (Store db, int id) =>
             db.Find("DocumentDefinitions", id) is { } definition
-                ? Results.Json(Extensions(db, definition).Select(e => new { DocumentDefinitionId = id, ExtensionId = e.I("Id"), Name = e.S("Name"), Code = e.S("Code") }))
+                ? Results.Json(Extensions(definition).Select((e, i) => new { DocumentDefinitionId = id, ExtensionId = i + 1, Name = e, Code = e.ToUpperInvariant() }))
                 : Results.NotFound());
 
         documents.MapGet("DocumentationRequestDefinitions", (Store db) => db.T("DocumentationRequestDefinitions").Select(d => new
@@ -171,10 +172,10 @@ public static class Documents
     }
 
     /// <summary>0 when the file may be stored; else 1 no file, 2 over 15 MB, 3 an extension the definition does not allow (compared as the form does).</summary>
-    public static int UploadError(Store db, JsonObject definition, string? fileName, long length) =>
+    public static int UploadError(JsonObject definition, string? fileName, long length) =>
         string.IsNullOrEmpty(fileName) || length == 0 ? 1
         : length > MaxFileSize ? 2
-        : Extensions(db, definition).Any(e => string.Equals(e.S("Name"), fileName.Split('.').Last(), StringComparison.OrdinalIgnoreCase)) ? 0 : 3;
+        : Extensions(definition).Contains(fileName.Split('.').Last(), StringComparer.OrdinalIgnoreCase) ? 0 : 3;
 
     /// <summary>A chargeable request waits for payment; a free dynamic one is ready at once unless staff review it; any other is received.</summary>
     public static int Status(JsonObject definition) =>
@@ -200,7 +201,8 @@ public static class Documents
 
     static JsonObject RequestDefinition(Store db, JsonObject request) => db.Find("DocumentationRequestDefinitions", request.I("DocumentationRequestDefinitionId"))!;
 
-    static IEnumerable<JsonObject> Extensions(Store db, JsonObject definition) => definition.Ids("ExtensionIds").Select(id => db.Find("Extensions", id)!);
+    /// <summary>The allowed extensions without their dot, as the upload form compares them with a file name's last part.</summary>
+    static IEnumerable<string> Extensions(JsonObject definition) => definition["Extensions"]?.AsArray().Select(e => e!.ToString().TrimStart('.')) ?? [];
 
     static string? FileUrl(HttpContext context, string? name) =>
         string.IsNullOrEmpty(name) ? null : $"{context.Request.Scheme}://{context.Request.Host}/Files/{Uri.EscapeDataString(name)}";
@@ -213,7 +215,7 @@ public static class Documents
             Id = d.I("Id"), PersonId = d.I("PersonId"), PersonFullName = db.PersonName(d.I("PersonId")), DocumentDefinitionId = definition.I("Id"),
             DocumentName = definition.S("Name"), DateCreated = d["DateCreated"], DateRequested = d["DateRequested"], DateDue = d["DateDue"],
             DateReceived = d["DateReceived"], DateAccepted = d["DateAccepted"], DocumentStatusId = d.I("DocumentStatusId"),
-            DocumentStatusName = db.T("DocumentStatuses").First(s => s.I("Id") == d.I("DocumentStatusId")).S("Name"),
+            DocumentStatusName = db.Find("DocumentStatuses", d.I("DocumentStatusId"))?.S("Name"),
             StorageIdentifier = FileUrl(context, d.S("StorageIdentifier")), OriginalFileName = d.S("OriginalFileName"),
             CanBeUploadedFromPortal = definition.B("CanBeUploadedFromPortal"), CanBeViewedFromPortal = definition.B("CanBeViewedFromPortal")
         };

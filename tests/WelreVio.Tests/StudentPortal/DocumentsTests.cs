@@ -75,7 +75,7 @@ public class DocumentsTests : IDisposable
 
         page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
         var document = Row("Documents", 1);
-        Assert.Equal(1, (int)document["DocumentStatusId"]!);
+        Assert.Equal(2, (int)document["DocumentStatusId"]!);
         Assert.Equal("%PDF-1.4 scan", Convert.FromBase64String((string)_api.Data.T("Files").Single(f => (string?)f["Name"] == (string?)document["StorageIdentifier"])["Content"]!).Aggregate("", (s, b) => s + (char)b));
         Assert.Contains(_api.Data.T("DocumentReviews"), r => (int)r["DocumentId"]! == 1 && (int)r["ReviewedByPersonId"]! == 204);
 
