@@ -153,22 +153,6 @@ public static class Documents
                     TermId = u.Term.I("Id"), Code = u.Term.S("Code"), Name = u.Term.S("Name"), StartDate = u.Term["StartDate"], EndDate = u.Term["EndDate"], u.WhereUsed
                 }))
                 : Results.NotFound());
-
-        portal.MapGet("Students/{studentId:int}", (Store db, HttpContext context, int studentId) =>
-        {
-            var student = db.StudentFor(context, studentId);
-            if (student is null) return Results.NotFound();
-            var person = db.Find("People", student.I("PersonId"))!;
-            return Results.Json(new
-            {
-                Id = student.I("Id"), PersonId = person.I("Id"), PortalUserId = person.N("PortalUserId"), Name = db.PersonName(person.I("Id")),
-                FirstName = person.S("FirstName"), LastName = person.S("LastName"), PreferredName = person.S("PreferredName"), EmailAddress = person.S("EmailAddress"),
-                StudentIdentifier = student.S("StudentIdentifier"), InstitutionId = student.I("InstitutionId"), CampusId = student.I("CampusId"),
-                ProgramId = student.I("ProgramId"), ProgramName = db.Find("Programs", student.I("ProgramId"))?.S("Name"), StartTermId = student.I("StartTermId"),
-                CatalogId = student.I("CatalogId"), CatalogName = student.S("CatalogName"), StatusId = student.I("StatusId"),
-                StatusName = db.Find("StudentStatuses", student.I("StatusId"))?.S("Name")
-            });
-        });
     }
 
     /// <summary>0 when the file may be stored; else 1 no file, 2 over 15 MB, 3 an extension the definition does not allow (compared as the form does).</summary>

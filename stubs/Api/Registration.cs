@@ -61,7 +61,8 @@ public static class Registration
             var person = db.Find("People", s.I("PersonId"))!;
             return Results.Json(new
             {
-                Id = s.I("Id"), PersonId = person.I("Id"), Name = db.PersonName(person.I("Id")), FirstName = person.S("FirstName"), LastName = person.S("LastName"),
+                Id = s.I("Id"), PersonId = person.I("Id"), PortalUserId = person.N("PortalUserId"), Name = db.PersonName(person.I("Id")), FirstName = person.S("FirstName"), LastName = person.S("LastName"),
+                PreferredName = person.S("PreferredName"), EmailAddress = person.S("EmailAddress"),
                 StudentIdentifier = s.S("StudentIdentifier"), ProgramId = s.I("ProgramId"), ProgramName = db.Find("Programs", s.I("ProgramId"))?.S("Name"),
                 CampusId = s.I("CampusId"), CampusName = db.Find("Campuses", s.I("CampusId"))?.S("Name"), InstitutionId = s.I("InstitutionId"),
                 StartTermId = s.I("StartTermId"), CatalogId = s.I("CatalogId"), CatalogName = s.S("CatalogName"), StatusId = s.I("StatusId"),
