@@ -42,7 +42,7 @@ public class DashboardTests : IDisposable
 
         page.FindAll("button").First(b => b.TextContent.Trim() == "Graduated").Click();
 
-        Assert.Equal("1001", portal.Session["current-student"]);
+        page.WaitForState(() => portal.Session.GetValueOrDefault("current-student") == "1001", TimeSpan.FromSeconds(10));
         var reloaded = RenderDashboard(portal);
         reloaded.WaitForAssertion(() =>
         {
