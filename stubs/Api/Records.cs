@@ -58,15 +58,18 @@ public static class Records
 
     /// <summary>
     /// The student's courses: one row per registration (with its term, section, grade and status code), then one row,
-    /// required and not yet registered, for each course of the program that has no registration still standing.
+    /// required and not yet registered, for each course of the program that has no registration. A drop stands for its
+    /// course only while it is the course's latest registration, so a course dropped and registered again shows once.
     /// </summary>
     public static List<JsonObject> StudentCourses(Store db, JsonObject student)
     {
         var program = db.Find("Programs", student.I("ProgramId"));
-        var rows = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id")).Select(r =>
+        int? CourseOf(JsonObject r) => r.N("CourseId") ?? db.Find("Sections", r.N("SectionId"))?.I("CourseId");
+        var registrations = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id")).ToList();
+        var rows = registrations.Where(r => r.S("Status") != "Dropped" || registrations.Last(o => CourseOf(o) == CourseOf(r)) == r).Select(r =>
         {
             var section = db.Find("Sections", r.N("SectionId"));
-            var course = db.Find("Courses", r.N("CourseId") ?? section?.I("CourseId"))!;
+            var course = db.Find("Courses", CourseOf(r))!;
             var term = db.Find("Terms", section?.I("TermId"));
             var row = CourseRow(db, student, program, course);
             var status = StatusCode(r.S("Status"), r.S("Grade"), term, db.Now);
@@ -93,7 +96,7 @@ public static class Records
             row["StatusDate"] = (r.S("DateDropped") ?? r.S("DateRegistered")) is { } changed ? new DateTimeOffset(DateTime.Parse(changed)).ToString("o") : null;
             return row;
         }).ToList();
-        var standing = rows.Where(r => !((string)r["Status"]!).StartsWith('I')).Select(r => r.I("CourseId")).ToHashSet();
+        var standing = rows.Select(r => r.I("CourseId")).ToHashSet();
         var programCourses = (program is null ? [] : program.Ids("MajorCourseIds").Concat(program.Ids("MinorCourseIds")))
             .Concat(db.T("CoursePlans").Where(p => p.I("StudentId") == student.I("Id") && p.B("Added")).Select(p => p.I("CourseId"))).Distinct();
         rows.AddRange(programCourses.Where(id => !standing.Contains(id)).Select(id =>

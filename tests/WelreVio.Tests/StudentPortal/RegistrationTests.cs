@@ -73,6 +73,22 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
+    public void A_course_dropped_in_another_term_is_listed_once_and_can_be_registered_again()
+    {
+        using var portal = new PortalContext(_api);
+        var page = OpenRegistration(portal, "Spring 2027");
+
+        Assert.Single(page.FindAll("#crse-12"));
+        Click(page, "#crse-12 .available-course-section");
+        Click(page, "#crse-12 button.course-action-button");
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-12 .pending-course-section")), Wait);
+        page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click();
+
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-12 .scheduled-course-section")), Wait);
+        Assert.Single(page.FindAll("#crse-12"));
+    }
+
+    [Fact]
     public void A_course_dropped_on_a_term_is_planned_there()
     {
         using var portal = new PortalContext(_api);
