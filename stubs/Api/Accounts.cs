@@ -7,7 +7,6 @@ using System.Net;
 using System.Text;
 using System.Text.Json.Nodes;
 using PdfSharp.Drawing;
-using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace WelreVio.Stubs.Api;
@@ -240,25 +239,6 @@ public static class Accounts
         using var stream = new MemoryStream();
         document.Save(stream);
         return stream.ToArray();
-    }
-
-    /// <summary>PDFsharp finds no fonts by itself off Windows: it gets the DejaVu Sans files from the system's font folders.</summary>
-    sealed class Fonts : IFontResolver
-    {
-        static readonly object Lock = new();
-
-        public static void Use()
-        {
-            lock (Lock)
-            {
-                GlobalFontSettings.FontResolver ??= new Fonts();
-            }
-        }
-
-        public FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic) => new(bold ? "DejaVuSans-Bold" : "DejaVuSans");
-
-        public byte[] GetFont(string faceName) => File.ReadAllBytes(new[] { "/usr/share/fonts", "/usr/local/share/fonts", "C:\\Windows\\Fonts" }
-            .Where(Directory.Exists).SelectMany(d => Directory.EnumerateFiles(d, faceName + ".ttf", SearchOption.AllDirectories)).First());
     }
 
     // Reports -----------------------------------------------------------------------------------------------------

@@ -5,7 +5,6 @@
 using System.Globalization;
 using System.Text.Json.Nodes;
 using PdfSharp.Drawing;
-using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace WelreVio.Stubs.Api;
@@ -366,24 +365,5 @@ public static class Documents
         foreach (var c in courses) lines.Add(new([c.Course.S("Code")!, c.Course.S("Name")!, c.Course.M("Credits").ToString("0.0", CultureInfo.InvariantCulture), c.Registration.S("Status")!]));
         lines.Add(new(["Office of the Registrar"]));
         return lines;
-    }
-
-    /// <summary>PDFsharp finds no fonts by itself off Windows: it gets the DejaVu Sans files from the system's font folders.</summary>
-    sealed class Fonts : IFontResolver
-    {
-        static readonly object Lock = new();
-
-        public static void Use()
-        {
-            lock (Lock)
-            {
-                GlobalFontSettings.FontResolver ??= new Fonts();
-            }
-        }
-
-        public FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic) => new(bold ? "DejaVuSans-Bold" : "DejaVuSans");
-
-        public byte[] GetFont(string faceName) => File.ReadAllBytes(new[] { "/usr/share/fonts", "/usr/local/share/fonts", "C:\\Windows\\Fonts" }
-            .Where(Directory.Exists).SelectMany(d => Directory.EnumerateFiles(d, faceName + ".ttf", SearchOption.AllDirectories)).First());
     }
 }

@@ -13,24 +13,24 @@ public class JobTests : PortalContext
     {
         var cut = Open("/");
         Wait(cut, "form input");
-        cut.FindAll("form input")[0].Change("Casey");
-        cut.FindAll("form input")[1].Change("Nguyen");
-        cut.FindAll("form input")[2].Change("casey@mail.example");
-        cut.Find("form").Submit();
+        cut.Act(() => cut.FindAll("form input")[0].Change("Casey"));
+        cut.Act(() => cut.FindAll("form input")[1].Change("Nguyen"));
+        cut.Act(() => cut.FindAll("form input")[2].Change("casey@mail.example"));
+        cut.Act(() => cut.Find("form").Submit());
         At("/thankyou");
         var link = Db.T("Outbox").Single(m => m.S("To") == "casey@mail.example").S("Link")!;
 
         cut = Open(link[link.IndexOf("/continue-app/")..]);
         cut.WaitForAssertion(() => Assert.Contains("casey@mail.example", cut.Find("#email").GetAttribute("value")), TimeSpan.FromSeconds(10));
-        cut.Find("#pwd").Input("Secret-123");
-        cut.Find("#pwd2").Input("Secret-999");
-        cut.Find("form").Submit();
+        cut.Act(() => cut.Find("#pwd").Input("Secret-123"));
+        cut.Act(() => cut.Find("#pwd2").Input("Secret-999"));
+        cut.Act(() => cut.Find("form").Submit());
         cut.WaitForAssertion(() => Assert.Contains("do not match", cut.Markup), TimeSpan.FromSeconds(5));
         Assert.Null(Applicant("casey@mail.example").S("Password"));
 
-        cut.Find("#pwd2").Input("Secret-123");
+        cut.Act(() => cut.Find("#pwd2").Input("Secret-123"));
         var storageWrite = JSInterop.SetupVoid("localStorage.setItem", _ => true);
-        cut.Find("form").Submit();
+        cut.Act(() => cut.Find("form").Submit());
         // The sign-in state is stored before the applicant is looked up by its id, as a browser's storage answers later.
         WaitFor(() => Assert.Single(storageWrite.Invocations));
         storageWrite.SetVoidResult();
@@ -47,13 +47,13 @@ public class JobTests : PortalContext
         cut.WaitForAssertion(() => cut.FindAll("button").Single(b => b.TextContent == "CHANGE_PASSWORD").Click(), TimeSpan.FromSeconds(10));
         At("/continue-app/7f3c9a1e-jordan-ellis/?instid=1");
         cut.WaitForAssertion(() => Assert.Contains("Hello Jordan", cut.Markup), TimeSpan.FromSeconds(10));
-        cut.Find("#pwd").Input("Changed-456");
-        cut.Find("#pwd2").Input("Changed-456");
-        cut.Find("form").Submit();
+        cut.Act(() => cut.Find("#pwd").Input("Changed-456"));
+        cut.Act(() => cut.Find("#pwd2").Input("Changed-456"));
+        cut.Act(() => cut.Find("form").Submit());
         At("/apply");
         Assert.Equal("Changed-456", Applicant("jordan.ellis@mail.example").S("Password"));
 
-        cut.FindAll("button").Single(b => b.TextContent == "SIGN_OUT").Click();
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent == "SIGN_OUT").Click());
         At("/sign-in");
         cut.WaitForAssertion(() => Assert.Contains("SIGN_UP", cut.Markup), TimeSpan.FromSeconds(10));
         SignIn("jordan.ellis@mail.example", "Welcome-2026");
@@ -65,11 +65,12 @@ public class JobTests : PortalContext
     public void Recover_password_after_the_captcha_mails_a_new_link()
     {
         var cut = Open("/forgotpassword");
-        Wait(cut, "#email").Input("jordan.ellis@mail.example");
+        Wait(cut, "#email");
+        cut.Act(() => cut.Find("#email").Input("jordan.ellis@mail.example"));
         var submit = cut.FindAll("button").Single(b => b.TextContent == "Submit");
         Assert.True(submit.HasAttribute("disabled"));
         cut.InvokeAsync(() => cut.FindComponent<ForgotPassword>().Instance.CallbackOnSuccess("token"));
-        cut.Find("form").Submit();
+        cut.Act(() => cut.Find("form").Submit());
 
         cut.WaitForAssertion(() => Assert.Contains("hidden", cut.Find("form").ParentElement!.ClassName), TimeSpan.FromSeconds(10));
         var token = Applicant("jordan.ellis@mail.example").S("AuthToken");
@@ -82,13 +83,14 @@ public class JobTests : PortalContext
     {
         var cut = Open("/leads");
         At("/leads/1/apply");
-        Wait(cut, "#FirstName").Input("Avery");
-        cut.Find("#LastName").Input("Stone");
-        cut.Find("#EmailAddress").Input("avery@mail.example");
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
+        Wait(cut, "#FirstName");
+        cut.Act(() => cut.Find("#FirstName").Input("Avery"));
+        cut.Act(() => cut.Find("#LastName").Input("Stone"));
+        cut.Act(() => cut.Find("#EmailAddress").Input("avery@mail.example"));
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click());
         Pick(cut, "ProgramId", "Certificate");
         Pick(cut, "1", "Friend or family");
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click();
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click());
 
         At("/leads/complete");
         var lead = Db.T("Leads").Single();
@@ -101,13 +103,13 @@ public class JobTests : PortalContext
         var cut = SignIn("jordan.ellis@mail.example", "Welcome-2026");
         At("/apply");
         Pick(Open("/program"), "programId", "Certificate");
-        cut.Find("form").Submit();
+        cut.Act(() => cut.Find("form").Submit());
         At("/apply");
         cut.WaitForAssertion(() => cut.Find("i.upload-file").Click(), TimeSpan.FromSeconds(10));
         cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("diploma", "diploma.pdf", contentType: "application/pdf"));
         var submit = () => cut.FindAll("button").Single(b => b.TextContent == "Submit");
         cut.WaitForAssertion(() => Assert.False(submit().HasAttribute("disabled")), TimeSpan.FromSeconds(10));
-        submit().Click();
+        cut.Act(() => submit().Click());
 
         At("/complete");
         var applicant = Applicant("jordan.ellis@mail.example");

@@ -65,16 +65,18 @@ public abstract class PortalContext : BunitContext
 
     protected static void Pick(IRenderedComponent<App> cut, string id, string text)
     {
-        Wait(cut, $"[id='{id}']").ParentElement!.QuerySelector("button")!.Click();
+        Wait(cut, $"[id='{id}']");
+        cut.Act(() => cut.Find($"[id='{id}']").ParentElement!.QuerySelector("button")!.Click());
         cut.WaitForAssertion(() => cut.FindAll("li.k-list-item").First(li => li.TextContent.Contains(text)).MouseDown(), TimeSpan.FromSeconds(10));
     }
 
     protected IRenderedComponent<App> SignIn(string email, string password)
     {
         var cut = Open("/sign-in");
-        Wait(cut, "form input").Change(email);
-        cut.Find("#pwd").Input(password);
-        cut.Find("form").Submit();
+        Wait(cut, "form input");
+        cut.Act(() => cut.Find("form input").Change(email));
+        cut.Act(() => cut.Find("#pwd").Input(password));
+        cut.Act(() => cut.Find("form").Submit());
         return cut;
     }
 

@@ -14,16 +14,17 @@ public class RuleTests : PortalContext
     public void Next_refuses_a_page_with_a_required_field_empty_and_submit_checks_every_page()
     {
         var cut = Open("/leads/1/apply");
-        Wait(cut, "#FirstName").Input("Avery");
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
+        Wait(cut, "#FirstName");
+        cut.Act(() => cut.Find("#FirstName").Input("Avery"));
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click());
         cut.WaitForAssertion(() => Assert.Contains("PLEASE_ENTER_VALUES_FOR_ALL_REQUIRED_FIELDS", cut.Markup), TimeSpan.FromSeconds(10));
         Assert.NotNull(cut.Find("#LastName"));
 
-        cut.Find("#LastName").Input("Stone");
-        cut.Find("#EmailAddress").Input("avery@mail.example");
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click();
+        cut.Act(() => cut.Find("#LastName").Input("Stone"));
+        cut.Act(() => cut.Find("#EmailAddress").Input("avery@mail.example"));
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click());
         Wait(cut, "#ProgramId");
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click();
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "Submit").Click());
 
         cut.WaitForAssertion(() => Assert.Equal(["Your interest: Program.", "Your interest: How did you hear about us?."], cut.FindAll("ul.text-error li").Select(li => li.TextContent)), TimeSpan.FromSeconds(10));
         Assert.Empty(Db.T("Leads"));
@@ -36,7 +37,7 @@ public class RuleTests : PortalContext
         Db.Table("LeadApplications").Add(new JsonObject { ["Id"] = 2, ["InstitutionId"] = 2, ["Name"] = "Southport requests" });
 
         var cut = Open("/leads");
-        cut.Find("[id='institutionId']").ParentElement!.QuerySelector("button")!.Click();
+        cut.Act(() => cut.Find("[id='institutionId']").ParentElement!.QuerySelector("button")!.Click());
         cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll("li.k-list-item").Count), TimeSpan.FromSeconds(10));
         Assert.Equal("http://localhost/leads", Nav.Uri);
     }

@@ -20,18 +20,11 @@ public class AccountsTests : IDisposable
 
     public void Dispose() => _api.Dispose();
 
-    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal) where TPage : IComponent =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<TPage>(0);
-            b.CloseComponent();
-        })));
-
     private static IRenderedComponent<MainLayout> OpenTerm(PortalContext portal, string termCode)
     {
-        var page = RenderPage<Account>(portal);
+        var page = portal.RenderPage<Account>();
         page.WaitForAssertion(() => Assert.Contains(termCode, page.Markup), TimeSpan.FromSeconds(10));
-        page.FindAll(".k-panelbar .k-link").First(l => l.TextContent.Contains(termCode)).Click();
+        page.Act(() => page.FindAll(".k-panelbar .k-link").First(l => l.TextContent.Contains(termCode)).Click());
         return page;
     }
 
@@ -66,7 +59,7 @@ public class AccountsTests : IDisposable
         var page = OpenTerm(portal, "FA25");
 
         page.WaitForElement("button[title=VIEW]", TimeSpan.FromSeconds(10));
-        page.FindAll("button[title=VIEW]").Last().Click();
+        page.Act(() => page.FindAll("button[title=VIEW]").Last().Click());
 
         page.WaitForAssertion(() =>
         {
@@ -81,8 +74,9 @@ public class AccountsTests : IDisposable
     {
         using var portal = new PortalContext(_api);
         portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
-        var page = RenderPage<Account>(portal);
-        page.WaitForElement("button:contains('ADD_PAYMENT')", TimeSpan.FromSeconds(10)).Click();
+        var page = portal.RenderPage<Account>();
+        page.WaitForElement("button:contains('ADD_PAYMENT')", TimeSpan.FromSeconds(10));
+        page.Act(() => page.Find("button:contains('ADD_PAYMENT')").Click());
 
         page.WaitForAssertion(() => Assert.Equal(4, page.FindAll("input[type=radio]").Count), TimeSpan.FromSeconds(10));
         void Act(Action action) => page.WaitForAssertion(action, TimeSpan.FromSeconds(10));
@@ -109,7 +103,7 @@ public class AccountsTests : IDisposable
     public void The_account_statement_page_hands_its_report_and_the_student_to_the_viewer()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<AccountStatement>(portal);
+        var page = portal.RenderPage<AccountStatement>();
 
         page.WaitForAssertion(() =>
         {

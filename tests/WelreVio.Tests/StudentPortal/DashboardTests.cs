@@ -15,18 +15,11 @@ public class DashboardTests : IDisposable
 
     public void Dispose() => _api.Dispose();
 
-    private static IRenderedComponent<MainLayout> RenderDashboard(PortalContext portal) =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<Index>(0);
-            b.CloseComponent();
-        })));
-
     [Fact]
     public void Signed_in_student_sees_their_dashboard_and_can_switch_enrollment()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderDashboard(portal);
+        var page = portal.RenderPage<Index>();
 
         page.WaitForAssertion(() =>
         {
@@ -40,10 +33,10 @@ public class DashboardTests : IDisposable
             Assert.Contains("Final exam week", page.Markup);
         }, TimeSpan.FromSeconds(10));
 
-        page.FindAll("button").First(b => b.TextContent.Trim() == "Graduated").Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "Graduated").Click());
 
-        page.WaitForState(() => portal.Session.GetValueOrDefault("current-student") == "1001", TimeSpan.FromSeconds(10));
-        var reloaded = RenderDashboard(portal);
+        Assert.True(SpinWait.SpinUntil(() => portal.Session.GetValueOrDefault("current-student") == "1001", TimeSpan.FromSeconds(10)));
+        var reloaded = portal.RenderPage<Index>();
         reloaded.WaitForAssertion(() =>
         {
             var viewing = reloaded.Markup[reloaded.Markup.IndexOf("CURRENTLY_VIEWING")..reloaded.Markup.IndexOf("OTHER_STUDENT_ENROLLMENTS")];
@@ -58,7 +51,7 @@ public class DashboardTests : IDisposable
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
 
-        var page = RenderDashboard(portal);
+        var page = portal.RenderPage<Index>();
 
         page.WaitForState(() => navigation.Uri.EndsWith("/LoginDisabled"), TimeSpan.FromSeconds(10));
     }
@@ -70,7 +63,7 @@ public class DashboardTests : IDisposable
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
 
-        var page = RenderDashboard(portal);
+        var page = portal.RenderPage<Index>();
 
         page.WaitForState(() => navigation.Uri.EndsWith("/consent"), TimeSpan.FromSeconds(10));
     }
@@ -80,7 +73,7 @@ public class DashboardTests : IDisposable
     {
         using var portal = new PortalContext(_api, "nobody@students.northwind.example");
 
-        var page = RenderDashboard(portal);
+        var page = portal.RenderPage<Index>();
 
         page.WaitForAssertion(() => Assert.Contains("INVALID_LOGIN", page.Markup), TimeSpan.FromSeconds(10));
         Assert.Equal("http://localhost/", portal.Services.GetRequiredService<NavigationManager>().Uri);

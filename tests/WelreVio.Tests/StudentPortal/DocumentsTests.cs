@@ -25,14 +25,6 @@ public class DocumentsTests : IDisposable
 
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
-    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal, int? id = null) where TPage : IComponent =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<TPage>(0);
-            if (id != null) b.AddComponentParameter(1, "id", id.Value);
-            b.CloseComponent();
-        })));
-
     /// <summary>Opens the index-th combo box of the component and picks the entry that shows the text, as a click in its list does.</summary>
     private static void Pick<T>(IRenderedComponent<T> host, int index, string text) where T : IComponent
     {
@@ -65,7 +57,7 @@ public class DocumentsTests : IDisposable
     public void A_required_document_is_uploaded_and_shown_as_received()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<Documents>(portal);
+        var page = portal.RenderPage<Documents>();
         page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
         var form = page.FindComponent<RequiredDocumentsForm>();
 
@@ -79,7 +71,7 @@ public class DocumentsTests : IDisposable
         Assert.Equal("%PDF-1.4 scan", Convert.FromBase64String((string)_api.Data.T("Files").Single(f => (string?)f["Name"] == (string?)document["StorageIdentifier"])["Content"]!).Aggregate("", (s, b) => s + (char)b));
         Assert.Contains(_api.Data.T("DocumentReviews"), r => (int)r["DocumentId"]! == 1 && (int)r["ReviewedByPersonId"]! == 204);
 
-        var reloaded = RenderPage<Documents>(portal);
+        var reloaded = portal.RenderPage<Documents>();
         reloaded.WaitForAssertion(() => Assert.Contains("Immunization record:</span><span>[immunization-scan.pdf]", reloaded.Markup.Replace("\n", "")), Wait);
     }
 
@@ -88,7 +80,7 @@ public class DocumentsTests : IDisposable
     {
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
-        var page = RenderPage<Documents>(portal);
+        var page = portal.RenderPage<Documents>();
         var form = page.FindComponent<DocumentRequestsForm>();
         form.WaitForAssertion(() => Assert.Contains("Letter of good standing", form.Markup), Wait);
 
@@ -108,7 +100,7 @@ public class DocumentsTests : IDisposable
     public void A_processed_dynamic_request_is_shown_as_its_generated_pdf()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<DynamicReport>(portal, 1);
+        var page = portal.RenderPage<DynamicReport>(("id", 1));
 
         page.WaitForAssertion(() => Assert.StartsWith("%PDF-", System.Text.Encoding.ASCII.GetString(page.FindComponent<TelerikPdfViewer>().Instance.Data[..5])), Wait);
         Assert.Contains("Maria Lopez - Enrollment verification letter", page.Markup);
@@ -136,7 +128,7 @@ public class DocumentsTests : IDisposable
     public void The_form_refuses_a_file_of_a_type_not_allowed_without_sending_it()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<Documents>(portal);
+        var page = portal.RenderPage<Documents>();
         page.WaitForAssertion(() => Assert.Contains("Photo ID", page.Markup), Wait);
         var form = page.FindComponent<RequiredDocumentsForm>();
 
@@ -153,7 +145,7 @@ public class DocumentsTests : IDisposable
     public void A_chargeable_request_waits_for_payment_until_its_payment_session_is_completed()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<Documents>(portal);
+        var page = portal.RenderPage<Documents>();
         var form = page.FindComponent<DocumentRequestsForm>();
         form.WaitForAssertion(() => Assert.Contains("Letter of good standing", form.Markup), Wait);
 

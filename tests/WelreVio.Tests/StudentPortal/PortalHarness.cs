@@ -1,10 +1,12 @@
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Bunit;
+using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using WelreVio.Sis.StudentPortal.SPA.Shared;
 using WelreVio.Sis.WebApp.Shared.Services;
 using WelreVio.Stubs.Api;
 
@@ -70,6 +72,15 @@ public class PortalContext : BunitContext
         JSInterop.AddInvocationHandler(new SessionStorage<string>(Session));
         JSInterop.AddInvocationHandler(new SessionStorage<Microsoft.JSInterop.Infrastructure.IJSVoidResult>(Session));
     }
+
+    /// <summary>Renders a page in MainLayout, as the router does, with the given parameters.</summary>
+    public IRenderedComponent<MainLayout> RenderPage<TPage>(params (string Name, object Value)[] parameters) where TPage : IComponent =>
+        Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
+        {
+            b.OpenComponent<TPage>(0);
+            foreach (var (name, value) in parameters) b.AddComponentParameter(1, name, value);
+            b.CloseComponent();
+        })));
 
     /// <summary>
     /// getUserSessionSetting answers the stored value, else the default; saveUserSessionSetting stores it.

@@ -18,13 +18,6 @@ public class ProfileTests : IDisposable
 
     public void Dispose() => _api.Dispose();
 
-    private static IRenderedComponent<MainLayout> RenderInLayout<TPage>(PortalContext portal) where TPage : IComponent =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<TPage>(0);
-            b.CloseComponent();
-        })));
-
     /// <summary>Records the portal's writes, in the order they are sent.</summary>
     private sealed class Recorder(List<string> sent) : DelegatingHandler
     {
@@ -56,6 +49,9 @@ public class ProfileTests : IDisposable
             Assert.Contains("Rosa", page.Markup);
             Assert.Contains("Rosa Lopez", page.Markup);
         }, Wait);
+        // The page is loaded once OnInitializedAsync has set its last field; a save before then finds no relationship types.
+        var loaded = typeof(Profile).GetProperty("_fileLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+        page.WaitForState(() => loaded.GetValue(page.Instance) != null, Wait);
         return page;
     }
 
@@ -74,8 +70,8 @@ public class ProfileTests : IDisposable
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
         var page = RenderConsent(portal);
 
-        page.Find(".k-textbox input").Input("maria lopez");
-        page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click();
+        page.Act(() => page.Find(".k-textbox input").Input("maria lopez"));
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
 
         Assert.True(SpinWait.SpinUntil(() => navigation is Bunit.TestDoubles.BunitNavigationManager { History.Count: > 0 }, Wait));
         var reload = ((Bunit.TestDoubles.BunitNavigationManager)navigation).History.First();
@@ -84,7 +80,7 @@ public class ProfileTests : IDisposable
         Assert.Equal(1000, accepted.I("StudentId"));
         Assert.Equal("maria lopez", accepted.S("SignatureName"));
 
-        var layout = RenderInLayout<Index>(portal);
+        var layout = portal.RenderPage<Index>();
         layout.WaitForAssertion(() => Assert.Contains("Daniel Okafor", layout.Markup), Wait);
         Assert.Throws<Bunit.Extensions.WaitForHelpers.WaitForFailedException>(() => layout.WaitForState(() => navigation.Uri.EndsWith("/consent"), TimeSpan.FromSeconds(2)));
     }
@@ -96,8 +92,8 @@ public class ProfileTests : IDisposable
         using var portal = new PortalContext(_api);
         var page = RenderConsent(portal);
 
-        page.Find(".k-textbox input").Input("Maria L.");
-        page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click();
+        page.Act(() => page.Find(".k-textbox input").Input("Maria L."));
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
 
         page.WaitForAssertion(() => Assert.Contains("wrong-name", page.Find(".k-textbox").ClassName));
         Assert.Empty(_api.Data.T("AcceptedTermsOfUse"));
@@ -109,7 +105,7 @@ public class ProfileTests : IDisposable
         using var portal = new PortalContext(_api, "jordan.price@students.northwind.example");
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
 
-        var page = RenderInLayout<LoginDisabled>(portal);
+        var page = portal.RenderPage<LoginDisabled>();
 
         page.WaitForState(() => navigation.Uri.EndsWith("/LoginDisabled"), Wait);
         page.WaitForAssertion(() =>
@@ -128,11 +124,11 @@ public class ProfileTests : IDisposable
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
         var page = RenderProfile(portal);
 
-        Field(page, "MIDDLE_NAME").Change("Sofia");
-        page.Find("#idSmsPhoneNumber").Change("6125550188");
-        page.FindAll("form")[0].Submit();
+        page.Act(() => Field(page, "MIDDLE_NAME").Change("Sofia"));
+        page.Act(() => page.Find("#idSmsPhoneNumber").Change("6125550188"));
+        page.Act(() => page.FindAll("form")[0].Submit());
 
-        page.WaitForState(() => writes.Count == 5, TimeSpan.FromSeconds(20));
+        Assert.True(SpinWait.SpinUntil(() => writes.Count == 5, TimeSpan.FromSeconds(20)));
         Assert.Equal(["POST /People/100/Contacts", "PUT /Profile", "PUT /People", "PUT /People/100/Addresses", "PUT /Students/1000/StudentInformationReleases"], writes);
         var reloaded = RenderProfile(portal);
         Assert.Equal("Sofia", Field(reloaded, "MIDDLE_NAME").GetAttribute("value"));
@@ -147,8 +143,8 @@ public class ProfileTests : IDisposable
         var writes = Record(portal);
         var page = RenderProfile(portal);
 
-        page.Find("#idSmsPhoneNumber").Change("61255");
-        page.FindAll("form")[0].Submit();
+        page.Act(() => page.Find("#idSmsPhoneNumber").Change("61255"));
+        page.Act(() => page.FindAll("form")[0].Submit());
 
         page.WaitForAssertion(() => Assert.Equal("", page.Find(".error-message").GetAttribute("style")), Wait);
         Assert.Empty(writes);
@@ -167,14 +163,13 @@ public class ProfileTests : IDisposable
         var edits = page.FindAll("button").Where(b => b.TextContent.Trim() == "EDIT").ToList();
         Assert.Equal(2, edits.Count);
 
-        edits[1].Click();
+        page.Act(() => page.FindAll("button").Where(b => b.TextContent.Trim() == "EDIT").ElementAt(1).Click());
         void Enter(string value, string confirm)
         {
             page.WaitForAssertion(() => Assert.Equal(2, page.FindAll(".k-window input[type=password]").Count), Wait);
-            var inputs = page.FindAll(".k-window input[type=password]");
-            inputs[0].Input(value);
-            inputs[1].Input(confirm);
-            page.Find(".k-window form").Submit();
+            page.Act(() => page.FindAll(".k-window input[type=password]")[0].Input(value));
+            page.Act(() => page.FindAll(".k-window input[type=password]")[1].Input(confirm));
+            page.Act(() => page.Find(".k-window form").Submit());
         }
         Enter("X1234567", "X1234568");
         page.WaitForAssertion(() => Assert.Contains("Values do not match.", page.Find(".k-window").TextContent));
@@ -196,14 +191,15 @@ public class ProfileTests : IDisposable
         var writes = Record(portal);
 
         var page = RenderProfile(portal);
-        page.FindAll("form")[0].Submit();
-        page.WaitForState(() => writes.Contains("PUT /Students/1000/StudentInformationReleases"), TimeSpan.FromSeconds(20));
+        page.Act(() => page.FindAll("form")[0].Submit());
+        Assert.True(SpinWait.SpinUntil(() => writes.Contains("PUT /Students/1000/StudentInformationReleases"), TimeSpan.FromSeconds(20)));
         Assert.DoesNotContain("DELETE /Profile/ProfilePicture", writes);
         Assert.Equal("data:image/png;base64,iVBORw0KGgo=", _api.Data.Find("People", 100)!.S("PathToPicture"));
 
         page = RenderProfile(portal);
-        page.WaitForElement(".remove-icon", Wait).Click();
-        page.FindAll("form")[0].Submit();
+        page.WaitForElement(".remove-icon", Wait);
+        page.Act(() => page.Find(".remove-icon").Click());
+        page.Act(() => page.FindAll("form")[0].Submit());
         Assert.True(SpinWait.SpinUntil(() => _api.Data.Find("People", 100)!.S("PathToPicture") == "", TimeSpan.FromSeconds(20)));
     }
 }

@@ -16,14 +16,6 @@ public class RecordsTests : IDisposable
 
     public void Dispose() => _api.Dispose();
 
-    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal, int advisorId = 0) where TPage : IComponent =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<TPage>(0);
-            if (advisorId > 0) b.AddComponentParameter(1, "advisorId", advisorId);
-            b.CloseComponent();
-        })));
-
     private static List<string> Rows(IRenderedComponent<MainLayout> page) =>
         page.FindAll("tbody tr").Select(r => r.TextContent).ToList();
 
@@ -35,8 +27,10 @@ public class RecordsTests : IDisposable
     {
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
-        var page = RenderPage<Grades>(portal);
+        var page = portal.RenderPage<Grades>();
 
+        // The grades list shows before the profile arrives; the exam codes read the student id that comes with it.
+        page.WaitForAssertion(() => Assert.Contains("Maria Lopez - GRADES", page.Markup), Wait);
         page.WaitForAssertion(() => Assert.Contains("NET230", page.Markup), Wait);
         var groups = page.FindAll("tr.k-grouping-row").Select(r => r.TextContent).ToList();
         Assert.Equal(["TERM_START_DATE: 8/24/2026", "TERM_START_DATE: 1/12/2026", "TERM_START_DATE: 8/25/2025"], groups);
@@ -46,14 +40,14 @@ public class RecordsTests : IDisposable
         Assert.Contains(Rows(page), r => r.Contains("CIS240") && r.Contains("Dropped"));
         Assert.DoesNotContain("PSY101", page.Markup);
 
-        page.FindAll("button").First(b => b.TextContent.Contains("VIEW_TERM_EXAM_CODES")).Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Contains("VIEW_TERM_EXAM_CODES")).Click());
         page.WaitForAssertion(() => Assert.Contains("Fall 2026 [FA26]", page.Markup), Wait);
         Assert.Equal(["Fall 2026 [FA26]", "Spring 2026 [SP26]", "Fall 2025 [FA25]"], page.FindAll("h6").Select(h => h.TextContent).Where(t => t.Contains('[')));
         Assert.DoesNotContain("FA26-5592", page.Markup);
-        page.FindAll("span").First(s => s.TextContent == "SHOW_VALUE").MouseOver();
+        page.Act(() => page.FindAll("span").First(s => s.TextContent == "SHOW_VALUE").MouseOver());
         page.WaitForAssertion(() => Assert.Contains("VALUE:  FA26-5592", page.Markup), Wait);
 
-        page.Find("span[title=CLOSE]").Click();
+        page.Act(() => page.Find("span[title=CLOSE]").Click());
         page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent == "VIEW_UNOFFICIAL_TRANSCRIPT").Click(), Wait);
         page.WaitForState(() => navigation.Uri.EndsWith("/grades/report"), Wait);
     }
@@ -63,13 +57,13 @@ public class RecordsTests : IDisposable
     {
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
-        var page = RenderPage<ClassSchedule>(portal);
+        var page = portal.RenderPage<ClassSchedule>();
 
         page.WaitForAssertion(() => Assert.Equal(4, Rows(page).Count), Wait);
         Assert.Equal(["CIS210", "CIS220", "COM105", "NET230"], page.FindAll("tbody tr td:nth-child(2)").Select(c => c.TextContent));
         Assert.Contains("Fall 2026Web Application Development01Daniel Okafor", Rows(page)[0].Replace("CIS210", ""));
 
-        page.FindAll("button").First(b => b.TextContent == "VIEW_PRINT_SCHEDULE").Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent == "VIEW_PRINT_SCHEDULE").Click());
         page.WaitForState(() => navigation.Uri.EndsWith("/classschedule/report"), Wait);
     }
 
@@ -77,12 +71,12 @@ public class RecordsTests : IDisposable
     public void Available_jobs_lists_the_open_positions_and_searches_them()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<AvailableJobs>(portal);
+        var page = portal.RenderPage<AvailableJobs>();
 
         page.WaitForAssertion(() => Assert.Equal(3, Rows(page).Count), Wait);
         Assert.Equal(["Web Developer Intern", "IT Support Technician (part time)", "Junior Network Administrator"], page.FindAll("tbody tr td:first-child").Select(c => c.TextContent));
 
-        page.Find("input.k-input-inner[type=search]").Input("intern");
+        page.Act(() => page.Find("input.k-input-inner[type=search]").Input("intern"));
         page.WaitForAssertion(() => Assert.Equal(["Web Developer Intern"], page.FindAll("tbody tr td:first-child").Select(c => c.TextContent)), Wait);
     }
 
@@ -92,11 +86,11 @@ public class RecordsTests : IDisposable
         using var portal = new PortalContext(_api);
         var navigation = portal.Services.GetRequiredService<NavigationManager>();
         navigation.NavigateTo("/contactadvisor");
-        var page = RenderPage<AdvisorContact>(portal);
+        var page = portal.RenderPage<AdvisorContact>();
 
         page.WaitForAssertion(() => Assert.Contains("ADVISOR - Daniel Okafor", page.Markup), Wait);
-        page.Find("textarea").Input("Can we review my spring schedule?");
-        page.Find("form").Submit();
+        page.Act(() => page.Find("textarea").Input("Can we review my spring schedule?"));
+        page.Act(() => page.Find("form").Submit());
 
         page.WaitForState(() => navigation.Uri == "http://localhost/", Wait);
         Assert.Contains("YOUR_REQUEST_HAS_BEEN_SUBMITTED", page.Markup);
@@ -108,14 +102,14 @@ public class RecordsTests : IDisposable
     public void An_empty_message_to_a_chosen_advisor_is_refused_by_the_form()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<AdvisorContact>(portal, advisorId: 3);
+        var page = portal.RenderPage<AdvisorContact>(("advisorId", 3));
 
         page.WaitForAssertion(() => Assert.Contains("ADVISOR - Helen Cho", page.Markup), Wait);
-        page.Find("form").Submit();
+        page.Act(() => page.Find("form").Submit());
 
         page.WaitForAssertion(() => Assert.Contains("Please enter a comment or issue", page.Markup), Wait);
-        page.Find("textarea").Input("   ");
-        page.Find("form").Submit();
+        page.Act(() => page.Find("textarea").Input("   "));
+        page.Act(() => page.Find("form").Submit());
         Assert.Contains("Please enter a comment or issue", page.Markup);
         Assert.Empty(_api.Data.T("WebRequests"));
     }
@@ -126,7 +120,7 @@ public class RecordsTests : IDisposable
         Register(90, 601, "Active");
         Register(91, 602, "Pending Confirmation");
         using var portal = new PortalContext(_api);
-        var page = RenderPage<ClassSchedule>(portal);
+        var page = portal.RenderPage<ClassSchedule>();
 
         page.WaitForAssertion(() => Assert.Equal(5, Rows(page).Count), Wait);
         Assert.Contains(Rows(page), r => r.StartsWith("Spring 2027CIS240"));
@@ -139,14 +133,14 @@ public class RecordsTests : IDisposable
         Register(90, 601, "Active");
         _api.Data.Table("Registrations").Remove(_api.Data.T("Registrations").First(r => r.I("Id") == 21));
         using var portal = new PortalContext(_api);
-        var page = RenderPage<Grades>(portal);
+        var page = portal.RenderPage<Grades>();
 
         page.WaitForAssertion(() => Assert.Contains("TERM_START_DATE: 1/11/2027", page.Markup), Wait);
         Assert.Contains(Rows(page), r => r.Contains("CIS240") && r.Contains("Scheduled"));
         Assert.DoesNotContain("NET230", page.Markup);
 
         portal.Session["current-student"] = "1001";
-        var other = RenderPage<Grades>(portal);
+        var other = portal.RenderPage<Grades>();
         other.WaitForAssertion(() => Assert.Contains("WEB101", other.Markup), Wait);
         Assert.DoesNotContain("ENG101", other.Markup);
     }
@@ -156,15 +150,15 @@ public class RecordsTests : IDisposable
     {
         Register(90, 601, "Active");
         using var portal = new PortalContext(_api);
-        var page = RenderPage<Grades>(portal);
-        page.WaitForAssertion(() => Assert.Contains("CIS240", page.Markup), Wait);
+        var page = portal.RenderPage<Grades>();
+        page.WaitForAssertion(() => Assert.Contains("Maria Lopez - GRADES", page.Markup), Wait);
 
-        page.FindAll("button").First(b => b.TextContent.Contains("VIEW_TERM_EXAM_CODES")).Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Contains("VIEW_TERM_EXAM_CODES")).Click());
         page.WaitForAssertion(() => Assert.Contains("Fall 2026 [FA26]", page.Markup), Wait);
         Assert.DoesNotContain("SP27", page.Markup);
 
         _api.Data.Table("StudentTerms").Clear();
-        page.Find("span[title=REFRESH]").Click();
+        page.Act(() => page.Find("span[title=REFRESH]").Click());
         page.WaitForAssertion(() => Assert.Contains("NO_TERM_EXAM_CODES", page.Markup), Wait);
     }
 }

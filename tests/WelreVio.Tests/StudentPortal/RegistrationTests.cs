@@ -20,22 +20,15 @@ public class RegistrationTests : IDisposable
 
     public void Dispose() => _api.Dispose();
 
-    private static IRenderedComponent<MainLayout> RenderPage<TPage>(PortalContext portal) where TPage : IComponent =>
-        portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<TPage>(0);
-            b.CloseComponent();
-        })));
-
     private static IRenderedComponent<MainLayout> OpenRegistration(PortalContext portal, string term)
     {
-        var page = RenderPage<CourseRegistration>(portal);
+        var page = portal.RenderPage<CourseRegistration>();
         page.WaitForAssertion(() =>
         {
             Assert.NotEmpty(page.FindAll("[id^=crse-]"));
             Assert.DoesNotContain("LOADING_TERM_COURSE_SECTIONS", page.Markup);
         }, Wait);
-        page.Find(".k-combobox .k-input-button").Click();
+        page.Act(() => page.Find(".k-combobox .k-input-button").Click());
         page.WaitForAssertion(() => page.FindAll("tr.k-table-row").First(tr => tr.TextContent.Contains(term)).MouseDown(), Wait);
         page.WaitForAssertion(() => Assert.NotNull(page.Find("#crse-12")), Wait);
         return page;
@@ -66,7 +59,7 @@ public class RegistrationTests : IDisposable
         Click(page, "#crse-19 .available-course-section");
         Click(page, "#crse-19 button.course-action-button");
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-19 .pending-course-section")), Wait);
-        page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click());
 
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-19 .scheduled-course-section")), Wait);
         Assert.Contains(_api.Data.T("Registrations"), r => r.I("StudentId") == 1000 && r.N("SectionId") == 603 && r.S("Status") == "Active");
@@ -82,7 +75,7 @@ public class RegistrationTests : IDisposable
         Click(page, "#crse-12 .available-course-section");
         Click(page, "#crse-12 button.course-action-button");
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-12 .pending-course-section")), Wait);
-        page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click();
+        page.Act(() => page.FindAll("button").First(b => b.TextContent == "CONFIRM_REGISTRATION").Click());
 
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("#crse-12 .scheduled-course-section")), Wait);
         Assert.Single(page.FindAll("#crse-12"));
@@ -92,13 +85,13 @@ public class RegistrationTests : IDisposable
     public void A_course_dropped_on_a_term_is_planned_there()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<DegreePlanning>(portal);
+        var page = portal.RenderPage<DegreePlanning>();
         page.WaitForAssertion(() => Assert.Contains("BUS210", page.Markup), Wait);
 
         Drag(page, "BUS210", "Fall 2026");
 
         page.WaitForAssertion(() => Assert.Equal(5, Plan(19)?.N("PlannedTermId")), Wait);
-        var reloaded = RenderPage<DegreePlanning>(portal);
+        var reloaded = portal.RenderPage<DegreePlanning>();
         reloaded.WaitForAssertion(() => Assert.Contains("BUS210", Term(reloaded, "Fall 2026").ParentElement!.TextContent), Wait);
     }
 
@@ -154,13 +147,7 @@ public class RegistrationTests : IDisposable
 
         // The link to a course's prerequisites is offered only where the form is hosted for staff.
         portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
-        var form = portal.Render<MainLayout>(p => p.Add(l => l.Body, (RenderFragment)(b =>
-        {
-            b.OpenComponent<WelreVio.Web.Shared.Academics.StudentCourseRegistrationForm>(0);
-            b.AddComponentParameter(1, "StudentId", -1);
-            b.AddComponentParameter(2, "RegistrationFromAdminPortal", true);
-            b.CloseComponent();
-        })));
+        var form = portal.RenderPage<WelreVio.Web.Shared.Academics.StudentCourseRegistrationForm>(("StudentId", -1), ("RegistrationFromAdminPortal", true));
         form.WaitForAssertion(() => form.FindAll("#crse-15 button").First(s => s.TextContent == "VIEW_PREREQUISITES").Click(), Wait);
         form.WaitForAssertion(() => Assert.Contains("MIN_CREDITS_COMPLETE", form.Find(".k-window").TextContent), Wait);
     }
@@ -169,9 +156,9 @@ public class RegistrationTests : IDisposable
     public void Planning_in_a_what_if_program_saves_nothing()
     {
         using var portal = new PortalContext(_api);
-        var page = RenderPage<DegreePlanning>(portal);
+        var page = portal.RenderPage<DegreePlanning>();
         page.WaitForAssertion(() => Assert.Contains("BUS210", page.Markup), Wait);
-        page.FindAll(".k-tabstrip-items li").Last().Click();
+        page.Act(() => page.FindAll(".k-tabstrip-items li").Last().Click());
         page.WaitForAssertion(() => page.FindAll(".k-tabstrip-content .k-combobox .k-input-button").Last().Click(), Wait);
         page.WaitForAssertion(() => page.FindAll("li.k-list-item").First(li => li.TextContent.Contains("Certificate in Web Development")).MouseDown(), Wait);
         page.WaitForAssertion(() => Assert.Contains("WEB102", page.Markup), Wait);
