@@ -2,7 +2,6 @@ using System.Text.Json.Nodes;
 using AngleSharp.Dom;
 using Bunit;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using WelreVio.Sis.ApplicantPortal.SPA;
@@ -17,20 +16,13 @@ namespace WelreVio.Tests.ApplicantPortal;
 /// </summary>
 public abstract class PortalContext : BunitContext
 {
-    protected readonly WebApplicationFactory<global::Program> Api;
+    protected readonly WelreVio.Tests.StudentPortal.ApiHost Api;
     protected readonly Store Db;
     protected NavigationManager Nav => Services.GetRequiredService<NavigationManager>();
 
-    static PortalContext()
-    {
-        var dir = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!File.Exists(Path.Combine(dir.FullName, "WelreVio.sln"))) dir = dir.Parent!;
-        Environment.SetEnvironmentVariable("ASPNETCORE_TEST_CONTENTROOT_WELREVIO_STUBS_API", Path.Combine(dir.FullName, "stubs", "Api"));
-    }
-
     protected PortalContext()
     {
-        Api = new WebApplicationFactory<global::Program>();
+        Api = new WelreVio.Tests.StudentPortal.ApiHost();
         Db = Api.Services.GetRequiredService<Store>();
         WelreVio.Sis.ApplicantPortal.SPA.Program.AddServices(Services, new ApiUrlProvider("http://localhost:5020/", "https://localhost"));
         Services.AddHttpClient("AdmissionsAPI").ConfigurePrimaryHttpMessageHandler(() => Api.Server.CreateHandler());
