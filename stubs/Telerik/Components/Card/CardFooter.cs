@@ -1,18 +1,8 @@
 // Stand-in for Telerik UI for Blazor, written from this project's calls.
-using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.Rendering;
 
 namespace Telerik.Blazor.Components;
 
-public class CardFooter : ComponentBase
+public class CardFooter : CardBlock
 {
-    [Parameter] public RenderFragment ChildContent { get; set; }
-
-    protected override void BuildRenderTree(RenderTreeBuilder builder)
-    {
-        builder.OpenElement(0, "div");
-        builder.AddAttribute(1, "class", "k-card-footer");
-        builder.AddContent(3, ChildContent);
-        builder.CloseElement();
-    }
+    protected override string CssClass => "k-card-footer";
 }
