@@ -66,7 +66,8 @@ public static class Records
         var program = db.Find("Programs", student.I("ProgramId"));
         int? CourseOf(JsonObject r) => r.N("CourseId") ?? db.Find("Sections", r.N("SectionId"))?.I("CourseId");
         var registrations = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id")).ToList();
-        var rows = registrations.Where(r => r.S("Status") != "Dropped" || registrations.Last(o => CourseOf(o) == CourseOf(r)) == r).Select(r =>
+        var latest = registrations.GroupBy(CourseOf).Select(g => g.Last()).ToHashSet();
+        var rows = registrations.Where(r => r.S("Status") != "Dropped" || latest.Contains(r)).Select(r =>
         {
             var section = db.Find("Sections", r.N("SectionId"));
             var course = db.Find("Courses", CourseOf(r))!;
