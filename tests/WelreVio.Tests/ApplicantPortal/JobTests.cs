@@ -87,6 +87,7 @@ public class JobTests : PortalContext
         cut.Act(() => cut.Find("#FirstName").Input("Avery"));
         cut.Act(() => cut.Find("#LastName").Input("Stone"));
         cut.Act(() => cut.Find("#EmailAddress").Input("avery@mail.example"));
+        cut.Act(() => cut.Find("#BirthDate").Change("2004-05-06"));
         cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click());
         Pick(cut, "ProgramId", "Certificate");
         Pick(cut, "1", "Friend or family");
@@ -95,6 +96,7 @@ public class JobTests : PortalContext
         At("/leads/complete");
         var lead = Db.T("Leads").Single();
         Assert.Equal(("Avery", 11, "Friend or family"), (lead.S("FirstName"), lead.I("ProgramId"), (string?)lead["CustomFields"]![0]!["FieldValue"]));
+        Assert.StartsWith("2004-05-06", lead.S("BirthDate"));
     }
 
     [Fact]

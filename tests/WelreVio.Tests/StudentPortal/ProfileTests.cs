@@ -5,6 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 using WelreVio.Sis.StudentPortal.SPA.Pages;
 using WelreVio.Sis.StudentPortal.SPA.Shared;
 using WelreVio.Stubs.Api;
+using WelreVio.Web.Shared.Common;
 using Xunit;
 using Index = WelreVio.Sis.StudentPortal.SPA.Pages.Index;
 using Profile = WelreVio.Sis.StudentPortal.SPA.Pages.Profile;
@@ -137,6 +138,30 @@ public class ProfileTests : IDisposable
     }
 
     [Fact]
+    public void A_contact_added_in_the_grid_is_stored_when_the_profile_is_saved()
+    {
+        using var portal = new PortalContext(_api);
+        var page = RenderProfile(portal);
+        var contacts = page.FindComponent<ContactsGrid>();
+
+        contacts.Act(() => contacts.FindAll("button").First(b => b.TextContent.Trim() == "ADD").Click());
+        var editors = contacts.WaitForElements("tbody tr .k-textbox input", Wait);
+        contacts.Act(() => editors[0].Input("Luis"));
+        contacts.Act(() => contacts.FindAll("tbody tr .k-textbox input")[1].Input("Lopez"));
+        contacts.Act(() => contacts.FindAll("tbody tr .k-textbox input")[3].Input("555-0142"));
+        contacts.Act(() => contacts.Find("[id='relationshipId']").ParentElement!.QuerySelector("button")!.Click());
+        contacts.WaitForAssertion(() => contacts.FindAll("li.k-list-item").First(li => li.TextContent.Contains("Spouse")).MouseDown(), Wait);
+        contacts.Act(() => contacts.FindAll("tbody button").First(b => b.TextContent.Trim() == "UPDATE").Click());
+        contacts.WaitForAssertion(() => Assert.Contains("Luis", contacts.Find("tbody").TextContent), Wait);
+        page.Act(() => page.FindAll("form")[0].Submit());
+
+        Assert.True(SpinWait.SpinUntil(() => _api.Data.T("Contacts").Any(c => c.S("FirstName") == "Luis"), TimeSpan.FromSeconds(20)));
+        var added = _api.Data.T("Contacts").Single(c => c.S("FirstName") == "Luis");
+        Assert.Equal((100, "Lopez", "555-0142", 2), (added.I("PersonId"), added.S("LastName"), added.S("PhoneNumber"), added.I("RelationshipTypeId")));
+        Assert.Contains(_api.Data.T("Contacts"), c => c.S("FirstName") == "Rosa");
+    }
+
+    [Fact]
     public void A_short_text_message_number_is_refused_before_anything_is_sent()
     {
         using var portal = new PortalContext(_api);
@@ -169,7 +194,7 @@ public class ProfileTests : IDisposable
             page.WaitForAssertion(() => Assert.Equal(2, page.FindAll(".k-window input[type=password]").Count), Wait);
             page.Act(() => page.FindAll(".k-window input[type=password]")[0].Input(value));
             page.Act(() => page.FindAll(".k-window input[type=password]")[1].Input(confirm));
-            page.Act(() => page.Find(".k-window form").Submit());
+            page.Act(() => page.Find(".k-window form button[type=submit]").Click());
         }
         Enter("X1234567", "X1234568");
         page.WaitForAssertion(() => Assert.Contains("Values do not match.", page.Find(".k-window").TextContent));

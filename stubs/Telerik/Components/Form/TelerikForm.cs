@@ -81,14 +81,19 @@ public class TelerikForm : ComponentBase
                     content.AddContent(4, FormItems);
                     if (FormItemsTemplate != null) content.AddContent(5, FormItemsTemplate(new FormItemsTemplateContext { Items = Items.ToList() }));
                     content.CloseElement();
-                    if (FormButtons != null)
+                    content.OpenElement(6, "div");
+                    content.AddAttribute(7, "class", "k-form-buttons");
+                    if (ButtonsLayout == FormButtonsLayout.End) content.AddAttribute(8, "style", "justify-content:flex-end;");
+                    // Without FormButtons the form has its default Submit button.
+                    content.AddContent(9, FormButtons ?? (submit =>
                     {
-                        content.OpenElement(6, "div");
-                        content.AddAttribute(7, "class", "k-form-buttons");
-                        if (ButtonsLayout == FormButtonsLayout.End) content.AddAttribute(8, "style", "justify-content:flex-end;");
-                        content.AddContent(9, FormButtons);
-                        content.CloseElement();
-                    }
+                        submit.OpenElement(0, "button");
+                        submit.AddAttribute(1, "type", "submit");
+                        submit.AddAttribute(2, "class", "k-button k-button-solid-primary");
+                        submit.AddContent(3, "Submit");
+                        submit.CloseElement();
+                    }));
+                    content.CloseElement();
                 }));
                 c.CloseComponent();
             }));

@@ -809,7 +809,7 @@ public class TelerikGrid<TItem> : ComponentBase, IGridOwner
                     break;
                 case GridCommandColumn command:
                     b.OpenComponent<CascadingValue<GridRowContext>>(150);
-                    b.AddComponentParameter(151, "Value", new GridRowContext { Item = item, Editing = editing });
+                    b.AddComponentParameter(151, "Value", new GridRowContext { Item = item, Editing = editing, Grid = this });
                     b.AddComponentParameter(152, "ChildContent", command.ChildContent?.Invoke(item));
                     b.CloseComponent();
                     break;

@@ -1,11 +1,13 @@
 // Stand-in for Telerik UI for Blazor, written from this project's calls.
+using System.Globalization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Telerik.DataSource.Extensions;
 
 namespace Telerik.Blazor.Components;
 
-// The week and month views show each day's items in order, as a plain calendar table.
+// The week and month views show each day's items in order, as a plain calendar table. An item with a weekly
+// recurrence rule (FREQ=WEEKLY;UNTIL=...;BYDAY=MO,WE) shows on each of its days from its start until UNTIL.
 public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
 {
     private readonly List<SchedulerView> _views = new();
@@ -25,6 +27,7 @@ public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
     [Parameter] public string TitleField { get; set; } = "Title";
     [Parameter] public string DescriptionField { get; set; } = "Description";
     [Parameter] public string IsAllDayField { get; set; } = "IsAllDay";
+    [Parameter] public string RecurrenceRuleField { get; set; } = "RecurrenceRule";
     [Parameter] public Action<SchedulerItemRenderEventArgs> OnItemRender { get; set; }
     [Parameter] public EventCallback<SchedulerItemClickEventArgs> OnItemClick { get; set; }
     [Parameter] public RenderFragment<object> ItemTemplate { get; set; }
@@ -81,14 +84,27 @@ public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
         builder.CloseElement();
     }
 
+    private static bool OccursOn(Dictionary<string, string> rule, DateTime start, DateTime day)
+    {
+        if (!rule.TryGetValue("FREQ", out var frequency) || frequency != "WEEKLY") return start.Date == day;
+        if (day < start.Date) return false;
+        if (rule.TryGetValue("UNTIL", out var until)
+            && DateTime.TryParse(until, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var end) && day > end.Date) return false;
+        string Code(DateTime date) => date.DayOfWeek.ToString()[..2].ToUpperInvariant();
+        var days = rule.TryGetValue("BYDAY", out var byDay) && byDay != "" ? byDay.Split(',') : new[] { Code(start) };
+        return days.Contains(Code(day));
+    }
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         var first = _view == SchedulerView.Month ? new DateTime(_date.Year, _date.Month, 1) : _date.Date;
         first = first.AddDays(-(int)first.DayOfWeek);
         var last = _view == SchedulerView.Month ? new DateTime(_date.Year, _date.Month, 1).AddMonths(1) : first.AddDays(7);
         var items = (Data ?? Enumerable.Empty<TItem>()).Cast<object>()
-            .Select(item => (Item: item, Start: DataSourceQuery.GetValue(item, StartField) as DateTime? ?? DateTime.MinValue))
-            .OrderBy(x => x.Start).ToList();
+            .Select(item => (Item: item, Start: DataSourceQuery.GetValue(item, StartField) as DateTime? ?? DateTime.MinValue,
+                Rule: ((DataSourceQuery.GetValue(item, RecurrenceRuleField) as string) ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries)
+                    .Select(part => part.Split('=', 2)).Where(part => part.Length == 2).ToDictionary(part => part[0], part => part[1])))
+            .OrderBy(x => x.Start.TimeOfDay).ToList();
 
         builder.OpenElement(0, "div");
         builder.AddAttribute(1, "class", $"k-scheduler {Class}");
@@ -132,7 +148,7 @@ public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
                 builder.AddAttribute(41, "class", "k-scheduler-date");
                 builder.AddContent(42, day.ToString("d"));
                 builder.CloseElement();
-                foreach (var (item, start) in items.Where(x => x.Start.Date == day))
+                foreach (var (item, _, _) in items.Where(x => OccursOn(x.Rule, x.Start, day)))
                 {
                     builder.AddContent(43, b => RenderItem(b, item));
                 }
