@@ -104,12 +104,12 @@ public static class OnlineApplicants
 
         applicants.MapGet("{id:int}", (Store db, int id) => db.Find("Applicants", id) is { } a ? Results.Json(Applicant(a)) : Results.NotFound());
 
-        // The applicant's choice of program, high school and the submission.
+        // The applicant's application: the wizard's entries, program, high school and the submission; not who it is or its sign-in.
         applicants.MapPut("{id:int}", (Store db, int id, JsonObject body) =>
         {
             if (db.Find("Applicants", id) is not { } applicant) return Results.NotFound();
             if (body.N("ProgramId") is { } programId && db.Find("Programs", programId) is null) return Results.BadRequest();
-            foreach (var key in new[] { "ProgramId", "HighSchoolIds", "DateSubmitted" }) applicant[key] = body[key]?.DeepClone();
+            foreach (var (key, value) in body.Where(p => !Fixed.Contains(p.Key)).ToList()) applicant[key] = value?.DeepClone();
             return Results.Ok();
         });
 
@@ -150,12 +150,16 @@ public static class OnlineApplicants
     static JsonObject? FindByEmail(Store db, string? email, int institutionId) => db.T("Applicants").FirstOrDefault(a =>
         a.I("InstitutionId") == institutionId && string.Equals(a.S("PersonalEmailAddress"), email?.Trim(), StringComparison.OrdinalIgnoreCase));
 
-    static object Applicant(JsonObject a) => new
+    /// <summary>What the applicant's PUT leaves as it was.</summary>
+    static readonly HashSet<string> Fixed = new(["Id", "PersonId", "InstitutionId", "PersonalEmailAddress", "Password", "AuthToken"], StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>The stored applicant less its password.</summary>
+    static JsonObject Applicant(JsonObject a)
     {
-        Id = a.I("Id"), PersonId = a.I("PersonId"), FirstName = a.S("FirstName"), LastName = a.S("LastName"),
-        PersonalEmailAddress = a.S("PersonalEmailAddress"), ProgramId = a.N("ProgramId"), AuthToken = a.S("AuthToken"),
-        HighSchoolIds = a["HighSchoolIds"], DateSubmitted = a["DateSubmitted"]
-    };
+        var applicant = a.DeepClone().AsObject();
+        applicant.Remove("Password");
+        return applicant;
+    }
 
     /// <summary>Records the mail the back end would send, with the portal link it carries.</summary>
     static void Mail(Store db, HttpContext context, JsonObject applicant, string subject, string page)

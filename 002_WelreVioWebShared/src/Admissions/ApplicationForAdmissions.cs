@@ -41,7 +41,10 @@ namespace WelreVio.Web.Shared.Admissions
         [Inject]
         NavigationManager _navigationManager { get; set; } = null!;
 
-        private ApplicantModel _model { get; set; } = new ApplicantModel();
+        // The applicant the wizard edits; a page that hands in its own applicant gets the entries
+        // in it.
+        [Parameter]
+        public ApplicantModel Model { get; set; } = new ApplicantModel();
 
         private bool _submitEnabled { get; set; } = true;
         private bool _nextEnabled { get; set; } = true;
@@ -96,7 +99,7 @@ namespace WelreVio.Web.Shared.Admissions
             // the field code. When no property matches, the value is silently dropped. SetValue
             // throws if the value's type does not fit the property.
             var modelProperty = typeof(ApplicantModel).GetProperties().FirstOrDefault(p => p.Name == fieldName);
-            modelProperty?.SetValue(_model, value);
+            modelProperty?.SetValue(Model, value);
         }
 
         private string GetFormItemLabel(ProgramApplicationFieldModel field)
@@ -174,7 +177,7 @@ namespace WelreVio.Web.Shared.Admissions
                 }
 
                 // Steps follow PageSequence order. Each page is rendered as its own TelerikForm
-                // bound to the one shared _model.
+                // bound to the one shared Model.
                 foreach (var pageItem in _programApplication.ProgramApplicationPages.OrderBy(x => x.PageSequence))
                 {
                     stepsBuilder.OpenComponent<WizardStep>(14);
@@ -200,8 +203,8 @@ namespace WelreVio.Web.Shared.Admissions
                 builder.CloseComponent();
             }
 
-            // There is no Next button on the last page. Count() throws if ProgramApplicationPages
-            // is null, although the step rendering above allows a null list.
+            // There is no Next button on the last page. A null ProgramApplicationPages, which the
+            // step rendering above allows, gives a null count, so Next shows.
             if (stepIndex != _programApplication.ProgramApplicationPages?.Count() - 1)
             {
                 builder.OpenComponent<TelerikButton>(113);
@@ -217,7 +220,7 @@ namespace WelreVio.Web.Shared.Admissions
         private void RenderPageForm(RenderTreeBuilder builder, ProgramApplicationPageListModel pageItem)
         {
             builder.OpenComponent<TelerikForm>(17);
-            builder.AddComponentParameter(18, "Model", _model);
+            builder.AddComponentParameter(18, "Model", Model);
             builder.AddComponentParameter(19, "ValidationMessageType", FormValidationMessageType.Tooltip);
             builder.AddAttribute(20, "FormValidation", (RenderFragment)(validationBuilder =>
             {
@@ -292,7 +295,7 @@ namespace WelreVio.Web.Shared.Admissions
                     builder.OpenComponent<FormItem>(27);
                     // All inputs except dropdowns become read-only once the applicant has a
                     // submission date.
-                    builder.AddComponentParameter(28, "Enabled", !_model.DateSubmitted.HasValue);
+                    builder.AddComponentParameter(28, "Enabled", !Model.DateSubmitted.HasValue);
                     builder.AddComponentParameter(29, "Field", fieldItem.Name);
                     builder.AddComponentParameter(30, "LabelText", fieldItem.PropertyLabel);
                     builder.AddComponentParameter(31, "Class", orderClass);
@@ -305,7 +308,7 @@ namespace WelreVio.Web.Shared.Admissions
                 {
                     case "Datetime":
                         builder.OpenComponent<FormItem>(53);
-                        builder.AddComponentParameter(54, "Enabled", !_model.DateSubmitted.HasValue);
+                        builder.AddComponentParameter(54, "Enabled", !Model.DateSubmitted.HasValue);
                         builder.AddComponentParameter(55, "Field", fieldItem.Code);
                         builder.AddComponentParameter(56, "Class", orderClass);
                         builder.AddAttribute(57, "Template", (RenderFragment)(templateBuilder => RenderDateField(templateBuilder, fieldItem)));
@@ -323,7 +326,7 @@ namespace WelreVio.Web.Shared.Admissions
                         break;
                     default:
                         builder.OpenComponent<FormItem>(86);
-                        builder.AddComponentParameter(87, "Enabled", !_model.DateSubmitted.HasValue);
+                        builder.AddComponentParameter(87, "Enabled", !Model.DateSubmitted.HasValue);
                         builder.AddComponentParameter(88, "Field", fieldItem.Code);
                         builder.AddComponentParameter(89, "LabelText", GetFormItemLabel(fieldItem));
                         builder.AddComponentParameter(90, "Class", orderClass);
@@ -378,7 +381,7 @@ namespace WelreVio.Web.Shared.Admissions
         {
             // A missing property or a value that is not a DateTime? yields null, so the picker
             // shows empty.
-            var modelProperty = typeof(ApplicantModel).GetProperties().FirstOrDefault(p => p.Name == fieldItem.Code)?.GetValue(_model) as DateTime?;
+            var modelProperty = typeof(ApplicantModel).GetProperties().FirstOrDefault(p => p.Name == fieldItem.Code)?.GetValue(Model) as DateTime?;
 
             builder.OpenElement(58, "label");
             builder.AddAttribute(59, "for", fieldItem.Code);
@@ -400,7 +403,7 @@ namespace WelreVio.Web.Shared.Admissions
             int modelProperty = 0;
             // Dropdown values are read back through their string form. A missing property, a null
             // value, or non-integer text leaves the selection at 0.
-            int.TryParse(typeof(ApplicantModel).GetProperties().FirstOrDefault(p => p.Name == fieldItem.Code)?.GetValue(_model)?.ToString(), out modelProperty);
+            int.TryParse(typeof(ApplicantModel).GetProperties().FirstOrDefault(p => p.Name == fieldItem.Code)?.GetValue(Model)?.ToString(), out modelProperty);
 
             builder.OpenElement(73, "label");
             builder.AddAttribute(74, "class", "k-label k-form-label");

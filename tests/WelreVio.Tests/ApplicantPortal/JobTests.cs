@@ -105,6 +105,8 @@ public class JobTests : PortalContext
         Pick(Open("/program"), "programId", "Certificate");
         cut.Act(() => cut.Find("form").Submit());
         At("/apply");
+        // The wizard shows the signed-in applicant and edits it.
+        cut.WaitForAssertion(() => cut.FindAll("input").Single(i => i.GetAttribute("value") == "Jordan").Change("Jordyn"), TimeSpan.FromSeconds(10));
         cut.WaitForAssertion(() => cut.Find("i.upload-file").Click(), TimeSpan.FromSeconds(10));
         cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("diploma", "diploma.pdf", contentType: "application/pdf"));
         var submit = () => cut.FindAll("button").Single(b => b.TextContent == "Submit");
@@ -113,7 +115,7 @@ public class JobTests : PortalContext
 
         At("/complete");
         var applicant = Applicant("jordan.ellis@mail.example");
-        Assert.Equal(11, applicant.N("ProgramId"));
+        Assert.Equal((11, "Jordyn"), (applicant.N("ProgramId"), applicant.S("FirstName")));
         Assert.NotNull(applicant.S("DateSubmitted"));
         Assert.Equal(2, Db.T("ApplicantDocuments").Single(d => d.S("OriginalFileName") == "diploma.pdf").I("DocumentStatusId"));
     }

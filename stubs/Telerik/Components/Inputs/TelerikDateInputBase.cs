@@ -26,7 +26,7 @@ public abstract class TelerikDateInputBase<TValue> : TelerikInputBase<TValue>
                 date = parsed;
         }
         var type = Nullable.GetUnderlyingType(typeof(TValue)) ?? typeof(TValue);
-        object value = date == null ? null : type == typeof(DateTimeOffset) ? new DateTimeOffset(date.Value) : date.Value;
+        object value = date == null ? null : type == typeof(DateTimeOffset) ? new DateTimeOffset(date.Value) : (object)date.Value;
         await SetValueAsync(value == null ? default : (TValue)value);
     }
 
