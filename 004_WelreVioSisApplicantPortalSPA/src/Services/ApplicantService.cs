@@ -12,12 +12,20 @@ public class ApplicantService(IHttpClientFactory httpClientFactory) : IApplicant
     private readonly HttpClient _httpClient = httpClientFactory.CreateClient("AdmissionsAPI");
     private const string ControllerName = "OnlineApplicants/Applicants";
 
-    public async Task<PasswordModel> GetByTokenAsync(string token) =>
-        await _httpClient.GetFromJsonAsync<PasswordModel>($"{ControllerName}/Token/{Uri.EscapeDataString(token)}");
+    public async Task<PasswordModel> GetByTokenAsync(string token)
+    {
+        return await _httpClient.GetFromJsonAsync<PasswordModel>($"{ControllerName}/Token/{Uri.EscapeDataString(token)}");
+    }
 
-    public async Task<ApplicantModel> GetByIdAsync(int id) => await _httpClient.GetFromJsonAsync<ApplicantModel>($"{ControllerName}/{id}");
+    public async Task<ApplicantModel> GetByIdAsync(int id)
+    {
+        return await _httpClient.GetFromJsonAsync<ApplicantModel>($"{ControllerName}/{id}");
+    }
 
-    public async Task<HttpResponseMessage> PutCredentialsAsync(PasswordModel model) => await _httpClient.PutAsJsonAsync($"{ControllerName}/Credentials", model);
+    public async Task<HttpResponseMessage> PutCredentialsAsync(PasswordModel model)
+    {
+        return await _httpClient.PutAsJsonAsync($"{ControllerName}/Credentials", model);
+    }
 
     /// <summary>
     /// Null when the email and password do not match.
@@ -28,9 +36,18 @@ public class ApplicantService(IHttpClientFactory httpClientFactory) : IApplicant
         return response.IsSuccessStatusCode ? await response.Content.ReadFromJsonAsync<LoginState>() : null;
     }
 
-    public async Task<HttpResponseMessage> PostRecoverPasswordAsync(ForgotPasswordModel model) => await _httpClient.PostAsJsonAsync($"{ControllerName}/RecoverPassword", model);
+    public async Task<HttpResponseMessage> PostRecoverPasswordAsync(ForgotPasswordModel model)
+    {
+        return await _httpClient.PostAsJsonAsync($"{ControllerName}/RecoverPassword", model);
+    }
 
-    public async Task<HttpResponseMessage> PostSignUpAsync(SignUpModel model) => await _httpClient.PostAsJsonAsync(ControllerName, model);
+    public async Task<HttpResponseMessage> PostSignUpAsync(SignUpModel model)
+    {
+        return await _httpClient.PostAsJsonAsync(ControllerName, model);
+    }
 
-    public async Task<HttpResponseMessage> PutAsync(ApplicantModel model) => await _httpClient.PutAsJsonAsync($"{ControllerName}/{model.Id}", model);
+    public async Task<HttpResponseMessage> PutAsync(ApplicantModel model)
+    {
+        return await _httpClient.PutAsJsonAsync($"{ControllerName}/{model.Id}", model);
+    }
 }

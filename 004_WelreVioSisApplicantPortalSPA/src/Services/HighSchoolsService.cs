@@ -29,7 +29,10 @@ public class HighSchoolsService(IHttpClientFactory httpClientFactory) : IHighSch
         return await _httpClient.GetFromJsonAsync<List<HighSchoolListModel>>($"OnlineApplicants/HighSchools/Top/{amount}");
     }
 
-    public async Task<HighSchoolEditModel> GetAsync(int id) => await _httpClient.GetFromJsonAsync<HighSchoolEditModel>($"OnlineApplicants/HighSchools/{id}");
+    public async Task<HighSchoolEditModel> GetAsync(int id)
+    {
+        return await _httpClient.GetFromJsonAsync<HighSchoolEditModel>($"OnlineApplicants/HighSchools/{id}");
+    }
 
     public Task<List<HighSchoolListModel>> GetListAsync() => throw new NotImplementedException();
 

@@ -1,8 +1,9 @@
-namespace WelreVio.Sis.WebApp.Shared.Models.DocumentManagement;
-
-public class DocumentStatusListModel
+namespace WelreVio.Sis.WebApp.Shared.Models.DocumentManagement
 {
-    public int Id { get; set; }
-    public string Name { get; set; }
-    public string Code { get; set; }
+    public class DocumentStatusListModel
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Code { get; set; }
+    }
 }

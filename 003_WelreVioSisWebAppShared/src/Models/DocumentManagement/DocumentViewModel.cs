@@ -1,11 +1,12 @@
-namespace WelreVio.Sis.WebApp.Shared.Models.DocumentManagement;
-
-public class DocumentViewModel
+namespace WelreVio.Sis.WebApp.Shared.Models.DocumentManagement
 {
-    public int Id { get; set; }
-    public string Name { get; set; }
-    public string Color { get; set; }
-    public string Icon { get; set; }
-    public bool IsRequired { get; set; }
-    public bool IsValid { get; set; }
+    public class DocumentViewModel
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Color { get; set; }
+        public string Icon { get; set; }
+        public bool IsRequired { get; set; }
+        public bool IsValid { get; set; }
+    }
 }
