@@ -306,42 +306,26 @@ public static class Accounts
         }
     });
 
-    /// <summary>Enrollment confirmation: the student's program, status and level, and the courses of the term in progress or next.</summary>
+    /// <summary>Enrollment confirmation: the enrollment letter for the term in progress or next, with the student's program, status and level.</summary>
     public static string Confirmation(Store db, JsonObject student) => Page(db, student, "Confirmation of Enrollment", sb =>
     {
-        var term = db.Find("Terms", CurrentTermId(db))!;
-        var courses = Sections(db, student.I("Id")).Where(s => s.Term.I("Id") == term.I("Id") && s.Registration.S("Status") == "Active").ToList();
-        var name = db.PersonName(student.I("PersonId"));
-        sb.Append("<p>To whom it may concern:</p>");
-        sb.Append(courses.Count == 0
-            ? $"<p>{Html(name)} is not enrolled in any course for {Html(term.S("Name"))}.</p>"
-            : $"<p>This confirms that {Html(name)} is enrolled as a {Html(student.S("EnrollmentLevelStatusName")?.ToLowerInvariant())} student in {Html(term.S("Name"))} "
-              + $"({term.D("StartDate"):MMMM d, yyyy} to {term.D("EndDate"):MMMM d, yyyy}), taking {courses.Sum(c => c.Course.M("Credits")):0.##} credits.</p>");
+        var (text, courses) = Documents.EnrollmentLetter(db, student, db.Find("Terms", CurrentTermId(db)));
+        sb.Append($"<p>To whom it may concern:</p><p>{Html(text)}</p>");
         Table(sb, ["Program", "Status", "Start date", "Expected completion"], [[db.Find("Programs", student.I("ProgramId"))!.S("Name")!,
             db.Find("StudentStatuses", student.I("StatusId"))?.S("Name") ?? "", student.S("StartDate") ?? "", student.S("CompletionDate") ?? ""]]);
-        Table(sb, ["Course", "Title", "Credits"], courses.Select(c => new[] { c.Course.S("Code")!, c.Course.S("Name")!, c.Course.M("Credits").ToString("0.##") }));
+        Table(sb, ["Course", "Title", "Credits", "Status"], courses);
         sb.Append("<p>Office of the Registrar</p>");
     });
 
-    /// <summary>Unofficial transcript: transfer credit, then each term's graded and in-progress courses with the term GPA, and the overall GPAs.</summary>
+    /// <summary>Unofficial transcript: Documents.Transcript, each term as a table.</summary>
     public static string Transcript(Store db, JsonObject student) => Page(db, student, "Unofficial Transcript", sb =>
     {
-        string[] Line(JsonObject course, string? grade) => [course.S("Code")!, course.S("Name")!, course.M("Credits").ToString("0.##"), grade ?? "IP"];
-        var transfer = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && r.B("IsTransfer")).ToList();
-        if (transfer.Count > 0)
+        var (terms, summary) = Documents.Transcript(db, student);
+        foreach (var (heading, courses, foot) in terms)
         {
-            sb.Append("<h5>Transfer credit</h5>");
-            Table(sb, ["Course", "Title", "Credits", "Grade"], transfer.Select(r => Line(db.Find("Courses", r.N("CourseId"))!, r.S("Grade"))));
+            sb.Append($"<h5>{Html(heading)}</h5>");
+            Table(sb, ["Course", "Title", "Credits", "Grade"], courses, foot);
         }
-        foreach (var term in Sections(db, student.I("Id")).Where(s => s.Registration.S("Status") != "Dropped").GroupBy(s => s.Term))
-        {
-            var graded = term.Select(s => (s.Course, Grade: db.T("GradeScale").FirstOrDefault(g => g.S("Code") == s.Registration.S("Grade")))).Where(g => g.Grade?.B("InGpa") == true).ToList();
-            var credits = graded.Sum(g => g.Course.M("Credits"));
-            sb.Append($"<h5>{Html(term.Key.S("Name"))}</h5>");
-            Table(sb, ["Course", "Title", "Credits", "Grade"], term.Select(s => Line(s.Course, s.Registration.S("Grade"))),
-                credits == 0 ? "Term GPA: none yet" : $"Term GPA {Math.Round(graded.Sum(g => g.Course.M("Credits") * g.Grade!.M("Points")) / credits, 2):0.00}");
-        }
-        var progress = StudentPortal.Progress(db, student);
-        sb.Append($"<h4>Overall GPA {(decimal)progress["OverallGpa"]!:0.00} &middot; Institutional GPA {(decimal)progress["InstitutionalGpa"]!:0.00} &middot; Credits earned {(double)progress["CreditsComplete"]!:0.##}</h4>");
+        sb.Append($"<h4>{Html(summary)}</h4>");
     });
 }

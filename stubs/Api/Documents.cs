@@ -90,10 +90,7 @@ public static class Documents
             return request is null ? Results.NotFound() : Results.File(Pdf(db, request, null), "application/pdf");
         });
 
-        documents.MapGet("DocumentDefinitions/{id:int}/Extensions", (Store db, int id) =>
-            db.Find("DocumentDefinitions", id) is { } definition
-                ? Results.Json(Extensions(definition).Select((e, i) => new { DocumentDefinitionId = id, ExtensionId = i + 1, Name = e, Code = e.ToUpperInvariant() }))
-                : Results.NotFound());
+        documents.MapGet("DocumentDefinitions/{id:int}/Extensions", DefinitionExtensions);
 
         documents.MapGet("DocumentationRequestDefinitions", (Store db) => db.T("DocumentationRequestDefinitions").Select(d => new
         {
@@ -180,12 +177,16 @@ public static class Documents
     static JsonObject? Own(Store db, HttpContext context, int personId, int id) =>
         db.Who(context)!.Person?.I("Id") == personId && db.Find("Documents", id) is { } d && d.I("PersonId") == personId ? d : null;
 
-    static JsonObject Definition(Store db, JsonObject document) => db.Find("DocumentDefinitions", document.I("DocumentDefinitionId"))!;
+    public static JsonObject Definition(Store db, JsonObject document) => db.Find("DocumentDefinitions", document.I("DocumentDefinitionId"))!;
 
     static JsonObject RequestDefinition(Store db, JsonObject request) => db.Find("DocumentationRequestDefinitions", request.I("DocumentationRequestDefinitionId"))!;
 
     /// <summary>The allowed extensions without their dot, as the upload form compares them with a file name's last part.</summary>
     static IEnumerable<string> Extensions(JsonObject definition) => definition["Extensions"]?.AsArray().Select(e => e!.ToString().TrimStart('.')) ?? [];
+
+    public static IResult DefinitionExtensions(Store db, int id) => db.Find("DocumentDefinitions", id) is { } definition
+        ? Results.Json(Extensions(definition).Select((e, i) => new { DocumentDefinitionId = id, ExtensionId = i + 1, Name = e, Code = e.ToUpperInvariant() }))
+        : Results.NotFound();
 
     static string? FileUrl(HttpContext context, string? name) =>
         string.IsNullOrEmpty(name) ? null : $"{context.Request.Scheme}://{context.Request.Host}/Files/{Uri.EscapeDataString(name)}";
@@ -243,7 +244,7 @@ public static class Documents
         db.T("Registrations").Where(r => r.I("StudentId") == studentId).Select(r =>
         {
             var section = db.Find("Sections", r.N("SectionId"));
-            return (r, section, db.Find("Courses", section?.I("CourseId") ?? r.I("CourseId"))!);
+            return (r, section, db.Find("Courses", Records.CourseOf(db, r))!);
         });
 
     // The generated documents -------------------------------------------------------------------------------------
@@ -254,11 +255,26 @@ public static class Documents
     {
         var student = db.Find("Students", request.I("StudentId"))!;
         var definition = RequestDefinition(db, request);
-        var lines = (definition.S("ReportSource") ?? "").Replace(" ", "").ToUpperInvariant() switch
+        var lines = new List<Line>();
+        void Table(string[] heads, IEnumerable<string[]> rows) => lines.AddRange(rows.Select(r => new Line(r)).Prepend(new(heads, true)));
+        if ((definition.S("ReportSource") ?? "").Replace(" ", "").ToUpperInvariant() == "ENROLLMENTVERIFICATION")
         {
-            "ENROLLMENTVERIFICATION" => Enrollment(db, student, db.Find("Terms", termId ?? request.N("TermId"))),
-            _ => Transcript(db, student)
-        };
+            var (text, courses) = EnrollmentLetter(db, student, db.Find("Terms", termId ?? request.N("TermId")));
+            lines.AddRange([new(["To whom it may concern:"]), new([text])]);
+            if (courses.Count > 0) Table(["Course", "Title", "Credits", "Status"], courses);
+            lines.Add(new(["Office of the Registrar"]));
+        }
+        else
+        {
+            var (terms, summary) = Transcript(db, student);
+            foreach (var (heading, courses, foot) in terms)
+            {
+                lines.Add(new([heading], true));
+                Table(["Course", "Title", "Credits", "Grade"], courses);
+                if (foot is not null) lines.Add(new([foot]));
+            }
+            lines.Add(new([summary], true));
+        }
         Fonts.Use();
         using var document = new PdfDocument();
         document.Info.Title = definition.S("Name");
@@ -314,56 +330,35 @@ public static class Documents
         return rows;
     }
 
-    static decimal? Points(Store db, string? grade) => db.T("GradeScale").FirstOrDefault(g => g.S("Code") == grade) is { } g && g.B("InGpa") ? g.M("Points") : null;
+    static string Credits(decimal credits) => credits.ToString("0.##", CultureInfo.InvariantCulture);
 
-    static string Gpa(IEnumerable<(decimal Credits, decimal? Points)> graded)
+    /// <summary>
+    /// The unofficial transcript, for the report service and the generated document: transfer credit, then each term's courses
+    /// not dropped with their grades (IP while in progress) and the term GPA; last the GPAs and credits of the degree progress.
+    /// </summary>
+    public static (List<(string Heading, List<string[]> Courses, string? Foot)> Terms, string Summary) Transcript(Store db, JsonObject student)
     {
-        var counted = graded.Where(g => g.Points is not null).ToList();
-        var credits = counted.Sum(g => g.Credits);
-        return credits == 0 ? "-" : (counted.Sum(g => g.Credits * g.Points!.Value) / credits).ToString("0.00", CultureInfo.InvariantCulture);
+        var terms = Registrations(db, student.I("Id")).Where(r => r.Registration.S("Status") != "Dropped").GroupBy(r => db.Find("Terms", r.Section?.I("TermId")))
+            .OrderBy(g => g.Key?.D("StartDate") ?? DateTime.MinValue).Select(g =>
+            {
+                var gpa = StudentPortal.Gpa(db, g.Select(r => r.Registration));
+                return (g.Key?.S("Name") ?? "Transfer credit", g.Select(r => new[] { r.Course.S("Code")!, r.Course.S("Name")!, Credits(r.Course.M("Credits")), r.Registration.S("Grade") ?? "IP" }).ToList(),
+                    g.Key is null ? null : gpa is null ? "Term GPA: none yet" : string.Create(CultureInfo.InvariantCulture, $"Term GPA {gpa:0.00}"));
+            }).ToList();
+        var progress = StudentPortal.Progress(db, student);
+        return (terms, string.Create(CultureInfo.InvariantCulture,
+            $"Overall GPA {(decimal)progress["OverallGpa"]!:0.00} · Institutional GPA {(decimal)progress["InstitutionalGpa"]!:0.00} · Credits earned {(double)progress["CreditsComplete"]!:0.##}"));
     }
 
-    /// <summary>Completed and transfer courses by term with their grades, each term's GPA, and the cumulative credits and GPA.</summary>
-    static List<Line> Transcript(Store db, JsonObject student)
+    /// <summary>The letter, for the report service and the generated document, that the student is enrolled for the term, with the term's courses not dropped.</summary>
+    public static (string Text, List<string[]> Courses) EnrollmentLetter(Store db, JsonObject student, JsonObject? term)
     {
-        var lines = new List<Line>();
-        var graded = Registrations(db, student.I("Id")).Where(r => r.Registration.S("Grade") is not null).ToList();
-        var all = new List<(decimal Credits, decimal? Points)>();
-        foreach (var group in graded.GroupBy(r => r.Section?.I("TermId")).OrderBy(g => g.Key is null ? DateTime.MinValue : db.Find("Terms", g.Key)!.D("StartDate")))
-        {
-            var term = db.Find("Terms", group.Key);
-            lines.Add(new([term?.S("Name") ?? $"Transfer credit: {group.First().Registration.S("TransferInstitution")}"], true));
-            lines.Add(new(["Course", "Title", "Credits", "Grade"], true));
-            var rows = group.Select(r => (Credits: r.Course.M("Credits"), Points: term is null ? null : Points(db, r.Registration.S("Grade")))).ToList();
-            foreach (var r in group) lines.Add(new([r.Course.S("Code")!, r.Course.S("Name")!, r.Course.M("Credits").ToString("0.0", CultureInfo.InvariantCulture), r.Registration.S("Grade")!]));
-            if (term is not null) lines.Add(new([$"Term GPA {Gpa(rows)}"]));
-            all.AddRange(rows);
-        }
-        var earned = graded.Where(r => db.T("GradeScale").FirstOrDefault(g => g.S("Code") == r.Registration.S("Grade"))?.B("Passing") == true).Sum(r => r.Course.M("Credits"));
-        lines.Add(new([$"Credits earned {earned.ToString("0.0", CultureInfo.InvariantCulture)}    Cumulative GPA {Gpa(all)}"], true));
-        return lines;
-    }
-
-    /// <summary>A letter that the student is enrolled in the program for the term, with the courses registered for it.</summary>
-    static List<Line> Enrollment(Store db, JsonObject student, JsonObject? term)
-    {
-        var name = db.PersonName(student.I("PersonId"));
-        var program = db.Find("Programs", student.I("ProgramId"))?.S("Name");
-        var courses = term is null ? [] : Registrations(db, student.I("Id"))
-            .Where(r => r.Section?.I("TermId") == term.I("Id") && r.Registration.S("Status") != "Dropped").ToList();
-        var lines = new List<Line> { new(["To whom it may concern:"]) };
-        if (courses.Count == 0)
-        {
-            lines.Add(new([$"{name} (student ID {student.S("StudentIdentifier")}) is not registered for {term?.S("Name") ?? "the requested term"}."]));
-            return lines;
-        }
-        var when = $"{term!.D("StartDate"):MMMM d, yyyy} to {term.D("EndDate"):MMMM d, yyyy}";
-        lines.Add(new([$"This letter verifies that {name} (student ID {student.S("StudentIdentifier")}) is enrolled in the {program} program as a "
-            + $"{student.S("EnrollmentLevelStatusName")?.ToLowerInvariant()} student for {term.S("Name")} ({when}), registered for {courses.Count} courses, "
-            + $"{courses.Sum(c => c.Course.M("Credits")).ToString("0.#", CultureInfo.InvariantCulture)} credits:"]));
-        lines.Add(new(["Course", "Title", "Credits", "Status"], true));
-        foreach (var c in courses) lines.Add(new([c.Course.S("Code")!, c.Course.S("Name")!, c.Course.M("Credits").ToString("0.0", CultureInfo.InvariantCulture), c.Registration.S("Status")!]));
-        lines.Add(new(["Office of the Registrar"]));
-        return lines;
+        var name = $"{db.PersonName(student.I("PersonId"))} (student ID {student.S("StudentIdentifier")})";
+        var courses = term is null ? [] : Registrations(db, student.I("Id")).Where(r => r.Section?.I("TermId") == term.I("Id") && r.Registration.S("Status") != "Dropped").ToList();
+        return (courses.Count == 0 ? $"{name} is not registered for {term?.S("Name") ?? "the requested term"}."
+            : $"This letter verifies that {name} is enrolled in the {db.Find("Programs", student.I("ProgramId"))?.S("Name")} program as a "
+              + $"{student.S("EnrollmentLevelStatusName")?.ToLowerInvariant()} student for {term!.S("Name")} ({term.D("StartDate"):MMMM d, yyyy} to {term.D("EndDate"):MMMM d, yyyy}), "
+              + $"registered for {courses.Count} courses, {Credits(courses.Sum(c => c.Course.M("Credits")))} credits:",
+            courses.Select(c => new[] { c.Course.S("Code")!, c.Course.S("Name")!, Credits(c.Course.M("Credits")), c.Registration.S("Status")! }).ToList());
     }
 }

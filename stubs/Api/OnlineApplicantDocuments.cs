@@ -17,25 +17,21 @@ public static class OnlineApplicantDocuments
         online.MapGet("DocumentDefinitions", (Store db) => db.T("DocumentDefinitions").Select(d => new { Id = d.I("Id"), Code = d.S("Code"), Name = d.S("Name") }));
         online.MapGet("DocumentDefinitions/{id:int}", (Store db, int id) =>
             db.Find("DocumentDefinitions", id) is { } d ? Results.Json(new { Id = d.I("Id"), Code = d.S("Code"), Name = d.S("Name") }) : Results.NotFound());
-        // Extensions are named without their dot, as the upload form compares them with a file name's last part.
-        online.MapGet("DocumentDefinitions/{id:int}/Extensions", (Store db, int id) =>
-            (db.Find("DocumentDefinitions", id)?["Extensions"]?.AsArray() ?? []).Select((e, i) => new
-            {
-                DocumentDefinitionId = id, ExtensionId = i + 1, Name = e!.ToString().TrimStart('.'), Code = e!.ToString().TrimStart('.').ToUpperInvariant()
-            }));
+        online.MapGet("DocumentDefinitions/{id:int}/Extensions", Documents.DefinitionExtensions);
 
         online.MapGet("Documents", (Store db, HttpContext context) => db.T("ApplicantDocuments").Select(d => Document(db, context, d)));
         online.MapGet("Documents/{id:int}", (Store db, HttpContext context, int id) =>
             db.Find("ApplicantDocuments", id) is { } d ? Results.Json(Document(db, context, d)) : Results.NotFound());
 
-        // The upload form sends one file as "files"; the document is then received.
+        // The upload form sends one file as "files", of an extension the document's definition allows; the document is then received.
         online.MapPost("Documents/{id:int}/Image", async (Store db, HttpContext context, int id) =>
         {
             if (db.Find("ApplicantDocuments", id) is not { } document) return Results.NotFound();
             var file = (await context.Request.ReadFormAsync()).Files.FirstOrDefault();
-            if (file is null) return Results.Json(new { Uploaded = false, ErrorCode = 1, StoredFileName = (string?)null });
+            var error = Documents.UploadError(Documents.Definition(db, document), file?.FileName, file?.Length ?? 0);
+            if (error != 0) return Results.Json(new { Uploaded = false, ErrorCode = error, StoredFileName = (string?)null });
             using var stream = new MemoryStream();
-            await file.CopyToAsync(stream);
+            await file!.CopyToAsync(stream);
             document["Content"] = Convert.ToBase64String(stream.ToArray());
             document["ContentType"] = file.ContentType;
             document["OriginalFileName"] = file.FileName;
@@ -90,13 +86,16 @@ public static class OnlineApplicantDocuments
 
     static string ImageUrl(HttpContext context, int id) => $"{context.Request.Scheme}://{context.Request.Host}/OnlineApplicantDocuments/Documents/{id}/Image";
 
-    static object Document(Store db, HttpContext context, JsonObject d) => new
+    static object Document(Store db, HttpContext context, JsonObject d)
     {
-        Id = d.I("Id"), PersonId = d.I("PersonId"), DocumentDefinitionId = d.I("DocumentDefinitionId"),
-        DocumentName = db.Find("DocumentDefinitions", d.I("DocumentDefinitionId"))?.S("Name"),
-        DocumentStatusId = d.I("DocumentStatusId"), DocumentStatusName = db.Find("DocumentStatuses", d.I("DocumentStatusId"))?.S("Name"),
-        DateCreated = d["DateCreated"], DateReceived = d["DateReceived"], OriginalFileName = d.S("OriginalFileName"),
-        StorageIdentifier = d.S("Content") is null ? null : ImageUrl(context, d.I("Id")),
-        CanBeUploadedFromPortal = true, CanBeViewedFromPortal = true
-    };
+        var definition = Documents.Definition(db, d);
+        return new
+        {
+            Id = d.I("Id"), PersonId = d.I("PersonId"), DocumentDefinitionId = d.I("DocumentDefinitionId"), DocumentName = definition.S("Name"),
+            DocumentStatusId = d.I("DocumentStatusId"), DocumentStatusName = db.Find("DocumentStatuses", d.I("DocumentStatusId"))?.S("Name"),
+            DateCreated = d["DateCreated"], DateReceived = d["DateReceived"], OriginalFileName = d.S("OriginalFileName"),
+            StorageIdentifier = d.S("Content") is null ? null : ImageUrl(context, d.I("Id")),
+            CanBeUploadedFromPortal = definition.B("CanBeUploadedFromPortal"), CanBeViewedFromPortal = definition.B("CanBeViewedFromPortal")
+        };
+    }
 }

@@ -49,8 +49,6 @@ public static class OnlineApplicants
             return true;
         });
 
-        online.MapPost("Captcha/{token}", (string token) => !string.IsNullOrEmpty(token));
-
         online.MapGet("HighSchools/Institution/{institutionId:int}", (Store db, int institutionId) =>
             HighSchools(db.T("HighSchools").Where(h => h.Ids("InstitutionIds").Contains(institutionId))));
         online.MapGet("HighSchools/Top/{amount:int}", (Store db, int amount) => HighSchools(db.T("HighSchools")).Take(amount));

@@ -59,18 +59,18 @@ public static class Records
     /// <summary>
     /// The student's courses: one row per registration (with its term, section, grade and status code), then one row,
     /// required and not yet registered, for each course of the program that has no registration. A drop stands for its
-    /// course only while it is the course's latest registration, so a course dropped and registered again shows once.
+    /// course only while it is the course's latest registration, so a course dropped and registered again shows once; a
+    /// dropped or withdrawn course has no registered term, so the registration form offers its sections again.
     /// </summary>
     public static List<JsonObject> StudentCourses(Store db, JsonObject student)
     {
         var program = db.Find("Programs", student.I("ProgramId"));
-        int? CourseOf(JsonObject r) => r.N("CourseId") ?? db.Find("Sections", r.N("SectionId"))?.I("CourseId");
         var registrations = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id")).ToList();
-        var latest = registrations.GroupBy(CourseOf).Select(g => g.Last()).ToHashSet();
+        var latest = registrations.GroupBy(r => CourseOf(db, r)).Select(g => g.Last()).ToHashSet();
         var rows = registrations.Where(r => r.S("Status") != "Dropped" || latest.Contains(r)).Select(r =>
         {
             var section = db.Find("Sections", r.N("SectionId"));
-            var course = db.Find("Courses", CourseOf(r))!;
+            var course = db.Find("Courses", CourseOf(db, r))!;
             var term = db.Find("Terms", section?.I("TermId"));
             var row = CourseRow(db, student, program, course);
             var status = StatusCode(r.S("Status"), r.S("Grade"), term, db.Now);
@@ -86,7 +86,7 @@ public static class Records
             row["TermCode"] = term?.S("Code") ?? "";
             row["SectionCode"] = section?.S("SectionCode") ?? "";
             row["StartDate"] = term?.S("StartDate");
-            row["RegisteredTermId"] = term?.I("Id");
+            row["RegisteredTermId"] = status.StartsWith('I') ? null : term?.I("Id");
             row["TermStartDate"] = term?.S("StartDate");
             row["TermEndDate"] = term?.S("EndDate");
             row["TermNameAndStartDate"] = term is null ? null : $"{term.S("Name")} ({term.S("StartDate")})";
@@ -110,6 +110,9 @@ public static class Records
         }));
         return rows;
     }
+
+    /// <summary>The course of a registration: its own (transfer credit) or its section's.</summary>
+    public static int CourseOf(Store db, JsonObject registration) => registration.N("CourseId") ?? db.Find("Sections", registration.N("SectionId"))!.I("CourseId");
 
     static JsonObject CourseRow(Store db, JsonObject student, JsonObject? program, JsonObject course)
     {

@@ -230,7 +230,7 @@ public static class Registration
 
     static object PlanningCourse(Store db, JsonObject student, JsonObject course)
     {
-        var registered = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && CourseOf(db, r) == course.I("Id") && r.S("Status") is not ("Dropped" or "Withdrawn"))
+        var registered = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && Records.CourseOf(db, r) == course.I("Id") && r.S("Status") is not ("Dropped" or "Withdrawn"))
             .OrderByDescending(r => r.S("DateRegistered")).FirstOrDefault();
         var term = db.Find("Terms", db.Find("Sections", registered?.N("SectionId"))?.I("TermId"));
         return new
@@ -250,8 +250,6 @@ public static class Registration
     }
 
     static decimal Num(JsonNode? value) => decimal.Parse(value!.ToJsonString(), CultureInfo.InvariantCulture);
-
-    static int CourseOf(Store db, JsonObject registration) => registration.N("CourseId") ?? db.Find("Sections", registration.N("SectionId"))!.I("CourseId");
 
     static IEnumerable<JsonObject> Mine(Store db, JsonObject student, int sectionId) =>
         db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && r.N("SectionId") == sectionId);
@@ -299,7 +297,7 @@ public static class Registration
         var registrations = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id")).ToList();
         bool RuleOk(JsonObject rule) => rule.S("Name") switch
         {
-            "REQUIRED_COURSE" => registrations.Where(r => CourseOf(db, r) == rule.I("ItemId")).Any(r =>
+            "REQUIRED_COURSE" => registrations.Where(r => Records.CourseOf(db, r) == rule.I("ItemId")).Any(r =>
                 r.S("Status") == "Active" && rule.B("AllowInProgress")
                 || r.S("Status") == "Pending Confirmation" && rule.B("AllowConcurrent")
                 || grades.FirstOrDefault(g => g.S("Code") == r.S("Grade")) is { } grade && grade.B("Passing")

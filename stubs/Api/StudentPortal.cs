@@ -212,21 +212,13 @@ public static class StudentPortal
     {
         var program = db.Find("Programs", student.I("ProgramId"))!;
         var sap = db.Find("SapStatuses", student.N("SapStatusId"));
-        var graded = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && r.S("Grade") is not null)
-            .Select(r => (Course: db.Find("Courses", r.N("CourseId") ?? db.Find("Sections", r.N("SectionId"))!.I("CourseId"))!,
-                          Grade: db.T("GradeScale").First(g => g.S("Code") == r.S("Grade")), Transfer: r.B("IsTransfer")))
-            .ToList();
-        decimal Gpa(bool transfer)
-        {
-            var counted = graded.Where(g => g.Grade.B("InGpa") && (transfer || !g.Transfer)).ToList();
-            var credits = counted.Sum(g => g.Course.M("Credits"));
-            return credits == 0 ? 0 : Math.Round(counted.Sum(g => g.Course.M("Credits") * g.Grade.M("Points")) / credits, 2);
-        }
+        var registrations = db.T("Registrations").Where(r => r.I("StudentId") == student.I("Id") && r.S("Grade") is not null).ToList();
+        var graded = registrations.Select(r => (Course: db.Find("Courses", Records.CourseOf(db, r))!, Grade: db.T("GradeScale").First(g => g.S("Code") == r.S("Grade")))).ToList();
         double Done(IEnumerable<int>? courses) => (double)graded.Where(g => g.Grade.B("Passing") && (courses is null || courses.Contains(g.Course.I("Id")))).Sum(g => g.Course.M("Credits"));
         double? Total(string key) => program[key] is null ? null : (double)program.Ids(key).Sum(id => db.Find("Courses", id)!.M("Credits"));
         return new JsonObject
         {
-            ["OverallGpa"] = Gpa(true), ["InstitutionalGpa"] = Gpa(false), ["ProgramName"] = program.S("Name"),
+            ["OverallGpa"] = Gpa(db, registrations) ?? 0, ["InstitutionalGpa"] = Gpa(db, registrations.Where(r => !r.B("IsTransfer"))) ?? 0, ["ProgramName"] = program.S("Name"),
             ["SapStatusId"] = sap?.I("Id"), ["SapStatusName"] = sap?.S("Name"), ["SapStatusCode"] = sap?.S("Code"), ["SAPStatus"] = sap?.S("Name"),
             ["ClockOrCredit"] = program.S("ClockOrCredit"), ["TotalCredits"] = (double)program.M("TotalCredits"), ["CreditsComplete"] = Done(null),
             ["MajorName"] = program.S("MajorName"), ["MajorTotalCredits"] = Total("MajorCourseIds"),
@@ -234,6 +226,15 @@ public static class StudentPortal
             ["MinorName"] = program.S("MinorName"), ["MinorTotalCredits"] = Total("MinorCourseIds"),
             ["MinorCreditsComplete"] = program["MinorCourseIds"] is null ? null : Done(program.Ids("MinorCourseIds").ToList())
         };
+    }
+
+    /// <summary>The credit-weighted grade points of the registrations whose grade counts in the GPA, to two places; null when none counts.</summary>
+    public static decimal? Gpa(Store db, IEnumerable<JsonObject> registrations)
+    {
+        var counted = registrations.Select(r => (Credits: db.Find("Courses", Records.CourseOf(db, r))!.M("Credits"), Grade: db.T("GradeScale").FirstOrDefault(g => g.S("Code") == r.S("Grade"))))
+            .Where(g => g.Grade?.B("InGpa") == true).ToList();
+        var credits = counted.Sum(g => g.Credits);
+        return credits == 0 ? null : Math.Round(counted.Sum(g => g.Credits * g.Grade!.M("Points")) / credits, 2);
     }
 
     /// <summary>Charges less payments, leaving out voided transactions.</summary>

@@ -20,10 +20,10 @@ namespace WelreVio.Web.Shared.Academics
             {
                 List<TcsSummaryInfo> items = new List<TcsSummaryInfo>();
                 // Courses registered in a different term show only a single "scheduled" entry
-                // instead of this term's sections, unless the status starts with "C" (completed)
-                // or "I" (dropped or withdrawn), in which case the normal section list is built.
+                // instead of this term's sections, unless the status starts with "C", in which
+                // case the normal section list is built.
                 if ((studentCourse.RegisteredTermId != null) && // if student is registered in this course in another term then show it as scheduled
-                    (studentCourse.RegisteredTermId.Value != _selectedTermId) && (!studentCourse.Status.StartsWith("C")) && (!studentCourse.Status.StartsWith("I")))
+                    (studentCourse.RegisteredTermId.Value != _selectedTermId) && (!studentCourse.Status.StartsWith("C")))
                 {
                     items.Add(new TcsSummaryInfo
                     {

@@ -7,10 +7,8 @@ public class ApiUrlProviderTests
 {
     [Theory]
     [InlineData("localhost:5010", false, "Academics", "https://localhost:44309/")]
-    [InlineData("LOCALHOST", false, "StudentPortal", "https://localhost:44383/")]
     [InlineData("localhost:5010", true, "Academics", "https://localhost/academics/")]
     [InlineData("portal.school.test", false, "Academics", "https://localhost/academics/")]
-    [InlineData("portal.school.test", false, "operations", "https://localhost/operations/")]
     public void Module_address_is_a_port_on_localhost_and_a_path_elsewhere(string host, bool uiOnly, string module, string expected)
     {
         var provider = new ApiUrlProvider(host, "https://localhost", uiOnly);

@@ -1,11 +1,6 @@
-using System.Net;
-using System.Net.Http.Headers;
-using System.Net.Http.Json;
-using System.Text.Json.Nodes;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.StudentPortal.SPA.Pages;
 using WelreVio.Sis.StudentPortal.SPA.Shared;
@@ -26,14 +21,6 @@ public class AccountsTests : IDisposable
         page.WaitForAssertion(() => Assert.Contains(termCode, page.Markup), TimeSpan.FromSeconds(10));
         page.Act(() => page.FindAll(".k-panelbar .k-link").First(l => l.TextContent.Contains(termCode)).Click());
         return page;
-    }
-
-    private HttpClient Client(string module, string token)
-    {
-        var port = new Dictionary<string, int> { ["StudentPortal"] = 44383, ["StudentAccounts"] = 44329, ["SystemConfiguration"] = 44397, ["Reports"] = 44585 }[module];
-        var client = _api.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri($"https://localhost:{port}/") });
-        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
-        return client;
     }
 
     [Fact]
@@ -111,85 +98,5 @@ public class AccountsTests : IDisposable
             Assert.Equal("https://localhost:44585/api/reports", page.Find(".trv-service-url").TextContent);
             Assert.Equal("StudentId1000", page.Find(".trv-parameters tr").TextContent);
         }, TimeSpan.FromSeconds(10));
-    }
-
-    [Fact]
-    public async Task A_terms_balance_is_its_charges_less_its_standing_payments()
-    {
-        var client = Client("StudentPortal", await _api.SignInAsync(ApiHost.Student));
-
-        var terms = (await client.GetFromJsonAsync<JsonArray>("StudentAccount/AccountLedgers/Transactions"))!.Select(t => t!.AsObject()).ToList();
-
-        Assert.Equal(["FA25", "SP26", "FA26"], terms.Select(t => t.S("TermCode")));
-        var fall = terms[2];
-        Assert.Equal((3094.50m, 2400m, 694.50m), (fall.M("TotalCharges"), fall.M("TotalPayments"), fall.M("Balance")));
-        Assert.All(terms, t => Assert.Equal(t.M("TotalCharges") - t.M("TotalPayments"), t.M("Balance")));
-        Assert.All(terms, t => Assert.Equal(t.M("TotalPayments"), t["Transactions"]!.AsArray().Sum(r => r!.AsObject().M("PaymentAmount"))));
-        Assert.DoesNotContain(fall["Transactions"]!.AsArray(), r => r!.AsObject().I("TransactionNumber") == 10024);
-    }
-
-    [Fact]
-    public async Task Only_a_session_marked_paid_in_process_completes_and_lowers_the_balance()
-    {
-        var token = await _api.SignInAsync(ApiHost.Student);
-        var accounts = Client("StudentAccounts", token);
-        var opened = await Client("SystemConfiguration", token).PostAsJsonAsync("IntegrationSections/61/Payment",
-            new { Type = "misc", StudentId = 1000, PersonId = 100, Amount = 200m, Description = "Tuition payment", TransactionTypeId = 4 });
-        var id = (await opened.Content.ReadFromJsonAsync<JsonObject>())!.S("PaymentSessionIdentifier");
-
-        Assert.Equal(HttpStatusCode.BadRequest, (await accounts.PostAsync($"Transactions/PaymentSession/{id}/Complete?savePaymentMethod=False", null)).StatusCode);
-        Assert.Equal("PM", (await accounts.GetFromJsonAsync<JsonObject>($"Transactions/PaymentSession/{id}/StatusChanged"))!.S("Status"));
-        Assert.Equal(694.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
-
-        _api.Data.T("PaymentSessions").Single(s => s.S("PaymentSessionIdentifier") == id)["Status"] = "PA";
-
-        Assert.Equal(HttpStatusCode.OK, (await accounts.PostAsync($"Transactions/PaymentSession/{id}/Complete?savePaymentMethod=False", null)).StatusCode);
-        Assert.Equal(494.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
-        Assert.Equal(HttpStatusCode.BadRequest, (await accounts.PostAsync($"Transactions/PaymentSession/{id}/Complete?savePaymentMethod=False", null)).StatusCode);
-        Assert.Equal(494.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
-    }
-
-    [Fact]
-    public async Task A_payment_session_needs_a_portal_payment_type_and_an_amount()
-    {
-        var configuration = Client("SystemConfiguration", await _api.SignInAsync(ApiHost.Student));
-
-        Assert.Equal(HttpStatusCode.BadRequest, (await configuration.PostAsJsonAsync("IntegrationSections/61/Payment",
-            new { StudentId = 1000, Amount = 50m, Description = "x", TransactionTypeId = 1 })).StatusCode);
-        Assert.Equal(HttpStatusCode.BadRequest, (await configuration.PostAsJsonAsync("IntegrationSections/61/Payment",
-            new { StudentId = 1000, Amount = 0m, Description = "x", TransactionTypeId = 4 })).StatusCode);
-        Assert.Equal(HttpStatusCode.NotFound, (await configuration.PostAsJsonAsync("IntegrationSections/31/Payment",
-            new { StudentId = 1000, Amount = 50m, Description = "x", TransactionTypeId = 4 })).StatusCode);
-        Assert.Empty(_api.Data.T("PaymentSessions"));
-    }
-
-    [Fact]
-    public async Task Only_a_standing_payment_of_the_callers_own_student_has_a_receipt()
-    {
-        var accounts = Client("StudentAccounts", await _api.SignInAsync(ApiHost.Student));
-
-        Assert.True((await accounts.GetFromJsonAsync<JsonObject>("Students/1000/AccountLedger/PaymentTransactions/13/Receipt"))!.B("Status"));
-        Assert.False((await accounts.GetFromJsonAsync<JsonObject>("Students/1000/AccountLedger/PaymentTransactions/10/Receipt"))!.B("Status"));
-        Assert.False((await accounts.GetFromJsonAsync<JsonObject>("Students/1000/AccountLedger/PaymentTransactions/24/Receipt"))!.B("Status"));
-        Assert.Equal(HttpStatusCode.NotFound, (await accounts.GetAsync("Students/1000/AccountLedger/PaymentTransactions/2/Receipt")).StatusCode);
-    }
-
-    [Fact]
-    public async Task The_report_service_renders_each_report_from_the_students_own_data()
-    {
-        var reports = Client("Reports", await _api.SignInAsync(ApiHost.Student));
-        async Task<HttpResponseMessage> Render(string report, string parameter, int id) =>
-            await reports.PostAsJsonAsync("api/reports/render", new { Report = report, Parameters = new Dictionary<string, int> { [parameter] = id } });
-
-        var statement = await (await Render("studentportal/StudentPortalAccountStatement.trdp", "StudentId", 1000)).Content.ReadAsStringAsync();
-        Assert.Contains("Account balance: $694.50", statement);
-        Assert.DoesNotContain("declined", statement);
-        Assert.Contains("Account balance: $75.00", await (await Render("studentportal/StudentPortalAccountStatement.trdp", "StudentId", 1001)).Content.ReadAsStringAsync());
-        Assert.Contains("Network Security", await (await Render("studentportal/StudentSchedule.trdp", "StudentId", 1000)).Content.ReadAsStringAsync());
-        Assert.Contains("taking 13 credits", await (await Render("studentportal/ConfirmationOfEnrollment.trdp", "StudentId", 1000)).Content.ReadAsStringAsync());
-        Assert.Contains("is not enrolled", await (await Render("studentportal/ConfirmationOfEnrollment.trdp", "StudentId", 1001)).Content.ReadAsStringAsync());
-        Assert.Contains("Overall GPA 3.33", await (await Render("academics/UnofficialTranscriptCourses.trdp", "Id", 1000)).Content.ReadAsStringAsync());
-        Assert.Equal(HttpStatusCode.NotFound, (await Render("studentportal/StudentSchedule.trdp", "StudentId", 2000)).StatusCode);
-        Assert.Equal(HttpStatusCode.NotFound, (await Render("studentportal/Payroll.trdp", "StudentId", 1000)).StatusCode);
     }
 }

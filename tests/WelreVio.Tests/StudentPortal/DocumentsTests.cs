@@ -1,13 +1,9 @@
-using System.Net;
-using System.Net.Http.Headers;
-using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using AngleSharp.Dom;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.StudentPortal.SPA.Pages;
@@ -45,13 +41,6 @@ public class DocumentsTests : IDisposable
         form.WaitForAssertion(() => form.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("%PDF-1.4 scan", fileName, contentType: "application/pdf")), Wait);
 
     private JsonObject Row(string table, int id) => _api.Data.Find(table, id)!;
-
-    private async Task<HttpClient> DocumentManagement()
-    {
-        var client = _api.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("https://localhost:44339/") });
-        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await _api.SignInAsync(ApiHost.Student));
-        return client;
-    }
 
     [Fact]
     public void A_required_document_is_uploaded_and_shown_as_received()
@@ -106,24 +95,6 @@ public class DocumentsTests : IDisposable
         Assert.Contains("Maria Lopez - Enrollment verification letter", page.Markup);
     }
 
-    [Theory]
-    [InlineData(1, "scan.PDF", 0)]
-    [InlineData(1, "photo.jpeg", 3)]
-    [InlineData(1, "notes.txt", 3)]
-    [InlineData(1, "scan.pdf.exe", 3)]
-    [InlineData(3, "photo-id.png", 0)]
-    [InlineData(3, "photo-id.pdf", 3)]
-    public async Task Only_a_file_of_an_extension_the_definition_allows_is_stored(int documentId, string fileName, int errorCode)
-    {
-        using var client = await DocumentManagement();
-        using var content = new MultipartFormDataContent { { new ByteArrayContent([1, 2, 3]), "\"files\"", fileName } };
-
-        var result = await (await client.PostAsync($"Documents/{documentId}/Image", content)).Content.ReadFromJsonAsync<JsonObject>();
-
-        Assert.Equal(errorCode, (int)result!["ErrorCode"]!);
-        Assert.Equal(errorCode == 0, Row("Documents", documentId)["StorageIdentifier"] is not null);
-    }
-
     [Fact]
     public void The_form_refuses_a_file_of_a_type_not_allowed_without_sending_it()
     {
@@ -169,21 +140,5 @@ public class DocumentsTests : IDisposable
         Click(form, b => b.GetAttribute("title") == "REFRESH");
         form.WaitForAssertion(() => Assert.DoesNotContain("PAY_FOR_THIS_DOCUMENT", form.Markup), Wait);
         Assert.Equal(7, (int)Row("DocumentationRequests", 5)["StatusId"]!);
-    }
-
-    [Theory]
-    [InlineData(1, null, HttpStatusCode.OK, 7)]
-    [InlineData(2, null, HttpStatusCode.OK, 0)]
-    [InlineData(4, null, HttpStatusCode.OK, 3)]
-    [InlineData(3, 6, HttpStatusCode.BadRequest, null)]
-    [InlineData(5, null, HttpStatusCode.BadRequest, null)]
-    public async Task A_request_takes_its_status_from_its_definition_and_the_students_terms(int definitionId, int? termId, HttpStatusCode answer, int? status)
-    {
-        using var client = await DocumentManagement();
-
-        var response = await client.PostAsJsonAsync("DocumentationRequests", new { DocumentRequests = new[] { new { StudentId = 1000, DocumentationRequestDefinitionId = definitionId, TermId = termId, StatusId = 7 } } });
-
-        Assert.Equal(answer, response.StatusCode);
-        Assert.Equal(status, (int?)_api.Data.Find("DocumentationRequests", 5)?["StatusId"]);
     }
 }

@@ -189,10 +189,12 @@ public class ProfileTests : IDisposable
         _api.Data.Find("People", 100)!["PathToPicture"] = "data:image/png;base64,iVBORw0KGgo=";
         using var portal = new PortalContext(_api);
         var writes = Record(portal);
+        var navigation = (Bunit.TestDoubles.BunitNavigationManager)portal.Services.GetRequiredService<NavigationManager>();
 
         var page = RenderProfile(portal);
         page.Act(() => page.FindAll("form")[0].Submit());
-        Assert.True(SpinWait.SpinUntil(() => writes.Contains("PUT /Students/1000/StudentInformationReleases"), TimeSpan.FromSeconds(20)));
+        // The save has finished once the page navigates away.
+        Assert.True(SpinWait.SpinUntil(() => navigation.History.Count > 0, TimeSpan.FromSeconds(20)));
         Assert.DoesNotContain("DELETE /Profile/ProfilePicture", writes);
         Assert.Equal("data:image/png;base64,iVBORw0KGgo=", _api.Data.Find("People", 100)!.S("PathToPicture"));
 

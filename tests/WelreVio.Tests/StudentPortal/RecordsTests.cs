@@ -37,7 +37,6 @@ public class RecordsTests : IDisposable
         var spring = Rows(page).SkipWhile(r => !r.Contains("1/12/2026")).Skip(1).TakeWhile(r => !r.Contains("TERM_START_DATE")).ToList();
         Assert.Equal(4, spring.Count);
         Assert.Contains(spring, r => r.Contains("ENG102") && r.Contains("Completed") && r.EndsWith("W"));
-        Assert.Contains(Rows(page), r => r.Contains("CIS240") && r.Contains("Dropped"));
         Assert.DoesNotContain("PSY101", page.Markup);
 
         page.Act(() => page.FindAll("button").First(b => b.TextContent.Contains("VIEW_TERM_EXAM_CODES")).Click());

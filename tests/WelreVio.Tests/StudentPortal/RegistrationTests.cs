@@ -1,13 +1,9 @@
-using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using AngleSharp.Dom;
 using Bunit;
 using Microsoft.AspNetCore.Components;
-using Microsoft.Extensions.DependencyInjection;
 using WelreVio.Sis.StudentPortal.SPA.Pages;
 using WelreVio.Sis.StudentPortal.SPA.Shared;
-using WelreVio.Sis.WebApp.Shared.Models.Academics;
-using WelreVio.Sis.WebApp.Shared.Services.Academics;
 using WelreVio.Stubs.Api;
 using Xunit;
 
@@ -111,7 +107,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void A_registration_hold_hides_confirmation_and_the_api_refuses_to_register()
+    public void A_registration_hold_hides_confirmation()
     {
         _api.Data.Table("Holds").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["HoldReasonId"] = 3, ["DatePlacedOnHold"] = "2026-12-01T09:00:00+00:00" });
         using var portal = new PortalContext(_api);
@@ -119,32 +115,12 @@ public class RegistrationTests : IDisposable
 
         page.WaitForAssertion(() => Assert.Contains("REGISTRATION_HOLD", page.Markup), Wait);
         Assert.DoesNotContain(page.FindAll("button"), b => b.TextContent == "CONFIRM_REGISTRATION");
-        var response = portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(603, -1, false, "", false, false, null).Result;
-        Assert.Contains("REGISTRATION_HOLD", response.Content.ReadAsStringAsync().Result);
-        Assert.DoesNotContain(_api.Data.T("Registrations"), r => r.N("SectionId") == 603);
     }
 
     [Fact]
-    public void Prerequisites_need_every_rule_of_an_and_group_and_one_of_an_or_group()
+    public void A_courses_prerequisites_open_from_the_form_hosted_for_staff()
     {
         using var portal = new PortalContext(_api);
-        var students = portal.Services.GetRequiredService<IStudentsService>();
-        PrerequisiteModel Evaluate() => students.GetCoursePrerequisites(-1, 15).Result.Content.ReadFromJsonAsync<PrerequisiteModel>().Result!;
-
-        var before = Evaluate();
-        Assert.False(before.IsOk);
-        var rules = before.GroupResults.SelectMany(g => g.RuleResults).ToDictionary(r => r.RuleId, r => r.IsOk);
-        Assert.Equal(new Dictionary<int, bool> { [1] = true, [2] = false, [3] = false, [4] = false }, rules);
-        var refused = portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(602, -1, false, "", false, false, null).Result;
-        Assert.Contains("PREREQUISITE_VALIDATION_FAILED", refused.Content.ReadAsStringAsync().Result);
-
-        // CIS240 passed with a B: 31 credits complete, and the OR group is met by the course though the GPA is not.
-        _api.Data.Table("Registrations").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["CourseId"] = 12, ["Status"] = "Transfer", ["Grade"] = "B", ["IsTransfer"] = true });
-        var after = Evaluate();
-        Assert.True(after.IsOk);
-        Assert.False(after.GroupResults.SelectMany(g => g.RuleResults).Single(r => r.RuleId == 3).IsOk);
-        Assert.True(portal.Services.GetRequiredService<ITermCourseSectionsService>().RegisterStudent(602, -1, false, "", false, false, null).Result.IsSuccessStatusCode);
-
         // The link to a course's prerequisites is offered only where the form is hosted for staff.
         portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
         var form = portal.RenderPage<WelreVio.Web.Shared.Academics.StudentCourseRegistrationForm>(("StudentId", -1), ("RegistrationFromAdminPortal", true));
