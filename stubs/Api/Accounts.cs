@@ -74,8 +74,19 @@ public static class Accounts
 
         accounts.MapGet("Transactions/PaymentSession/{id:guid}", (Store db, HttpContext context, Guid id) =>
             Session(db, context, id) is { } s ? Results.Json(SessionModel(s)) : Results.NotFound());
-        accounts.MapGet("Transactions/PaymentSession/{id:guid}/StatusChanged", (Store db, HttpContext context, Guid id) =>
-            Session(db, context, id) is { } s ? Results.Json(SessionModel(s)) : Results.NotFound());
+        // Answers once the session is no longer unpaid, or with it unpaid after 15 s; it lets the data go while it waits.
+        accounts.MapGet("Transactions/PaymentSession/{id:guid}/StatusChanged", async (Store db, HttpContext context, Guid id) =>
+        {
+            var session = Session(db, context, id);
+            if (session is null) return Results.NotFound();
+            for (var waited = 0; session.S("Status") == "PM" && waited < 150 && !context.RequestAborted.IsCancellationRequested; waited++)
+            {
+                db.Gate.Release();
+                try { await Task.Delay(100); }
+                finally { await db.Gate.WaitAsync(); }
+            }
+            return Results.Json(SessionModel(session));
+        });
 
         // Records the payment of a session the provider marked paid; an unpaid session records nothing.
         accounts.MapPost("Transactions/PaymentSession/{id:guid}/Complete", (Store db, HttpContext context, Guid id, bool? savePaymentMethod) =>

@@ -195,9 +195,9 @@ namespace WelreVio.Web.Shared.DocumentManagement
                 if (doc.CanBeUploadedFromPortal)
                 {
                     builder.OpenElement(45, "i");
-                    // This sets the selected definition directly, which reveals the file input and
-                    // the cancel button.
-                    builder.AddAttribute(46, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { _selectedDocumentId = doc.DocumentDefinitionId; }));
+                    // This selects the definition as the drop-down does, loading its accepted formats,
+                    // which reveals the file input and the cancel button.
+                    builder.AddAttribute(46, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => HandleDocumentDropDownChange(doc.DocumentDefinitionId)));
                     builder.AddAttribute(47, "class", "upload-file ml-4");
                     builder.OpenElement(48, "span");
                     builder.AddAttribute(49, "class", "fas fa-upload");
@@ -525,10 +525,10 @@ namespace WelreVio.Web.Shared.DocumentManagement
                     {
                         entity.StorageIdentifier = uploadResult.StoredFileName;
                         entity.OriginalFileName = _file.Name;
-                        // Submit is enabled once the number of required entries with a non-null
-                        // Name equals the number of required entries. Every entry built in
-                        // OnParametersSetAsync is marked required, so this covers the whole list.
-                        if (FilesToUpload.Where(x => x.Name != null && x.IsRequired).Count() == FilesToUpload.Where(x => x.IsRequired).Count())
+                        // Submit is enabled once every required entry has a document of its definition
+                        // with a stored file. Every entry built in OnParametersSetAsync is marked
+                        // required, so this covers the whole list.
+                        if (FilesToUpload.Where(x => x.IsRequired).All(x => Documents.Any(y => y.DocumentDefinitionId == x.Id && !string.IsNullOrWhiteSpace(y.StorageIdentifier))))
                         {
                             await UpdateSubmitEnabledParam(true);
                         }

@@ -3,6 +3,7 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Bunit;
+using Bunit.Extensions.WaitForHelpers;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -70,7 +71,7 @@ public class AccountsTests : IDisposable
     }
 
     [Fact]
-    public void A_new_payment_opens_the_providers_page_and_stays_unpaid()
+    public void A_new_payment_keeps_the_providers_page_while_unpaid_and_checks_out_once_paid()
     {
         using var portal = new PortalContext(_api);
         portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
@@ -92,11 +93,14 @@ public class AccountsTests : IDisposable
         Assert.StartsWith("https://localhost:44329/PaymentPage?token=", frame.GetAttribute("src"));
         frame.TriggerEvent("onload", new ProgressEventArgs());
 
-        page.WaitForAssertion(() => Assert.Contains("YOUR_PAYMENT_SESSION_HAS_EXPIRED", page.Markup), TimeSpan.FromSeconds(10));
+        Assert.Throws<WaitForFailedException>(() => page.WaitForAssertion(() => Assert.Contains("YOUR_PAYMENT_SESSION_HAS_EXPIRED", page.Markup), TimeSpan.FromSeconds(2)));
         var session = Assert.Single(_api.Data.T("PaymentSessions"));
         Assert.Equal("PM", session.S("Status"));
         Assert.Equal(125m, session.M("Amount"));
         Assert.Equal(694.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
+
+        session["Status"] = "PA";
+        page.WaitForAssertion(() => Assert.Contains("COMPLETE_PAYMENT", page.Markup), TimeSpan.FromSeconds(10));
     }
 
     [Fact]
@@ -138,7 +142,7 @@ public class AccountsTests : IDisposable
         var id = (await opened.Content.ReadFromJsonAsync<JsonObject>())!.S("PaymentSessionIdentifier");
 
         Assert.Equal(HttpStatusCode.BadRequest, (await accounts.PostAsync($"Transactions/PaymentSession/{id}/Complete?savePaymentMethod=False", null)).StatusCode);
-        Assert.Equal("PM", (await accounts.GetFromJsonAsync<JsonObject>($"Transactions/PaymentSession/{id}/StatusChanged"))!.S("Status"));
+        Assert.Equal("PM", (await accounts.GetFromJsonAsync<JsonObject>($"Transactions/PaymentSession/{id}"))!.S("Status"));
         Assert.Equal(694.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
 
         _api.Data.T("PaymentSessions").Single(s => s.S("PaymentSessionIdentifier") == id)["Status"] = "PA";

@@ -12,6 +12,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Telerik.Blazor.Components;
 using WelreVio.Sis.StudentPortal.SPA.Pages;
 using WelreVio.Sis.StudentPortal.SPA.Shared;
+using WelreVio.Sis.WebApp.Shared.Services.DocumentManagement;
 using WelreVio.Web.Shared.DocumentManagement;
 using Xunit;
 
@@ -73,6 +74,31 @@ public class DocumentsTests : IDisposable
 
         var reloaded = portal.RenderPage<Documents>();
         reloaded.WaitForAssertion(() => Assert.Contains("Immunization record:</span><span>[immunization-scan.pdf]", reloaded.Markup.Replace("\n", "")), Wait);
+    }
+
+    [Fact]
+    public void Submit_waits_for_every_required_document_and_a_rows_upload_icon_checks_that_rows_formats()
+    {
+        using var portal = new PortalContext(_api);
+        var documents = portal.Services.GetRequiredService<IPeopleService>().GetDocumentListAsync(100).GetAwaiter().GetResult();
+        var submit = false;
+        // IsSubmitEnabled is bound as /apply binds it.
+        var form = portal.Render<RequiredDocumentsForm>(p => p.Add(f => f.Documents, documents).Bind(f => f.IsSubmitEnabled, false, value => submit = value));
+
+        Pick(form, 0, "Immunization record");
+        form.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        Upload(form, "immunization-scan.pdf");
+        form.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
+        Assert.False(submit);
+
+        form.Act(() => form.FindAll("li").Single(l => l.TextContent.StartsWith("Photo ID")).QuerySelector(".upload-file")!.Click());
+        form.WaitForAssertion(() => Assert.Contains("YOU_CAN_ONLY_UPLOAD jpg, png (", form.Markup), Wait);
+        Upload(form, "photo-id.pdf");
+        form.WaitForAssertion(() => Assert.Equal("Invalid Format", form.Find(".k-combobox input").GetAttribute("value")), Wait);
+        Assert.Null(Row("Documents", 3)["DateReceived"]);
+
+        Upload(form, "photo-id.png");
+        form.WaitForAssertion(() => Assert.True(submit), Wait);
     }
 
     [Fact]
