@@ -106,7 +106,12 @@ public class JobTests : PortalContext
         cut.Act(() => cut.Find("form").Submit());
         At("/apply");
         cut.WaitForAssertion(() => cut.Find("i.upload-file").Click(), TimeSpan.FromSeconds(10));
+        cut.WaitForAssertion(() => Assert.Contains("YOU_CAN_ONLY_UPLOAD pdf (", cut.Markup), TimeSpan.FromSeconds(10));
         cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("diploma", "diploma.pdf", contentType: "application/pdf"));
+        // The document the first program asked for stays listed, and Submit waits for every listed document.
+        cut.Act(() => cut.FindAll("li").Single(l => l.TextContent.StartsWith("Immunization record")).QuerySelector("i.upload-file")!.Click());
+        cut.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", cut.Markup), TimeSpan.FromSeconds(10));
+        cut.WaitForAssertion(() => cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("record", "immunization.pdf", contentType: "application/pdf")), TimeSpan.FromSeconds(10));
         var submit = () => cut.FindAll("button").Single(b => b.TextContent == "Submit");
         cut.WaitForAssertion(() => Assert.False(submit().HasAttribute("disabled")), TimeSpan.FromSeconds(10));
         cut.Act(() => submit().Click());
