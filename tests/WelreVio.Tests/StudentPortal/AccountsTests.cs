@@ -1,4 +1,5 @@
 using Bunit;
+using Bunit.Extensions.WaitForHelpers;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Telerik.Blazor.Components;
@@ -57,7 +58,7 @@ public class AccountsTests : IDisposable
     }
 
     [Fact]
-    public void A_new_payment_opens_the_providers_page_and_stays_unpaid()
+    public void A_new_payment_keeps_the_providers_page_while_unpaid_and_checks_out_once_paid()
     {
         using var portal = new PortalContext(_api);
         portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
@@ -79,11 +80,14 @@ public class AccountsTests : IDisposable
         Assert.StartsWith("https://localhost:44329/PaymentPage?token=", frame.GetAttribute("src"));
         frame.TriggerEvent("onload", new ProgressEventArgs());
 
-        page.WaitForAssertion(() => Assert.Contains("YOUR_PAYMENT_SESSION_HAS_EXPIRED", page.Markup), TimeSpan.FromSeconds(10));
+        Assert.Throws<WaitForFailedException>(() => page.WaitForAssertion(() => Assert.Contains("YOUR_PAYMENT_SESSION_HAS_EXPIRED", page.Markup), TimeSpan.FromSeconds(2)));
         var session = Assert.Single(_api.Data.T("PaymentSessions"));
         Assert.Equal("PM", session.S("Status"));
         Assert.Equal(125m, session.M("Amount"));
         Assert.Equal(694.50m, Accounts.Ledger(_api.Data, 1000).Sum(t => t.M("Balance")));
+
+        session["Status"] = "PA";
+        page.WaitForAssertion(() => Assert.Contains("COMPLETE_PAYMENT", page.Markup), TimeSpan.FromSeconds(10));
     }
 
     [Fact]
