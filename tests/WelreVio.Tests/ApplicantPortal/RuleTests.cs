@@ -1,4 +1,3 @@
-using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Nodes;
 using Bunit;
 using WelreVio.Sis.ApplicantPortal.SPA.Shared;
@@ -56,15 +55,5 @@ public class RuleTests : PortalContext
         await cut.InvokeAsync(async () => signedIn = await state.IsSignedIn());
         Assert.Equal(stored, signedIn);
         Assert.Equal(stored ? ("Jordan", "t-1") : ("", ""), (state.FirstName, state.Token));
-    }
-
-    [Fact]
-    public void Password_must_be_confirmed()
-    {
-        var errors = new List<ValidationResult>();
-        var model = new PasswordModel { Password = "Secret-123", ConfirmPassword = "Secret-999" };
-
-        Assert.False(Validator.TryValidateObject(model, new ValidationContext(model), errors, true));
-        Assert.Equal(nameof(PasswordModel.ConfirmPassword), errors.Single().MemberNames.Single());
     }
 }

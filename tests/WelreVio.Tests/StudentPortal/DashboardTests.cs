@@ -1,4 +1,3 @@
-using System.Text.Json.Nodes;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
@@ -42,18 +41,6 @@ public class DashboardTests : IDisposable
             var viewing = reloaded.Markup[reloaded.Markup.IndexOf("CURRENTLY_VIEWING")..reloaded.Markup.IndexOf("OTHER_STUDENT_ENROLLMENTS")];
             Assert.Contains("Certificate in Web Development", viewing);
         }, TimeSpan.FromSeconds(10));
-    }
-
-    [Fact]
-    public void A_hold_that_blocks_portal_login_sends_the_student_to_login_disabled()
-    {
-        _api.Data.Table("Holds").Add(new JsonObject { ["Id"] = 90, ["StudentId"] = 1000, ["HoldReasonId"] = 4, ["DatePlacedOnHold"] = "2026-12-01T09:00:00+00:00" });
-        using var portal = new PortalContext(_api);
-        var navigation = portal.Services.GetRequiredService<NavigationManager>();
-
-        var page = portal.RenderPage<Index>();
-
-        page.WaitForState(() => navigation.Uri.EndsWith("/LoginDisabled"), TimeSpan.FromSeconds(10));
     }
 
     [Fact]

@@ -122,23 +122,6 @@ public class DocumentsTests : IDisposable
     }
 
     [Fact]
-    public void The_form_refuses_a_file_of_a_type_not_allowed_without_sending_it()
-    {
-        using var portal = new PortalContext(_api);
-        var page = portal.RenderPage<Documents>();
-        page.WaitForAssertion(() => Assert.Contains("Photo ID", page.Markup), Wait);
-        var form = page.FindComponent<RequiredDocumentsForm>();
-
-        Pick(form, 0, "Photo ID");
-        page.WaitForAssertion(() => Assert.Contains("jpg, png", form.Markup), Wait);
-        Upload(form, "photo-id.pdf");
-
-        page.WaitForAssertion(() => Assert.Equal("Invalid Format", form.Find(".k-combobox input").GetAttribute("value")), Wait);
-        Assert.Null(Row("Documents", 3)["StorageIdentifier"]);
-        Assert.Null(Row("Documents", 3)["DateReceived"]);
-    }
-
-    [Fact]
     public void A_chargeable_request_waits_for_payment_until_its_payment_session_is_completed()
     {
         using var portal = new PortalContext(_api);

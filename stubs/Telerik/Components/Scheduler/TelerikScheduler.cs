@@ -27,7 +27,6 @@ public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
     [Parameter] public string TitleField { get; set; } = "Title";
     [Parameter] public string DescriptionField { get; set; } = "Description";
     [Parameter] public string IsAllDayField { get; set; } = "IsAllDay";
-    [Parameter] public string RecurrenceRuleField { get; set; } = "RecurrenceRule";
     [Parameter] public Action<SchedulerItemRenderEventArgs> OnItemRender { get; set; }
     [Parameter] public EventCallback<SchedulerItemClickEventArgs> OnItemClick { get; set; }
     [Parameter] public RenderFragment<object> ItemTemplate { get; set; }
@@ -102,7 +101,7 @@ public class TelerikScheduler<TItem> : ComponentBase, ISchedulerViewHost
         var last = _view == SchedulerView.Month ? new DateTime(_date.Year, _date.Month, 1).AddMonths(1) : first.AddDays(7);
         var items = (Data ?? Enumerable.Empty<TItem>()).Cast<object>()
             .Select(item => (Item: item, Start: DataSourceQuery.GetValue(item, StartField) as DateTime? ?? DateTime.MinValue,
-                Rule: ((DataSourceQuery.GetValue(item, RecurrenceRuleField) as string) ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries)
+                Rule: ((DataSourceQuery.GetValue(item, "RecurrenceRule") as string) ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries)
                     .Select(part => part.Split('=', 2)).Where(part => part.Length == 2).ToDictionary(part => part[0], part => part[1])))
             .OrderBy(x => x.Start.TimeOfDay).ToList();
 
