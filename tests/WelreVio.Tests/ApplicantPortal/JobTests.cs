@@ -111,7 +111,7 @@ public class JobTests : PortalContext
         cut.WaitForAssertion(() => cut.FindAll("input").Single(i => i.GetAttribute("value") == "Jordan").Change("Jordyn"), TimeSpan.FromSeconds(10));
         cut.WaitForAssertion(() => cut.Find("i.upload-file").Click(), TimeSpan.FromSeconds(10));
         cut.WaitForAssertion(() => Assert.Contains("YOU_CAN_ONLY_UPLOAD pdf (", cut.Markup), TimeSpan.FromSeconds(10));
-        cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("diploma", "diploma.pdf", contentType: "application/pdf"));
+        cut.WaitForAssertion(() => cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("diploma", "diploma.pdf", contentType: "application/pdf")), TimeSpan.FromSeconds(10));
         // The document the first program asked for stays listed, and Submit waits for every listed document.
         cut.Act(() => cut.FindAll("li").Single(l => l.TextContent.StartsWith("Immunization record")).QuerySelector("i.upload-file")!.Click());
         cut.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", cut.Markup), TimeSpan.FromSeconds(10));
