@@ -18,8 +18,7 @@ public class GridCommandButton : ComponentBase
 
     private async Task ClickAsync()
     {
-        var grid = Grid ?? Row?.Grid;
-        if (Command != null && grid != null) await grid.CommandAsync(Command, Row?.Item);
+        if (Command != null && Grid != null) await Grid.CommandAsync(Command, Row?.Item);
         await OnClick.InvokeAsync(new GridCommandEventArgs { Item = Row?.Item });
     }
 

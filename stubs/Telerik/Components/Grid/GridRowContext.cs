@@ -5,6 +5,4 @@ internal class GridRowContext
 {
     public object Item { get; set; }
     public bool Editing { get; set; }
-    // The grid itself: the rows are rendered outside its cascaded IGridOwner.
-    public IGridOwner Grid { get; set; }
 }

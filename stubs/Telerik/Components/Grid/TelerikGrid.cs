@@ -494,8 +494,16 @@ public class TelerikGrid<TItem> : ComponentBase, IGridOwner
         builder.AddAttribute(11, "class", "k-table k-grid-table");
         RenderHeader(builder, columns, all);
         builder.OpenElement(12, "tbody");
-        if (_editing && _inserting && EditMode != GridEditMode.Popup) RenderRow(builder, columns, _editItem, true);
-        RenderItems(builder, columns, view, 0);
+        // The rows have the grid cascaded too, for the command buttons in them.
+        builder.OpenComponent<CascadingValue<IGridOwner>>(17);
+        builder.AddComponentParameter(18, "Value", this);
+        builder.AddComponentParameter(19, "IsFixed", true);
+        builder.AddComponentParameter(20, "ChildContent", (RenderFragment)(rows =>
+        {
+            if (_editing && _inserting && EditMode != GridEditMode.Popup) RenderRow(rows, columns, _editItem, true);
+            RenderItems(rows, columns, view, 0);
+        }));
+        builder.CloseComponent();
         builder.CloseElement();
         if (columns.OfType<GridColumn>().Any(c => c.FooterTemplate != null))
         {
@@ -809,7 +817,7 @@ public class TelerikGrid<TItem> : ComponentBase, IGridOwner
                     break;
                 case GridCommandColumn command:
                     b.OpenComponent<CascadingValue<GridRowContext>>(150);
-                    b.AddComponentParameter(151, "Value", new GridRowContext { Item = item, Editing = editing, Grid = this });
+                    b.AddComponentParameter(151, "Value", new GridRowContext { Item = item, Editing = editing });
                     b.AddComponentParameter(152, "ChildContent", command.ChildContent?.Invoke(item));
                     b.CloseComponent();
                     break;
