@@ -83,7 +83,7 @@ public static class OnlineApplicants
             if (string.IsNullOrEmpty(email) || string.IsNullOrWhiteSpace(body.S("FirstName")) || string.IsNullOrWhiteSpace(body.S("LastName"))
                 || db.Find("Institutions", institutionId) is null) return Results.BadRequest();
             if (FindByEmail(db, email, institutionId) is not null) return Results.Conflict();
-            var applicant = new JsonObject
+            var applicant = new JsonObject(db.Root.Options)
             {
                 ["Id"] = db.NextId("Applicants"), ["PersonId"] = db.T("Applicants").Select(a => a.I("PersonId")).DefaultIfEmpty(299).Max() + 1,
                 ["InstitutionId"] = institutionId, ["FirstName"] = body.S("FirstName"), ["LastName"] = body.S("LastName"),

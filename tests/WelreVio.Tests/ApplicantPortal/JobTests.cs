@@ -37,6 +37,11 @@ public class JobTests : PortalContext
         At("/program");
         Assert.Equal("Secret-123", Applicant("casey@mail.example").S("Password"));
         cut.WaitForAssertion(() => Assert.Contains("SIGN_OUT", cut.Markup), TimeSpan.FromSeconds(10));
+
+        Pick(cut, "programId", "Certificate");
+        cut.Act(() => cut.Find("form").Submit());
+        At("/apply");
+        cut.WaitForAssertion(() => Assert.Contains(cut.FindAll("input"), i => i.GetAttribute("value") == "Casey"), TimeSpan.FromSeconds(10));
     }
 
     [Fact]
