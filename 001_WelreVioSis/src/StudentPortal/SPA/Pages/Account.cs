@@ -540,10 +540,17 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
             _showPaymentComponent = false;
         }
 
-        void HandleFinishPayment()
+        async Task HandleFinishPayment()
         {
-            // Rebind refreshes only the grids currently referenced, using the data already held in
-            // memory. The ledgers and balances are not requested again here.
+            // The ledgers and total balance are requested again, then the grids currently
+            // referenced are rebound to the reloaded data.
+            using var client = _httpClientFactory.CreateClient("StudentPortalAPI");
+            _accountLedgers = await client.GetFromJsonAsync<List<AccountTermModel>>($"StudentAccount/AccountLedgers/Transactions");
+            if (_accountLedgers != null)
+            {
+                _accountBalance = _accountLedgers.Sum(s=> s.Balance);
+            }
+
             gridRefPayment?.Rebind();
             gridRefCharge?.Rebind();
         }
