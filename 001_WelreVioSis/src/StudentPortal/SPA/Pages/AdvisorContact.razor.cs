@@ -250,6 +250,12 @@ public class AdvisorContact : ComponentBase
     /// </summary>
     async Task HandleAdvisorContactSubmit()
     {
+        if (AdvisorPersonId == null)
+        {
+            notifier.ShowError(_loc["FAILED_TO_SEND"], _loc["ADVISOR_UNKNOWN"].Value);
+            return;
+        }
+
         // Populate Send Request Model
         var sendRequest = new SendWebRequestMessage
         {
