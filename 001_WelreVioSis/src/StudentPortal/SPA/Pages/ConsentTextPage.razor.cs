@@ -5,6 +5,7 @@ using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.Student;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration;
+using WelreVio.Web.Shared.Framework;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -29,6 +30,8 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
         private IInstitutionsService _institutionService { get; set; }
         [Inject]
         private IStringLocalizer<SharedResourceStrings> _loc { get; set; }
+        [CascadingParameter]
+        public NotificationComponent notifier { get; set; }
 
         private StudentProfileModel _data { get; set; } = new();
         private InstitutionModel _institution { get; set; } = new();
@@ -154,6 +157,12 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
         /// </summary>
         private async void Submit()
         {
+            if (_loginTermOfUse == null)
+            {
+                notifier.ShowError(_loc["SAVE_FAILED"]);
+                return;
+            }
+
             if (ValidateSignature())
             {
                 // Clears any earlier wrong-name highlight once the typed name passes.
@@ -165,11 +174,18 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
 
                 using (var client = _httpClientFactory.CreateClient("StudentPortalAPI"))
                 {
-                    await client.PostAsJsonAsync<AcceptedTermOfUseModel>($"Institutions/AcceptedTermsOfUse/{_data.DefaultStudentId}", comittedConsent);
+                    var response = await client.PostAsJsonAsync<AcceptedTermOfUseModel>($"Institutions/AcceptedTermsOfUse/{_data.DefaultStudentId}", comittedConsent);
                     // A forced reload to the profile page, so the app starts again from the server
-                    // after the acceptance is stored; the response status is not checked before
-                    // navigating.
-                    _navigationManager.NavigateTo("/profile", true);
+                    // after the acceptance is stored; it only navigates when the response reports
+                    // success, else the server's error is shown.
+                    if (response.IsSuccessStatusCode)
+                    {
+                        _navigationManager.NavigateTo("/profile", true);
+                    }
+                    else
+                    {
+                        notifier.ShowError(_loc["SAVE_FAILED"], await response.Content.ReadAsStringAsync());
+                    }
                 }
             }
         }
