@@ -27,7 +27,7 @@ using Telerik.Blazor.Components;
 namespace WelreVio.Sis.StudentPortal.SPA.Pages
 {
     [Route("/")]
-    public class Index : ComponentBase
+    public class Index : ComponentBase, IDisposable
     {
         [CascadingParameter]
         private Task<AuthenticationState> authenticationStateTask { get; set; }
@@ -589,15 +589,21 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
 
         /// <summary>
         /// This is async void because it is an event handler, so exceptions can't reach the caller;
-        /// TryGetStudentProfile catches its own. A new profile does not render by itself here
-        /// because no StateHasChanged call is made.
+        /// TryGetStudentProfile catches its own. A re-render is requested after the profile
+        /// is reloaded.
         /// </summary>
         private async void OnAuthenticationStateChanged(Task<AuthenticationState> task)
         {
             if (task.IsCompletedSuccessfully)
             {
                 await TryGetStudentProfile();
+                await InvokeAsync(StateHasChanged);
             }
+        }
+
+        public void Dispose()
+        {
+            _authenticationStateProvider.AuthenticationStateChanged -= OnAuthenticationStateChanged;
         }
 
         private async Task TryGetStudentProfile()
