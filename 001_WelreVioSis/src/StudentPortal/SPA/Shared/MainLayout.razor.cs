@@ -273,6 +273,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Shared
         	_authenticationStateProvider.AuthenticationStateChanged += OnAuthenticationStateChanged;
 
 			var user = (await authenticationStateTask).User;
+            claimEmailAddress = GetUserEmailAddress(user);
             // Without an identity there is nothing to load. The profile stays an empty model with
             // DefaultStudentId 0, so no menu or login card is shown.
             if (user?.Identity is null) return;
@@ -435,8 +436,8 @@ namespace WelreVio.Sis.StudentPortal.SPA.Shared
         
 
         /// <summary>
-        /// This handler is the only place that sets claimEmailAddress. The impersonation banner and
-        /// the invalid-login footer show it empty until an authentication state change arrives.
+        /// This handler refreshes claimEmailAddress, which is first set during initialization, so the
+        /// impersonation banner and the invalid-login footer follow authentication state changes.
         /// Failed or unfinished tasks are skipped, so the profile is not reloaded for them.
         /// </summary>
         private async void OnAuthenticationStateChanged(Task<AuthenticationState> task)
