@@ -97,7 +97,7 @@ public class CatalogCourseDetails : ComponentBase
             // every parameter set; the save URL is built from _entity.CatalogId, not from the
             // parameter.
             _entity.CatalogId = this.CatalogId;
-            courseEnabled = true;
+            courseEnabled = CourseId < 1;
         }
     }
 
