@@ -582,7 +582,7 @@ namespace WelreVio.Web.Shared.Academics.Catalogs
 
             // The course name is taken from the loaded list by CourseId. When subid is 0 or
             // unknown, no match is found and the name stays unset.
-            if (_subarea == "courses" && subid > -1)
+            if (subarea == "courses" && subid > -1)
             {
                 editCourseId = subid;
                 var content = catalogCoursesList.FirstOrDefault(w => w.CourseId == editCourseId);
@@ -610,6 +610,15 @@ namespace WelreVio.Web.Shared.Academics.Catalogs
                 if (_programid.HasValue)
                 {
                     editProgramId = _programid.Value;                
+                }
+            }
+            else if (_subarea == "courses" && subid > -1)
+            {
+                editCourseId = subid;
+                var content = catalogCoursesList.FirstOrDefault(w => w.CourseId == editCourseId);
+                if (content != null)
+                {
+                    editCourseName = content.CourseName;
                 }
             }
         }
@@ -694,6 +703,7 @@ namespace WelreVio.Web.Shared.Academics.Catalogs
             else
             {
                 string errorContent = await result.Content.ReadAsStringAsync();
+                notifier.ShowError(_loc["SAVE_FAILED"], errorContent);
                 var problemDetails = JsonSerializer.Deserialize<ValidationProblemDetails>(errorContent);
                 _serverMessage = "Error saving: "+ problemDetails?.Detail!;
             }
