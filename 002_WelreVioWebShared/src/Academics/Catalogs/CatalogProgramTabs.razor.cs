@@ -118,6 +118,7 @@ namespace WelreVio.Web.Shared.Academics.Catalogs
                 if (ProgramId > 0)
                 {
                     _entity.ProgramId = ProgramId;
+                    _entity.Id = -1;
                     programEnabled = false;
                     _selectedProgram = _programs.FirstOrDefault(w => w.Id == ProgramId);
                     _selectedProgramFeeSchedule = _feeScheduleLists.FirstOrDefault(w => w.Id == _selectedProgram.DefaultFeeScheduleId)?.Name;
