@@ -323,7 +323,7 @@ public partial class ProgramTree
  
     /// <summary>
     /// Builds the flat, ordered group list for the grid. Each category gets a 4-digit sequence
-    /// within its parent, prefixed by the SortString its ancestors hold at that moment. Example:
+    /// within its parent, prefixed by the SortString its parent holds at that moment. Example:
     /// second child of a parent holding "0003" gets "00030002". Ordering by this string lists each
     /// group under its parent.
     /// </summary>
@@ -336,7 +336,7 @@ public partial class ProgramTree
         // Add our category sort string
         var fuck = new Dictionary<string, int>();
         // Only category keys are counted, so courses and activities never take sequence numbers.
-        foreach (var categoryItem in _fullProgramCategoryData.Where(w => w.Key.StartsWith("CAT")))
+        foreach (var categoryItem in OrderParentsFirst(_fullProgramCategoryData.Where(w => w.Key.StartsWith("CAT")).ToList()))
         {
             // Siblings are grouped by ParentViewModelId; top-level groups all share the key "0".
             if (fuck.TryGetValue(categoryItem.ParentViewModelId.GetValueOrDefault().ToString(), out int count))
@@ -359,21 +359,9 @@ public partial class ProgramTree
                     // gives "Core Math". It depends on the parent's ParentText being set at this
                     // point.
                     categoryItem.ParentText = (String.IsNullOrWhiteSpace(parent.ParentText) ? "" : parent.ParentText + " ") + parent.Text;
-                    while (parent != null)
-                    {
-                        categoryItem.SortString = parent.SortString + categoryItem.SortString;
-                        if (parent.ParentViewModelId.HasValue)
-                        {
-                            // The ancestor is looked up by CatalogProgramCategoryId against
-                            // ParentViewModelId; this matches for loaded groups because
-                            // AddChildren sets both ids to the same value.
-                            parent = _fullProgramCategoryData.FirstOrDefault(c => c.CatalogProgramCategoryId == parent.ParentViewModelId.Value);
-                        }
-                        else
-                        {
-                            parent = null;
-                        }
-                    }
+                    // Parents are ordered first, so the parent's SortString already holds its
+                    // whole path.
+                    categoryItem.SortString = parent.SortString + categoryItem.SortString;
                 }
             }
             else
@@ -384,6 +372,29 @@ public partial class ProgramTree
 
         // CatalogProgramCategoryId breaks ties between equal sort strings.
         _level1Data.AddRange(newTheNewList.OrderBy(o => o.SortString).ThenBy(o => o.CatalogProgramCategoryId));
+    }
+
+    private List<ProgramCategoryModel> OrderParentsFirst(List<ProgramCategoryModel> categories)
+    {
+        var ordered = new List<ProgramCategoryModel>();
+        while (ordered.Count < categories.Count)
+        {
+            var ready = categories.Where(c => !ordered.Contains(c) && (ordered.Any(p => p.Key == c.ParentKey) || !categories.Any(p => p.Key == c.ParentKey))).ToList();
+            if (ready.Count == 0)
+            {
+                ready = categories.Where(c => !ordered.Contains(c)).ToList();
+            }
+            ordered.AddRange(ready);
+        }
+        return ordered;
+    }
+
+    private int NextFreeViewModelId()
+    {
+        var usedIds = _fullProgramCategoryData.Select(c => c.ViewModelId)
+            .Concat(_fullProgramCategoryData.SelectMany(c => c.Courses).Select(c => c.ViewModelId))
+            .Concat(_fullProgramCategoryData.SelectMany(c => c.Activities).Select(a => a.ViewModelId));
+        return Math.Max(_viewModelIdCounter, usedIds.DefaultIfEmpty(0).Max() + 1);
     }
 
     /// <summary>
@@ -531,11 +542,11 @@ public partial class ProgramTree
 
     /// <summary>
     /// Flattens the tree into GoJS nodes and parent-to-child links. Keys must be unique within the
-    /// model because links refer to them. It also resets the shared counter to 1.
+    /// model because links refer to them. It also moves the shared counter past every id in use.
     /// </summary>
     public GoJsModel RebuildModelFromData()
     {
-        _viewModelIdCounter = 1;
+        _viewModelIdCounter = NextFreeViewModelId();
 
         var theItems = new List<NodeItem>();
         var links = new List<NodeLink>();
@@ -864,10 +875,10 @@ public partial class ProgramTree
     {
         var template = await _courseTemplateService.GetAsync(_selectedTemplate.Id);
 
-        // New numbers start above the highest course ViewModelId, and the counter also advances
-        // for skipped items. Example: a max of 12 gives the first template item ViewModelId 14 and
-        // key "CRSE14". Activity ViewModelIds are not included in that max.
-        int viewModelIdCounter = _fullProgramCategoryData.SelectMany(category => category.Courses).Any() ? _fullProgramCategoryData.SelectMany(category => category.Courses).Max(course => course.ViewModelId) : 0;
+        // New numbers start above every ViewModelId in use and the shared counter, and the counter
+        // also advances for skipped items. Example: a max of 12 gives the first template item
+        // ViewModelId 15 and key "CRSE15". Group, course and activity ViewModelIds are all included.
+        int viewModelIdCounter = NextFreeViewModelId();
         viewModelIdCounter++;
 
         foreach (var course in template.Courses)
@@ -1202,13 +1213,14 @@ public partial class ProgramTree
     /// </summary>
     private void HandleAddNewGroupClick()
     {
+        _viewModelIdCounter = NextFreeViewModelId();
         var newId = _viewModelIdCounter++;
 
         _fullProgramCategoryData.Add(new ProgramCategoryModel()
         {
             Level = 1,
             ParentViewModelId = _selectedCategory?.ViewModelId,
-            ParentKey = _selectedCategory?.Key,
+            ParentKey = _selectedCategory?.Key ?? "ROOT",
             Key = $"CAT{newId}",
             Text = "new group",
             ViewModelId = newId
