@@ -245,12 +245,11 @@ namespace WelreVio.Web.Shared.Academics
                 builder.OpenElement(138, "div");
                 builder.AddAttribute(139, "class", "col-8");
                 AddSetupLabel(builder, 140, "gradelevelid", "/settings/config/{instid}/academics/gradelevels", _loc[Rule.Name]);
-                builder.AddMarkupContent(144, "\n            ");
-                builder.OpenComponent<GradeLevelRequiredComboBox>(145);
-                builder.AddComponentParameter(146, "Id", "gradelevelid");
-                // Unlike the other pickers, this one gets no SelectedValueChanged callback. A
-                // selection here is never written back to minGradeLevelRule.ItemId.
-                builder.AddComponentParameter(147, "SelectedValue", minGradeLevelRule.ItemId);
+                builder.AddMarkupContent(143, "\n            ");
+                builder.OpenComponent<GradeLevelRequiredComboBox>(144);
+                builder.AddComponentParameter(145, "Id", "gradelevelid");
+                builder.AddComponentParameter(146, "SelectedValue", minGradeLevelRule.ItemId);
+                builder.AddComponentParameter(147, "SelectedValueChanged", EventCallback.Factory.Create<int>(this, value => minGradeLevelRule.ItemId = value));
                 builder.CloseComponent();
                 builder.CloseElement();
                 builder.AddMarkupContent(148, "\n        ");
