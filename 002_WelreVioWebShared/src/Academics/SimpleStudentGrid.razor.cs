@@ -129,14 +129,22 @@ public partial class SimpleStudentGrid
 
     private async Task ReloadChartData()
     {
-        if (cts != null)
+        if (chartCts != null)
         {
-            cts.Cancel();
+            chartCts.Cancel();
         }
-        cts = new CancellationTokenSource();
+        chartCts = new CancellationTokenSource();
 
         HttpClient client = _httpClientFactory.CreateClient("AcademicsAPI");
-        HttpResponseMessage? response = await client.PostAsJsonAsync($"Students/Query?summaryDataOnly=true", _lastSearchRequest, cts.Token);
+        HttpResponseMessage? response;
+        try
+        {
+            response = await client.PostAsJsonAsync($"Students/Query?summaryDataOnly=true", _lastSearchRequest, chartCts.Token);
+        }
+        catch (OperationCanceledException)
+        {
+            return;
+        }
 
         if (response.IsSuccessStatusCode)
         {
@@ -152,7 +160,7 @@ public partial class SimpleStudentGrid
             _chartTitle = "Student Count by " + title;
             StateHasChanged();
         }
-        cts = null;
+        chartCts = null;
     }
 
     private ChartDisplay.ChartModelData[] SetupDrilldowns(List<ChartDisplay.ChartModelData> data)
@@ -194,6 +202,7 @@ public partial class SimpleStudentGrid
 
     #region data retrieval methods
     CancellationTokenSource? cts;
+    CancellationTokenSource? chartCts;
     public async Task InitializeLists()
     {
         Task<ReferenceItemModel[]> campusesTask;
@@ -383,7 +392,15 @@ public partial class SimpleStudentGrid
         SetupSearchFields(args);
 
         HttpClient client = _httpClientFactory.CreateClient("AcademicsAPI");
-        HttpResponseMessage? response = await client.PostAsJsonAsync($"Students/Query", args.Request, cts.Token);
+        HttpResponseMessage? response;
+        try
+        {
+            response = await client.PostAsJsonAsync($"Students/Query", args.Request, cts.Token);
+        }
+        catch (OperationCanceledException)
+        {
+            return;
+        }
 
         _lastSearchRequest = args.Request;
 
@@ -423,8 +440,8 @@ public partial class SimpleStudentGrid
                 foreach (var filterItem in args.Request.Filters)
                 {
                     CompositeFilterDescriptor? d = filterItem as CompositeFilterDescriptor;
-                    string f = ((d.FilterDescriptors[0] as FilterDescriptor).Value).ToString();
-                    if (searchString == f)
+                    string? f = ((d?.FilterDescriptors.FirstOrDefault() as FilterDescriptor)?.Value)?.ToString();
+                    if (d != null && searchString == f)
                     {
                         d.FilterDescriptors.Add(new FilterDescriptor()
                         {
