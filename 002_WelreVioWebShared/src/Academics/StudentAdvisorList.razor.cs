@@ -511,7 +511,7 @@ namespace WelreVio.Web.Shared.Academics
         /// </summary>
         private void HandlePersonIdValueChanged(int value)
         {
-            _selectedAdvisor = _advisorListByAdvisementArea.FirstOrDefault(x => x.PersonId == value);
+            _selectedAdvisor = _advisorListByAdvisementArea.FirstOrDefault(x => x.PersonId == value) ?? new AdvisorEditModel { StudentList = StudentList };
         }
 
         /// <summary>
