@@ -108,7 +108,7 @@ namespace WelreVio.Web.Shared.Academics
                     // Calculate the actual percentage
                     foreach (var c in ccd) 
                     {
-                        c.Percentage = c.Count / totalMeetingCount;
+                        c.Percentage = (double)c.Count / totalMeetingCount;
                     }
                 }
                 // Course names become dictionary keys and chart titles. Dictionary.Add throws on a
@@ -125,7 +125,7 @@ namespace WelreVio.Web.Shared.Academics
             var absentCt = _courseChartData.Sum(s => s.Value.Where(w => w.Source == AbsentTime).Sum(s2 => s2.Count));
             var totalCt = attendedCt + absentCt;
 
-            int percentage = 0;
+            double percentage = 0;
             if (_includeUnrecorded)
             {
                 unrecordedCt = _courseChartData.Sum(s => s.Value.Where(w => w.Source == UnrecordedTime).Sum(s2 => s2.Count));
@@ -134,20 +134,20 @@ namespace WelreVio.Web.Shared.Academics
                 totalCt = unrecordedCt + attendedCt + absentCt;
                 if (totalCt > 0)
                 {
-                    percentage = unrecordedCt / totalCt;
+                    percentage = (double)unrecordedCt / totalCt;
                 }
                 _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#488cfe", Source = UnrecordedTime, Percentage = percentage, Count = (int)unrecordedCt });
             }
 
             if (totalCt > 0)
             {
-                percentage = attendedCt / totalCt;
+                percentage = (double)attendedCt / totalCt;
             }
             _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#60d4ac", Source = AttendedTime, Percentage = percentage, Count = (int)attendedCt });
             
             if (totalCt > 0)
             {
-                percentage = absentCt / totalCt;
+                percentage = (double)absentCt / totalCt;
             }
             _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#8c6ace", Source = AbsentTime, Percentage = percentage, Count = (int)absentCt });
         }
@@ -158,7 +158,7 @@ namespace WelreVio.Web.Shared.Academics
         private class AttendanceChartModelData
         {
             public string Source { get; set; }
-            public int Percentage { get; set; }
+            public double Percentage { get; set; }
             public string Color { get; set; }
             public int Count { get; set; }
         }
