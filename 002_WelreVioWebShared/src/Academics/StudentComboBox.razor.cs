@@ -98,6 +98,9 @@ namespace WelreVio.Web.Shared.Academics
                 args.Data = StudentList;
                 await StudentIdChanged.InvokeAsync(StudentId);
             }
+            catch (OperationCanceledException)
+            {
+            }
             finally
             {
                 // The client comes from the factory and is disposed once per read, even when the
