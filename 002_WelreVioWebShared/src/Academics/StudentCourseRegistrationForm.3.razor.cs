@@ -298,6 +298,7 @@ namespace WelreVio.Web.Shared.Academics
                 else
                 {
                     notifier.ShowSuccess(_loc["NO_PREREQUISITES"]);
+                    return;
                 }
             }
             // Also reached on a failed response, which opens the window without new rule results.
@@ -313,9 +314,9 @@ namespace WelreVio.Web.Shared.Academics
             var selectedSection = _filteredData.FirstOrDefault(w => w.CourseId == tcs.CourseId);
             if (selectedSection != null)
                 _termCredits += Convert.ToDouble(selectedSection.CreditHours);
-            // A section without meeting times is shown as one all-day item spanning the section's
-            // start to end date.
-            if (tcs.MeetingTimes == null || !tcs.MeetingTimes.Any())
+            // A section without timed meetings (none, or only rows without times) is shown as one
+            // all-day item spanning the section's start to end date.
+            if (tcs.MeetingTimes == null || !tcs.MeetingTimes.Any(m => m.StartTime.HasValue && m.EndTime.HasValue))
             {
                 existingSchedule.Add(new SchedulerDataModel
                 {
@@ -334,7 +335,7 @@ namespace WelreVio.Web.Shared.Academics
             }
             else
             {
-                foreach (var time in tcs.MeetingTimes)
+                foreach (var time in tcs.MeetingTimes.Where(m => m.StartTime.HasValue && m.EndTime.HasValue))
                 {
                     // The weekly rule ends at 23:59 UTC on the section end date, e.g. end
                     // 2024-05-10 gives UNTIL=2024-05-10T23:59:00Z.
