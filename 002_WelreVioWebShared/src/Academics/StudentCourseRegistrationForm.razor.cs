@@ -212,9 +212,10 @@ public partial class StudentCourseRegistrationForm : ComponentBase
         else
         {
             var response_string = await response.Content.ReadAsStringAsync();
-            // A failed response whose body is not JSON makes Deserialize throw here, and nothing
-            // in this method catches it.
-            ValidationProblemDetails errorResult = JsonSerializer.Deserialize<ValidationProblemDetails>(response_string);
+            // A failed response whose body is not JSON leaves errorResult null and falls through
+            // to the general server error message.
+            ValidationProblemDetails errorResult = null;
+            try { errorResult = JsonSerializer.Deserialize<ValidationProblemDetails>(response_string); } catch (JsonException) { }
             if (errorResult is not null && errorResult.Errors is not null)
             {
                 _ptErrorMessage = "Error deleting: " + errorResult?.Detail;
@@ -254,9 +255,8 @@ public partial class StudentCourseRegistrationForm : ComponentBase
         if (response.StatusCode == System.Net.HttpStatusCode.OK)
         {
             _ptErrorMessage = string.Empty;
-            // The locally added item keeps whatever Id the model had before the save, so removing
-            // it before a reload sends that Id to DeletePersonalTime.
-            _personalTimes.Add(newPersonalTime);
+            // The list is reloaded from the server so the new item carries its server-assigned Id.
+            _personalTimes = await _studentService.GetPersonalTimesAsync(StudentId);
             _showAddPersonalTime = false;
             AddPersonalTimesToCalendar();
 
@@ -267,7 +267,8 @@ public partial class StudentCourseRegistrationForm : ComponentBase
             var response_string = await response.Content.ReadAsStringAsync();
             notifier.ShowError(_loc["SAVE_FAILED"], response_string);
 
-            ValidationProblemDetails errorResult = JsonSerializer.Deserialize<ValidationProblemDetails>(response_string);
+            ValidationProblemDetails errorResult = null;
+            try { errorResult = JsonSerializer.Deserialize<ValidationProblemDetails>(response_string); } catch (JsonException) { }
             if (errorResult is not null && errorResult.Errors is not null)
             {
                 _ptErrorMessage = "Error saving: " + errorResult?.Detail;
