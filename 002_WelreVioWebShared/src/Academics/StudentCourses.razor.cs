@@ -129,8 +129,15 @@ namespace WelreVio.Web.Shared.Academics  // Note different namespace
             {
                 string body = await response.Content.ReadAsStringAsync();
                 // Any non-200 body is read as validation problem details; a body that is not JSON
-                // throws here and is not caught.
-                ValidationProblemDetails details = JsonSerializer.Deserialize<ValidationProblemDetails>(body);
+                // leaves details null.
+                ValidationProblemDetails details = null;
+                try
+                {
+                    details = JsonSerializer.Deserialize<ValidationProblemDetails>(body);
+                }
+                catch (JsonException)
+                {
+                }
                 if (details != null)
                 {
                     // Each server message is appended after " >> ", giving one line such as "Error
@@ -173,9 +180,8 @@ namespace WelreVio.Web.Shared.Academics  // Note different namespace
             {
                 //** Add the item to the local list
                 _ptErrorMessage = string.Empty;
-                // The object added locally is the one sent, not one returned by the server, so its
-                // Id keeps whatever value the model gives it.
-                _personalTimes.Add(newPersonalTime);
+                // The list is reloaded from the server so the new item carries its assigned Id.
+                _personalTimes = await _studentService.GetPersonalTimesAsync(StudentId);
                 _showAddPersonalTime = false;
                 //** Update the calendar to show the changes
                 AddPersonalTimesToCalendar();
@@ -187,7 +193,14 @@ namespace WelreVio.Web.Shared.Academics  // Note different namespace
                 // The raw body goes to the notifier before parsing, so the user sees something
                 // even if deserializing fails.
                 notifier.ShowError(_loc["Save failed"], body);
-                ValidationProblemDetails details = JsonSerializer.Deserialize<ValidationProblemDetails>(body);
+                ValidationProblemDetails details = null;
+                try
+                {
+                    details = JsonSerializer.Deserialize<ValidationProblemDetails>(body);
+                }
+                catch (JsonException)
+                {
+                }
                 if (details != null)
                 {
                     _ptErrorMessage = "Error saving: " + details?.Detail;
