@@ -149,9 +149,9 @@ public class TermOptionalComboBox : ComponentBase
     }
     private async Task RefreshTermList()
     {
-        // Refresh calls GetListAsync with no argument, so ActiveOnly is not applied to the
-        // reloaded list.
-        var data = await _service.GetListAsync();
+        // Refresh calls GetListAsync with ActiveOnly, so the reloaded list honours the same
+        // setting as the initial load.
+        var data = await _service.GetListAsync(ActiveOnly);
         // Same filter, order and text rules as the initial load; keep both in step.
         Data = data.Where(w => w.TermType != "A").OrderBy(o => o.StartDate).ToList();
         Data.ForEach(t => t.TextValue = t.Code + " - " + t.Name);
