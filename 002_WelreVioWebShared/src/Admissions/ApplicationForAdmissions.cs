@@ -81,7 +81,7 @@ namespace WelreVio.Web.Shared.Admissions
                 {
                     // Options for "L" (list) custom fields are the lines of ValidationText, one
                     // option per line. Only Name is set, so each option keeps its default Id, and
-                    // that Id is the ComboBox ValueField.
+                    // Name is the ComboBox ValueField.
                     customField.SelectOptions = customField.ValidationText.Split("\n").Select(s => new SelectOptionModel { Name = s}).ToList();
                 }
 
@@ -355,12 +355,12 @@ namespace WelreVio.Web.Shared.Admissions
                 builder.OpenComponent<TelerikComboBox<SelectOptionModel, string>>(39);
                 builder.AddComponentParameter(40, "Id", fieldItem.Id.ToString());
                 builder.AddComponentParameter(41, "ValueExpression", valueExpression);
-                // The selected value is written to the ApplicantModel property named after
-                // fieldItem.Code, not into customValues.
-                builder.AddComponentParameter(42, "ValueChanged", EventCallback.Factory.Create<string>(this, value => HandleValueChange(fieldItem.Code, value)));
+                // The selected value is stored in customValues and also written to the
+                // ApplicantModel property named after fieldItem.Code.
+                builder.AddComponentParameter(42, "ValueChanged", EventCallback.Factory.Create<string>(this, value => { customValues[fieldItem.CustomFieldId.Value] = value; HandleValueChange(fieldItem.Code, value); }));
                 builder.AddComponentParameter(43, "Value", modelProperty);
                 builder.AddComponentParameter(44, "Data", def.SelectOptions);
-                builder.AddComponentParameter(45, "ValueField", "Id");
+                builder.AddComponentParameter(45, "ValueField", "Name");
                 builder.AddComponentParameter(46, "TextField", "Name");
                 builder.CloseComponent();
                 return;
