@@ -502,6 +502,11 @@ public class EmployerJobDetailsForm : ComponentBase
             // supervisor options and the staff grid.
             _selectedEmployer = await _employerService.GetAsync(employerId);
             _selectedEmployer.StaffMembers = await _employerService.GetStaffAsync(employerId);
+            // A supervisor who is not on the newly selected employer's staff is cleared.
+            if (!_selectedEmployer.StaffMembers.Any(s => s.Id == _entity.SupervisorId))
+            {
+                _entity.SupervisorId = default;
+            }
         }
     }
 }
