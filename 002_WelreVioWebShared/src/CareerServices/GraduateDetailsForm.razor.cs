@@ -366,7 +366,8 @@ namespace WelreVio.Web.Shared.CareerServices
             if (response.StatusCode == System.Net.HttpStatusCode.OK || response.StatusCode == System.Net.HttpStatusCode.Created)
             {
                 notifier!.ShowSuccess(_loc["GRADUATE_SAVED"]!);
-                await customFieldValuesRef.SaveCustomFieldValues();
+                if (customFieldValuesRef != null)
+                    await customFieldValuesRef.SaveCustomFieldValues();
                 // After a save the form always goes up one level, whatever the Area. This differs
                 // from OnClear.
                 _navigationManager.NavigateUpOneLevel();
