@@ -343,6 +343,7 @@ namespace WelreVio.Web.Shared.Common
                 _contact.Email = contact.Email;
                 _contact.PhoneNumber = contact.PhoneNumber;
                 _contact.RelationshipTypeId = contact.RelationshipTypeId;
+                _contact.IsEmergencyContact = contact.IsEmergencyContact;
             }
 
             await ContactsChanged.InvokeAsync(Contacts);
@@ -401,13 +402,8 @@ namespace WelreVio.Web.Shared.Common
 
         private void HandleEmergencyContactChanged(ContactModel contact)
         {
-            // The emergency flag is toggled on the list entry found by Id, not on the edited item
-            // passed in.
-            var existing = Contacts.FirstOrDefault(x => x.Id == contact.Id);
-            if (existing != null)
-            {
-                existing.IsEmergencyContact = !existing.IsEmergencyContact;
-            }
+            // The emergency flag stays on the edited item passed in; HandleUpdateContact copies it
+            // onto the list entry when the edit is saved.
             var array = Contacts.ToArray();
             // Replacing the list instance makes the grid see new Data and re-render the emergency
             // flag.
