@@ -41,8 +41,8 @@ namespace WelreVio.Web.Shared.Common
         private UploadFileModel _previewFile { get; set; } = new UploadFileModel();
         private string _errorMessage { get; set; } = string.Empty;
         /// <summary>
-        /// Running total in bytes of files picked in this component's lifetime; it only grows,
-        /// since removing or replacing a file never subtracts its size.
+        /// Running total in bytes of the files currently picked; removing or replacing a file
+        /// subtracts its size.
         /// </summary>
         private long _filesSizesSum { get; set; }
         TelerikPdfViewer pdfViewerRef { get; set; }
@@ -247,7 +247,8 @@ namespace WelreVio.Web.Shared.Common
             }
             // MaxTotalSize is read as decimal megabytes: 5 allows 5 * 1000000 = 5000000 bytes
             // across all picks.
-            if ((_filesSizesSum + e.File.Size) > MaxTotalSize * 1000000)
+            var previousSize = uploadFile.Content?.Size ?? 0;
+            if ((_filesSizesSum - previousSize + e.File.Size) > MaxTotalSize * 1000000)
             {
                 _errorMessage = _loc["THE_SIZE_OF_THE_FILE_IS_TOO_LARGE"];
                 return;
@@ -255,7 +256,7 @@ namespace WelreVio.Web.Shared.Common
             // Picking a file for a stored entry marks it as a replacement rather than a new
             // upload.
             uploadFile.IsUpdate = uploadFile.IsAlreadyUploaded;
-            _filesSizesSum += e.File.Size;
+            _filesSizesSum += e.File.Size - previousSize;
 
             uploadFile.Content = e.File;
             uploadFile.OriginalName = uploadFile.Content.Name + " (" + uploadFile.Content.ContentType + ")";
@@ -269,6 +270,7 @@ namespace WelreVio.Web.Shared.Common
         /// </summary>
         private void RemoveFileHandler(UploadFileModel uploadFile)
         {
+            _filesSizesSum -= uploadFile.Content?.Size ?? 0;
             if (uploadFile.IsAlreadyUploaded == false)
             {
                 UploadFiles.Remove(uploadFile);
