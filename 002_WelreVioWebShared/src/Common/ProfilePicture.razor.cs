@@ -35,9 +35,8 @@ namespace WelreVio.Web.Shared.Common
                 builder.AddAttribute(3, "WindowActions", (RenderFragment)(actionsBuilder =>
                 {
                     actionsBuilder.OpenComponent<WindowAction>(4);
-                    // The close action's Name is the localized text instead of a fixed action name
-                    // like "Close".
-                    actionsBuilder.AddAttribute(5, "Name", _loc["CLOSE"].Value);
+                    // The close action uses the fixed built-in action name "Close".
+                    actionsBuilder.AddAttribute(5, "Name", "Close");
                     actionsBuilder.AddAttribute(6, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, HandleCloseWindow));
                     actionsBuilder.CloseComponent();
                 }));
