@@ -138,6 +138,7 @@ public partial class SendEmailManually
         else
         {
             _people = await _leadService.GetListByIdAsync(LeadIds);
+            PeopleIds = LeadIds;
         }
 
         // People and leads have no student record. PersonId is set to the row's own Id, so the
