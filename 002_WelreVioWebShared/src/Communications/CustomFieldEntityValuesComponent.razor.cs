@@ -60,6 +60,7 @@ namespace WelreVio.Web.Shared.Communications
         private bool _enabled { get; set; }
         private Guid groupKey { get; set; } = Guid.NewGuid();
         private Guid lastGroupKey { get; set; }
+        private string lastLoadedFor { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -124,7 +125,7 @@ namespace WelreVio.Web.Shared.Communications
             // An empty FormButtons fragment replaces the form's own buttons. Saving is done by the
             // owner calling SaveCustomFieldValues.
             builder.AddAttribute(92, "FormButtons", (RenderFragment)(buttonBuilder => { }));
-            // Keying the form on groupKey ties its identity to the Enabled state. A new key
+            // Keying the form on groupKey ties its identity to the Enabled state and the loaded record. A new key
             // replaces the whole form subtree instead of patching it.
             builder.SetKey(groupKey);
             builder.CloseComponent();
@@ -321,9 +322,17 @@ namespace WelreVio.Web.Shared.Communications
 
             }
 
+            // A change of entity, module, record or institution also issues a new groupKey.
+            var loadFor = $"{EntityName}|{ModuleName}|{RecordId}|{InstitutionId}";
+            if (loadFor != lastLoadedFor)
+            {
+                lastLoadedFor = loadFor;
+                groupKey = Guid.NewGuid();
+            }
+
             // The field list is reloaded only when groupKey has moved on since the last load. On
             // the first pass groupKey is a fresh Guid and lastGroupKey is empty, so the first call
-            // always loads. Later parameter sets reload only after Enabled has flipped.
+            // always loads. Later parameter sets reload only after Enabled or the record parameters change.
             if (groupKey != lastGroupKey)
             {
                 await BuildFieldList();
