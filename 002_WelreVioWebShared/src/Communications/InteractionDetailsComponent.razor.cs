@@ -438,7 +438,7 @@ public class InteractionDetailsComponent : ComponentBase
         builder.CloseElement();
         builder.OpenElement(12, "span");
         builder.AddAttribute(13, "class", "k-input k-input-solid k-rounded-md k-input-md h-100 p-2 display-block");
-        builder.AddContent(14, (MarkupString)HttpUtility.HtmlDecode(InstructionsTextPreviewValue));
+        builder.AddContent(14, HttpUtility.HtmlDecode(InstructionsTextPreviewValue));
         builder.CloseElement();
         builder.CloseElement();
 
