@@ -419,7 +419,7 @@ namespace WelreVio.Web.Shared.Communications
                 return;
             }
 
-            int _personId = 0;
+            int _personId = _selectedInteraction.PersonId;
 
             // A nonzero PersonId parameter means the screen was opened for one known person, and
             // that person takes precedence. The group lookup below runs only when no person was
@@ -434,6 +434,7 @@ namespace WelreVio.Web.Shared.Communications
                 // into the members' person ids, which are sent as PeopleIds.
                 if (_selectedInteraction.GroupId != null && _selectedInteraction.GroupId != 0)
                 {
+                    _personId = 0;
                     List<int> ids = new();
                     // Members are fetched at submit time, not when the group is picked, so the
                     // saved list reflects the group as it stands when staff press save.
