@@ -84,15 +84,15 @@ namespace WelreVio.Web.Shared.Facilities
 
         protected async override Task OnParametersSetAsync()
         {
-            // A change in usage, term or campus refetches every room; the building filter below
-            // then runs only if the building also changed, so Data can still hold rooms from the
-            // previous fetch.
+            // A change in usage, term or campus refetches every room and refilters Data; the
+            // building filter below runs again if the building also changed.
             if (RoomUsage != roomUsage || TermId != termId || CampusId != campusId)
             {
                 roomUsage = RoomUsage;
                 termId = TermId;
                 campusId = CampusId;
                 await RefreshRoomList();
+                Data = allData.Where(w => w.BuildingId == (buildingId ?? 0)).OrderBy(o => o.Name).ToList();
             }
 
             if (BuildingId != buildingId)
