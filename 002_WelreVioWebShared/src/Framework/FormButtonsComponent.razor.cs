@@ -24,8 +24,8 @@ namespace WelreVio.Web.Shared.Framework
         [Parameter] public string PrimaryButtonThemeColor { get; set; } = "primary";
         [Parameter] public RenderFragment ChildContent { get; set; }
         protected override void OnInitialized() {
-            SaveButtonText = _loc["SAVE"];
-            SavingText = _loc["SAVING"];
+            SaveButtonText ??= _loc["SAVE"];
+            SavingText ??= _loc["SAVING"];
         }
         private async Task HandleSaveClick(MouseEventArgs args)
         {
