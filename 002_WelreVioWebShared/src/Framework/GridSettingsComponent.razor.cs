@@ -607,6 +607,7 @@ public class GridSettingsComponent<TItem> : ComponentBase
             await RefreshData();
             // Clearing lastOpenId lets the quick picker load a view again after a delete.
             lastOpenId = 0;
+            GridPreferences.Id = 0;
         }
         else
         {
