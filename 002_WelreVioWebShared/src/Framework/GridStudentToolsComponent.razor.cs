@@ -795,8 +795,8 @@ namespace WelreVio.Web.Shared.Framework
 
 		async Task HandleSaveGroupClick()
 		{
-			// Stays 0 if the add call does not return OK or returns no body. The member call below
-			// still runs with that 0.
+			// Stays 0 if the add call does not return OK or returns no body. In that case the save
+			// stops with a warning before the member call.
 			int groupId = 0;
 			if (_studentGroupModel.ReplaceOrAppendExistingGroup == "N")
 			//creating a new group
@@ -837,6 +837,11 @@ namespace WelreVio.Web.Shared.Framework
 						}
 					}
 				}
+				if (groupId == 0)
+				{
+					notifier.ShowWarning(_loc["STUDENT_GROUP_COULD_NOT_BE_SAVED"]);
+					return;
+				}
 				// The member list is rebuilt from the grid or callback at save time, not taken
 				// from the ids captured when the panel opened. A selection changed in between is
 				// what gets saved.
@@ -865,6 +870,11 @@ namespace WelreVio.Web.Shared.Framework
 				// Existing groups are matched by Name. When two groups share a name, the first
 				// match wins.
 				var groupItem = _groupsList.FirstOrDefault(w => w.Name == _studentGroupModel.Name);
+				if (groupItem == null)
+				{
+					notifier.ShowWarning(_loc["STUDENT_GROUP_COULD_NOT_BE_SAVED"]);
+					return;
+				}
 				groupId = groupItem.Id;
 				_studentGroupModel.Id = groupId;
 				_studentGroupModel.IsActive = groupItem.IsActive;
