@@ -124,7 +124,7 @@ namespace WelreVio.Web.Shared.Framework
                 // name, then to an empty string.
                 this._orgName = sysConfig?.PageHeading ?? sysConfig?.Name ?? (tenantInfo != null ? tenantInfo!.Name! : string.Empty);
                 _tenantSyncPending = false;
-                _pageHeading = sysConfig.PageHeading;
+                _pageHeading = sysConfig?.PageHeading ?? string.Empty;
                 UserPreferenceModel userPref = await _userProfileService.GetPreferencesAsync();
                 // With no default campus (null or 0), the first listed campus is used. It is saved
                 // both to the profile and to the browser session. This path also requires
