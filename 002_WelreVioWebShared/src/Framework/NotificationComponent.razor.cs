@@ -278,8 +278,8 @@ public class NotificationComponent : ComponentBase
         {
             data = null;
         }
-        // Data[0] assumes a non-empty list. An empty Data array throws here.
-        if (data?.Data == null || (data?.Data[0].ValidationException == null && data?.Data[0].SystemException == null))
+        // An empty Data array counts as success, like a missing one.
+        if (data?.Data == null || !data.Data.Any() || (data?.Data[0].ValidationException == null && data?.Data[0].SystemException == null))
         {
             ShowSuccess(successMessage);
             return true;
