@@ -102,12 +102,20 @@ namespace WelreVio.Web.Shared.Framework
 			builder.CloseElement();
 		}
 
-		protected override async Task OnInitializedAsync()
+		protected override async Task OnAfterRenderAsync(bool firstRender)
 		{
+			if(!firstRender)
+			{
+				return;
+			}
 			// The id must match the wrapper div's id. Until this call returns, layout uses the
 			// 1200 default.
 			var width = await jsRuntime.InvokeAsync<int>("GetElementWidth", "searchwrapper");
-			_width = width;
+			if(width > 0)
+			{
+				_width = width;
+				StateHasChanged();
+			}
 		}
 
 		private int GetColumnsCount()
