@@ -123,9 +123,9 @@ public class QuasaLixReportViewerComponent : ComponentBase, IAsyncDisposable
         }
 
         // The viewer is rendered only once OnInitializedAsync has set the service URL and a report
-        // name is given; -1 is the "no value" marker, so a parent that passes only
-        // MultipleParameters and leaves ReportParameterValue at -1 never sees the viewer.
-        if (ReportParameterValue > -1 && !string.IsNullOrEmpty(_reportsUrl) && !string.IsNullOrEmpty(ReportName))
+        // name is given; -1 is the "no value" marker, so a parent that leaves ReportParameterValue
+        // at -1 must supply MultipleParameters for the viewer to show.
+        if ((ReportParameterValue > -1 || _multipleParameters.Count > 0) && !string.IsNullOrEmpty(_reportsUrl) && !string.IsNullOrEmpty(ReportName))
         {
             builder.OpenComponent<ReportViewer>(37);
             builder.AddComponentParameter(38, "AuthenticationToken", _authToken);
@@ -301,24 +301,28 @@ public class QuasaLixReportViewerComponent : ComponentBase, IAsyncDisposable
     //public function to execute print command from parent component
     public async void Print()
     {
+        if (reportViewer1 == null) return;
         await reportViewer1.Commands.Print.ExecuteAsync();
     }
 
     //public function to execute export command from parent component
     public async void ExportCsv()
     {
+        if (reportViewer1 == null) return;
         await reportViewer1.Commands.Export.ExecuteAsync("CSV");
     }
 
     //public function to execute export command from parent component
     public async void ExportPdf()
     {
+        if (reportViewer1 == null) return;
         await reportViewer1.Commands.Export.ExecuteAsync("PDF");
     }
 
     //public function to execute refresh command from parent component
     public async void Refresh()
     {
+        if (reportViewer1 == null) return;
         await reportViewer1.Commands.Refresh.ExecuteAsync();
     }
 
