@@ -214,8 +214,9 @@ public class RoutingAuthorizationComponent : ComponentBase
         }
         if (route.StartsWith("students/"))
         {
-            var splittedStr = route.Split("/").Skip(2).Take(1).First().ToUpper();
-            routeName = $"/STUDENTS/0/{splittedStr}";
+            var splittedStr = route.Split("/").Skip(2).Take(1).FirstOrDefault()?.ToUpper();
+            if (!string.IsNullOrEmpty(splittedStr))
+                routeName = $"/STUDENTS/0/{splittedStr}";
         }
         if (_authorizedItems != null)
         {
