@@ -770,7 +770,15 @@ public class StudentSearch : ComponentBase
         // The query is the last grid request with summaryDataOnly=true, so the counts follow the
         // grid's current filters, sort and grouping. It shares cts with grid reads, so a new grid
         // read cancels a pending chart query.
-        var response = await _httpClientFactory.CreateClient("AcademicsAPI").PostAsJsonAsync($"Students/Query?summaryDataOnly=true", _lastSearchRequest, cts.Token);
+        HttpResponseMessage response;
+        try
+        {
+            response = await _httpClientFactory.CreateClient("AcademicsAPI").PostAsJsonAsync($"Students/Query?summaryDataOnly=true", _lastSearchRequest, cts.Token);
+        }
+        catch (OperationCanceledException)
+        {
+            return;
+        }
         if (response.IsSuccessStatusCode)
         {
             var chartData = await response.Content.ReadFromJsonAsync<ChartDataWrapper>();
@@ -908,12 +916,23 @@ public class StudentSearch : ComponentBase
                     }
                 }
             }
+            if (groupId == 0)
+            {
+                notifier.ShowWarning(_loc["Student group could not be saved."]);
+                return;
+            }
         }
         else
         {
             // The chosen name must match an entry in _groupsList, meaning one of the snapshot
-            // groups loaded when the form opened. The ! means a missing name throws here.
-            groupId = _groupsList.FirstOrDefault(w => w.Name == _studentGroupModel.Name)!.Id;
+            // groups loaded when the form opened.
+            var groupItem = _groupsList.FirstOrDefault(w => w.Name == _studentGroupModel.Name);
+            if (groupItem == null)
+            {
+                notifier.ShowWarning(_loc["Student group could not be saved."]);
+                return;
+            }
+            groupId = groupItem.Id;
             _studentGroupModel.Id = groupId;
             _studentGroupModel.StudentQuery = JsonSerializer.Serialize(_lastSearchRequest);
             if (_groupMustBeStatic)
@@ -1100,7 +1119,15 @@ public class StudentSearch : ComponentBase
         // saved group queries carry them too.
         SetupSearchFields(args);
 
-        var response = await _httpClientFactory.CreateClient("AcademicsAPI").PostAsJsonAsync($"Students/Query", args.Request, cts.Token);
+        HttpResponseMessage response;
+        try
+        {
+            response = await _httpClientFactory.CreateClient("AcademicsAPI").PostAsJsonAsync($"Students/Query", args.Request, cts.Token);
+        }
+        catch (OperationCanceledException)
+        {
+            return;
+        }
         // The request object, including any added search conditions, becomes the query used by
         // ReloadChartData and serialized into StudentQuery when a group is saved. It is assigned
         // whether or not the response succeeds.
@@ -1159,7 +1186,7 @@ public class StudentSearch : ComponentBase
                 // composite with at least one child descriptor.
                 foreach (CompositeFilterDescriptor filterDescriptor in args.Request.Filters)
                 {
-                    var currentFilter = ((FilterDescriptor)filterDescriptor.FilterDescriptors[0]).Value.ToString();
+                    var currentFilter = ((FilterDescriptor)filterDescriptor.FilterDescriptors[0]).Value?.ToString();
 
                     // The first composite whose first value equals the search text receives the
                     // extra conditions. The match is by value only, not by member.
