@@ -173,13 +173,20 @@ public partial class SupportComponent
                 HubspotTicketCreationModel hubspotModel = JsonSerializer.Deserialize<HubspotTicketCreationModel>(resposeMessage.Content.ReadAsStringAsync().Result);
                 // 15 * 1024 * 1024 = 15,728,640 bytes. OpenReadStream throws for a larger file.
                 int maxAllowedSize = 15 * 1024 * 1024; // 15MB
-                StreamContent content = new StreamContent(selectedFile.OpenReadStream(maxAllowedSize));
-                content.Headers.ContentType = new MediaTypeHeaderValue(selectedFile.ContentType);
                 using (MultipartFormDataContent requestContent = new MultipartFormDataContent())
                 {
-                    requestContent.Add(content, "\"file\"", selectedFile.Name);
-
-                    resposeMessage = await _supportService.SaveFileAsync(hubspotModel.id, requestContent);
+                    try
+                    {
+                        StreamContent content = new StreamContent(selectedFile.OpenReadStream(maxAllowedSize));
+                        content.Headers.ContentType = new MediaTypeHeaderValue(selectedFile.ContentType);
+                        requestContent.Add(content, "\"file\"", selectedFile.Name);
+                        resposeMessage = await _supportService.SaveFileAsync(hubspotModel.id, requestContent);
+                    }
+                    catch (Exception ex) when (ex is System.IO.IOException || ex.InnerException is System.IO.IOException)
+                    {
+                        // OpenReadStream throws for a file over maxAllowedSize; report it as an upload error.
+                        resposeMessage = new HttpResponseMessage(System.Net.HttpStatusCode.BadRequest);
+                    }
                     isLoading = false;
                     if (resposeMessage.StatusCode == System.Net.HttpStatusCode.OK || resposeMessage.StatusCode == System.Net.HttpStatusCode.Created)
                     {
