@@ -74,18 +74,16 @@ namespace WelreVio.Web.Shared.Student
 
         private void HandleTabIndexChanged(int value)
         {
-            // Index 1 is taken to be the "new program" tab. That holds only while no what-if tab
-            // exists, because the new-program tab comes after all what-if tabs. For example, with
-            // two what-if tabs the new-program tab is at index 3, and a click on index 1 opens a
-            // third tab instead of showing the first one.
-            if (value == 1)
+            // The "new program" tab comes after all what-if tabs, so its index is the what-if
+            // count plus one. For example, with two what-if tabs the new-program tab is at index 3.
+            if (value == newPrograms.Count + 1)
             {
                 newPrograms.Add(new HypotheticalProgram { ProgramItem = new ProgramListModel { Name = _loc["SELECT_PROGRAM"], Id = -1 } });
 
                 // The aim is to select the tab just added. With n tabs now listed, it sits at
                 // index n (after the current-program tab at 0). n + 1 is the new-program tab
-                // itself. For example, after the first add the count is 1 and the index is 2.
-                activeTabIndex = newPrograms.Count + 1;
+                // itself. For example, after the first add the count is 1 and the index is 1.
+                activeTabIndex = newPrograms.Count;
                 StateHasChanged();
             }
             else
@@ -110,9 +108,8 @@ namespace WelreVio.Web.Shared.Student
         private void HandleProgramChanged(HypotheticalProgram program, int id)
         {
             var item = _programList.FirstOrDefault(w => w.Id == id);
-            // An id that is not in _programList leaves ProgramItem null, and the tab header and
-            // Value binding then read through null.
-            program.ProgramItem = item!;
+            // An id that is not in _programList resets ProgramItem to the placeholder.
+            program.ProgramItem = item ?? new ProgramListModel { Name = _loc["SELECT_PROGRAM"], Id = -1 };
             StateHasChanged();
         }
 

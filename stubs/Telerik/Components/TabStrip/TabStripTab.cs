@@ -15,6 +15,8 @@ public class TabStripTab : ComponentBase, IDisposable
 
     protected override void OnInitialized() => TabStrip?.Add(this);
 
+    protected override void OnParametersSet() => TabStrip?.Rendered(this);
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         if (TabStrip != null && !TabStrip.IsActive(this)) return;

@@ -7,6 +7,8 @@ namespace Telerik.Blazor.Components;
 public class TelerikTabStrip : ComponentBase
 {
     private readonly List<TabStripTab> _tabs = new();
+    // Tabs in the order their parameters were last set, which is the order they render in.
+    private readonly List<TabStripTab> _rendered = new();
     private int? _lastIndex;
     private int _active;
 
@@ -22,9 +24,12 @@ public class TelerikTabStrip : ComponentBase
         StateHasChanged();
     }
 
+    internal void Rendered(TabStripTab tab) => _rendered.Add(tab);
+
     internal void Remove(TabStripTab tab)
     {
         _tabs.Remove(tab);
+        _rendered.Remove(tab);
         InvokeAsync(StateHasChanged);
     }
 
@@ -40,8 +45,20 @@ public class TelerikTabStrip : ComponentBase
         await ActiveTabIndexChanged.InvokeAsync(index);
     }
 
+    // A tab added between others is listed where it renders, not at the end.
+    protected override void OnAfterRender(bool firstRender)
+    {
+        if (_rendered.Count == _tabs.Count && !_rendered.SequenceEqual(_tabs))
+        {
+            _tabs.Clear();
+            _tabs.AddRange(_rendered);
+            StateHasChanged();
+        }
+    }
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
+        _rendered.Clear();
         builder.OpenElement(0, "div");
         builder.AddAttribute(1, "class", "k-tabstrip");
         builder.OpenElement(2, "ul");
