@@ -375,8 +375,8 @@ public class DegreePlanningProgramComponent : ComponentBase
         // enrolled in.
         if (!IsWhatIf)
         {
-            builder.OpenElement(10, "WelreVio.Web.Shared.Student.Tiles.DegreeProgress");
-            builder.CloseElement();
+            builder.OpenComponent<WelreVio.Web.Shared.Student.Tiles.DegreeProgress>(10);
+            builder.CloseComponent();
         }
         else
         {
