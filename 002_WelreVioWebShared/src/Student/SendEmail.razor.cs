@@ -259,7 +259,10 @@ namespace WelreVio.Web.Shared.Student
 
         private void OnClear()
         {
-            _navigationManager.NavigateTo($"{Area}/{_id}/emails", false, false);
+            if (StudentId > 0)
+                _navigationManager.NavigateTo($"{Area}/{_id}/emails", false, false);
+            else
+                _navigationManager.NavigateTo($"admissions/{Area}/{_id}/emails", false, false);
         }
 
         private void HandleEmailDefinitionIdValueChanged(int value)
