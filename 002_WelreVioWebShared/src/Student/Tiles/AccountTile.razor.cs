@@ -73,6 +73,11 @@ namespace WelreVio.Web.Shared.Student.Tiles
                     return;
                 }
 
+                if (_accountSummary == null)
+                {
+                    return;
+                }
+
                 __builder2.OpenElement(9, "div");
                 __builder2.AddAttribute(10, "class", "student-data-display");
                 __builder2.OpenElement(11, "b");
@@ -184,6 +189,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
             }
             catch
             {
+                _accountSummary = null;
             }
 
             _loading = false;
