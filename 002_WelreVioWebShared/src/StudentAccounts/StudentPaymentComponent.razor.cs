@@ -367,10 +367,20 @@ public class StudentPaymentComponent : ComponentBase
             _model.Description = $"{_loc!["CREDIT_CARD_PAYMENT_FROM_PORTAL"]}";
         }
         // The default text is applied before the post, so it goes out with the request.
-        await civ_httpClient.PostAsJsonAsync<CreditCardPaymentInfoModel>("StudentAccount/Payments/CreditCard", _model);
-        
-        _paymentOk = true;
-        _paymentProcessing = false;
+        try
+        {
+            var response = await civ_httpClient.PostAsJsonAsync<CreditCardPaymentInfoModel>("StudentAccount/Payments/CreditCard", _model);
+            _paymentOk = response.IsSuccessStatusCode;
+        }
+        catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+        {
+            _paymentOk = false;
+        }
+        finally
+        {
+            _paymentProcessing = false;
+            _submitEnabled = true;
+        }
     }
 
     private List<SelectOptionModel> GetCreditCardYears()
