@@ -164,7 +164,7 @@ namespace WelreVio.Web.Shared.StudentAccounts
             Description = _description;
             // The callback gets the committed value from the event, not _description, because the
             // event carries the value the user committed.
-            await DescriptionChanged.InvokeAsync(value.ToString());
+            await DescriptionChanged.InvokeAsync(value?.ToString());
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
