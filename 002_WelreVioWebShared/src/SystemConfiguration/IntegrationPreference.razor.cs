@@ -152,7 +152,7 @@ namespace WelreVio.Web.Shared.SystemConfiguration
         /// Resets the page to the full list of integrations with four columns and reloads it from
         /// the service.
         /// </summary>
-        private async void OnClearConfig()
+        private async Task OnClearConfig()
         {
             _preferenceName = Title;
             _configId = 0;
