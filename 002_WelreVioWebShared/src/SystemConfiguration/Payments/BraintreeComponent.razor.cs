@@ -46,13 +46,19 @@ public partial class BraintreeComponent
         var _http = _httpClientFactory.CreateClient("StudentAccountsAPI");
         // The session identifier in the route ties the payment method to this checkout session;
         // the sessionId passed from the script is not used.
-        var submitResponse = await _http.PutAsJsonAsync("Transactions/Braintree/" + SessionIdentifier.ToString() + "/PaymentMethod", submitBraintreeObj);
-        // OnFinish fires only on a success status; on failure the loader simply closes and the
-        // host page is not told.
-        if (submitResponse.IsSuccessStatusCode)
-            await OnFinish.InvokeAsync();
-
-        _loading = false;
+        try
+        {
+            var submitResponse = await _http.PutAsJsonAsync("Transactions/Braintree/" + SessionIdentifier.ToString() + "/PaymentMethod", submitBraintreeObj);
+            // OnFinish fires only on a success status; on failure the loader simply closes and the
+            // host page is not told.
+            if (submitResponse.IsSuccessStatusCode)
+                await OnFinish.InvokeAsync();
+        }
+        finally
+        {
+            _loading = false;
+            StateHasChanged();
+        }
     }
 
     private async Task OnSubmit()
