@@ -76,7 +76,7 @@ namespace WelreVio.Web.Shared.SystemConfiguration
         {
             if(PersonId > 0 && !initialized)
             {
-                Ref.Rebind();
+                Ref?.Rebind();
                 initialized = true;
             }
         }
@@ -99,7 +99,14 @@ namespace WelreVio.Web.Shared.SystemConfiguration
                     tokenSource = new();
 
                     CancellationToken token = tokenSource.Token;
-                    await Task.Delay(500, token);
+                    try
+                    {
+                        await Task.Delay(500, token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        return;
+                    }
 
                     // The same text is sent as every search field, so a match on name, identifier,
                     // SSN or email can return the person.
