@@ -30,7 +30,7 @@ public class RequiredIf : ValidationAttribute
             var field = validationContext.ObjectInstance.GetType().GetProperty(name);
             // Equals compares boxed values, so conditionValue must have the same type as the
             // property; an int 1 does not equal a long 1.
-            if (field.GetValue(validationContext.ObjectInstance).Equals(conditionValue))
+            if (Equals(field.GetValue(validationContext.ObjectInstance), conditionValue))
             {
                 bool isValid = true;
                 if (value == null)
