@@ -21,7 +21,7 @@ public static class DataSourceRequestExtensions
         if (type == null || data == null) throw new ArgumentNullException(nameof(type));
 
         // get list of DateTimeOffset props
-        var dateTimeOffsetProps = type.GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(x => x.PropertyType == typeof(DateTimeOffset)).Select(x => x.Name).ToList();
+        var dateTimeOffsetProps = type.GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(x => x.PropertyType == typeof(DateTimeOffset) || x.PropertyType == typeof(DateTimeOffset?)).Select(x => x.Name).ToList();
 
         // With no filters or no matching properties, the request is returned as is and
         // FilterOffsets is null rather than an empty list.
@@ -65,6 +65,7 @@ public static class DataSourceRequestExtensions
                     };
 
                     FilterDescriptor? fd = null;
+                    CompositeFilterDescriptor? orGroup = null;
 
                     if (dateTimeOffsetProps.Contains(filterObj.Member))
                     {
@@ -97,10 +98,20 @@ public static class DataSourceRequestExtensions
                                 fd.Value = ((DateTime)filterObj.Value).Date.AddDays(1);
                                 break;
                             case FilterOperator.IsNotEqualTo:
-                                // The composite is switched to Or, which also affects the other
-                                // filters already in it, so that < start of day or >= next day
-                                // matches everything outside the day.
-                                newCompositeFilterDescriptor.LogicalOperator = FilterCompositionLogicalOperator.Or; // add Logical operator Or (< or >=)
+                                // The two conditions are joined with Or, so that < start of day or
+                                // >= next day matches everything outside the day; in an And composite
+                                // with other filters they are grouped in their own Or composite.
+                                if (compositeFilterDescriptor.LogicalOperator == FilterCompositionLogicalOperator.And && compositeFilterDescriptor.FilterDescriptors.Count > 1)
+                                {
+                                    orGroup = new CompositeFilterDescriptor
+                                    {
+                                        LogicalOperator = FilterCompositionLogicalOperator.Or,
+                                        FilterDescriptors = new FilterDescriptorCollection()
+                                    };
+                                    newCompositeFilterDescriptor.FilterDescriptors.Add(orGroup);
+                                }
+                                else
+                                    newCompositeFilterDescriptor.LogicalOperator = FilterCompositionLogicalOperator.Or; // add Logical operator Or (< or >=)
                                 filterObj.Operator = FilterOperator.IsLessThan;
                                 filterObj.Value = ((DateTime)filterObj.Value).Date;
                                 fd = new FilterDescriptor()
@@ -126,7 +137,7 @@ public static class DataSourceRequestExtensions
                                 MemberSeq = memberSeq++,
                                 Offset = TimeZoneInfo.Local.GetUtcOffset((DateTime)filterObj.Value) // get local timezone offset of the filter value
                             });
-                            newCompositeFilterDescriptor.FilterDescriptors.Add(filterObj);
+                            (orGroup?.FilterDescriptors ?? newCompositeFilterDescriptor.FilterDescriptors).Add(filterObj);
                             if (fd != null)
                             {
                                 filterOffsets.Add(new FilterOffset
@@ -135,7 +146,7 @@ public static class DataSourceRequestExtensions
                                     MemberSeq = memberSeq++,
                                     Offset = TimeZoneInfo.Local.GetUtcOffset((DateTime)fd.Value)
                                 });
-                                newCompositeFilterDescriptor.FilterDescriptors.Add(fd); // adding the additional filter to the inner filter
+                                (orGroup?.FilterDescriptors ?? newCompositeFilterDescriptor.FilterDescriptors).Add(fd); // adding the additional filter to the inner filter
                             }
                         }
                     }
