@@ -75,11 +75,11 @@ namespace WelreVio.Sis.WebApp.Shared.Models.Admissions
 		public string? J1InfractionType { get; set; }
 		public string? Ds2019Remarks { get; set; }
 		/// <summary>
-		/// Plain Required applies to every applicant, so a domestic record must still carry a SEVIS
-		/// id to pass validation.
+		/// SEVIS id is demanded only while IsInternational is true; a domestic record may leave it
+		/// null and still pass validation.
 		/// </summary>
-		[Required]
-		public string SevisId { get; set; }
+		[RequiredIf(nameof(IsInternational), true, "SEVIS Id")]
+		public string? SevisId { get; set; }
 		public string? PassportNumber { get; set; }
 		public string? VisaNumber { get; set; }
 		public string? BankInfo_Name { get; set; }
