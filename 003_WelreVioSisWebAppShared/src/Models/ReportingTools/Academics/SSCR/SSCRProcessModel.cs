@@ -19,7 +19,7 @@ namespace WelreVio.Sis.WebApp.Shared.Models.ReportingTools.Academics.SSCR
         /// ProgressType is an enum; the Range from 1 rejects its 0 value, so the type has to be
         /// chosen explicitly.
         /// </summary>
-        [Range(typeof(int), "1", "2147483647")]
+        [Range(1, int.MaxValue)]
         [Required]
         public SSCRProcessTypeEnum ProcessType { get; set; }
         public string? StorageIdentifierSubmitedByUser { get; set; }
