@@ -30,7 +30,7 @@ public class MyDashboardModel
             _name = value;
             // Every Name assignment rebuilds Key, so names differing only in case or spaces share
             // one Key.
-            Key = "MyDashboard:" + Name.ToLower().Replace(" ", "");
+            Key = "MyDashboard:" + Name?.ToLower().Replace(" ", "");
         }
     }
 
