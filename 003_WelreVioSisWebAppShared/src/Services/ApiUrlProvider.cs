@@ -48,14 +48,8 @@ namespace WelreVio.Sis.WebApp.Shared.Services
         public string GetApiUrl(string moduleName)
         {
 
-            // Matches only the exact casing "Operations", and ignores the base endpoint and host.
-            // Other casings take the normal route.
-            if (moduleName == "Operations")
-            {
-                return "https://backend.example/api/";
-            }
-            else
-                return _apiBaseEndpoint + GetPortAndPath(moduleName) + "/";
+            // "Operations", in any casing, takes the normal route through the base endpoint.
+            return _apiBaseEndpoint + GetPortAndPath(moduleName) + "/";
         }
 
         private string GetPortAndPath(string moduleName)

@@ -17,11 +17,12 @@ public class ApiUrlProviderTests
     }
 
     [Fact]
-    public void Operations_ignores_the_base_endpoint()
+    public void Operations_goes_through_the_base_endpoint_in_any_casing()
     {
         var provider = new ApiUrlProvider("localhost", "https://localhost");
 
-        Assert.Equal("https://backend.example/api/", provider.GetApiUrl("Operations"));
+        Assert.Equal("https://localhost:44292/", provider.GetApiUrl("Operations"));
+        Assert.Equal(provider.GetApiUrl("operations"), provider.GetApiUrl("Operations"));
     }
 
     [Fact]
