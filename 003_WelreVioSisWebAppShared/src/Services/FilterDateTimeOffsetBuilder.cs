@@ -23,10 +23,9 @@ namespace WelreVio.Sis.WebApp.Shared.Services
             if (type == null || data == null)
                 throw new ArgumentNullException(nameof(type));
 
-            // Only public instance properties typed exactly DateTimeOffset are matched, so
-            // DateTimeOffset? properties are left untouched.
+            // Only public instance properties typed DateTimeOffset or DateTimeOffset? are matched.
             List<string> members = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(x => x.PropertyType == typeof(DateTimeOffset)).Select(x => x.Name).ToList();
+                .Where(x => x.PropertyType == typeof(DateTimeOffset) || x.PropertyType == typeof(DateTimeOffset?)).Select(x => x.Name).ToList();
 
             // With no filters or no date members the request comes back unchanged and
             // FilterOffsets is null instead of an empty list.
@@ -75,6 +74,7 @@ namespace WelreVio.Sis.WebApp.Shared.Services
                         // Set only for IsEqualTo and IsNotEqualTo, which turn one date filter into
                         // two.
                         FilterDescriptor extraDateFilter = null;
+                        CompositeFilterDescriptor notEqualGroup = null;
 
                         //If the current filter is a DateTimeOffset filter...
                         if (members.Contains(filterDescriptor.Member))
@@ -117,11 +117,18 @@ namespace WelreVio.Sis.WebApp.Shared.Services
                                     // For example 5 March becomes >= 5 March 00:00 and < 6 March
                                     // 00:00.
                                     break;
-                                // Changing the operator to Or applies to the whole composite, so
-                                // any other children in it are now joined with Or as well.
+                                // The two range filters are joined with Or, in their own group when
+                                // other children are joined with And.
                                 case FilterOperator.IsNotEqualTo:
                                     //Convert the specified date into a range of < and >=
-                                    newCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
+                                    if (root.LogicalOperator == FilterCompositionLogicalOperator.Or || root.FilterDescriptors.Count == 1)
+                                        newCompositeFilter.LogicalOperator = FilterCompositionLogicalOperator.Or;
+                                    else
+                                        notEqualGroup = new CompositeFilterDescriptor()
+                                        {
+                                            LogicalOperator = FilterCompositionLogicalOperator.Or,
+                                            FilterDescriptors = new FilterDescriptorCollection(),
+                                        };
 
                                     // For example 5 March becomes < 5 March 00:00 or >= 6 March
                                     // 00:00.
@@ -169,7 +176,7 @@ namespace WelreVio.Sis.WebApp.Shared.Services
                                 });
                                 // The main filter is added before the extra one so the list order
                                 // matches the MemberSeq order.
-                                newCompositeFilter.FilterDescriptors.Add(filterDescriptor);
+                                (notEqualGroup ?? newCompositeFilter).FilterDescriptors.Add(filterDescriptor);
 
                                 // The extra filter gets its own offset, since a daylight saving
                                 // change can give the next day a different offset.
@@ -186,7 +193,12 @@ namespace WelreVio.Sis.WebApp.Shared.Services
 
                                     // The extra filter follows the main filter so the offsets stay
                                     // in the same order.
-                                    newCompositeFilter.FilterDescriptors.Add(extraDateFilter);
+                                    (notEqualGroup ?? newCompositeFilter).FilterDescriptors.Add(extraDateFilter);
+                                }
+
+                                if (notEqualGroup != null)
+                                {
+                                    newCompositeFilter.FilterDescriptors.Add(notEqualGroup);
                                 }
                             }
                         }
