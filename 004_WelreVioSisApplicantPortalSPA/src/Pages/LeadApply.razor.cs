@@ -232,6 +232,8 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
             // fresh list.
             if (!validateSubmit) errorFields.Clear();
 
+            SetCustomFieldValues();
+
             foreach (var field in page.LeadApplicationFields)
             {
                 // On Next, only RequiredBeforeContinue fields are checked. On submit,
@@ -372,22 +374,31 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
             IsSubmitting = true;
             SetCustomFieldValues();
 
-            var response = await _leadService.SubmitApplicationAsync(_model);
-            var isSuccess = response.IsSuccessStatusCode;
-            if (isSuccess)
+            try
             {
-                // An HTTP success code alone is not enough. The response body must be exactly the
-                // text "true".
-                var responseSuccess = await response.Content.ReadAsStringAsync() == "true";
-                isSuccess = responseSuccess;
+                var response = await _leadService.SubmitApplicationAsync(_model);
+                var isSuccess = response.IsSuccessStatusCode;
+                if (isSuccess)
+                {
+                    // An HTTP success code alone is not enough. The response body must be exactly the
+                    // text "true".
+                    var responseSuccess = await response.Content.ReadAsStringAsync() == "true";
+                    isSuccess = responseSuccess;
+                }
+                if (isSuccess)
+                {
+                    // On success, IsSubmitting and _submitEnabled are left as set, so the button stays
+                    // disabled during navigation.
+                    _navigationManager.NavigateTo("/leads/complete", false, false);
+                }
+                else
+                {
+                    postSubmitError = true;
+                    _submitEnabled = true;
+                    IsSubmitting = false;
+                }
             }
-            if (isSuccess)
-            {
-                // On success, IsSubmitting and _submitEnabled are left as set, so the button stays
-                // disabled during navigation.
-                _navigationManager.NavigateTo("/leads/complete", false, false);
-            }
-            else
+            catch (Exception)
             {
                 postSubmitError = true;
                 _submitEnabled = true;
