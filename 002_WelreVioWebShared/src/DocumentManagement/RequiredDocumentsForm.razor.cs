@@ -512,6 +512,15 @@ namespace WelreVio.Web.Shared.DocumentManagement
                     }
                     // Prepare the request to store the document
                     int maxAllowedSize = 15 * 1024 * 1024; //cannot be more than 15MB from the front end
+                    // OpenReadStream throws for a larger file, so it is marked failed instead.
+                    if (_file.Size > maxAllowedSize)
+                    {
+                        item.Color = Color.Red.Name;
+                        item.Icon = IconFailed;
+                        item.IsValid = true;
+                        notifier.ShowError(_loc["DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD"]);
+                        return;
+                    }
                     var fileContent = new StreamContent(_file.OpenReadStream(maxAllowedSize));
                     fileContent.Headers.ContentType = new MediaTypeHeaderValue(_file.ContentType);
                     using var content = new MultipartFormDataContent();
