@@ -67,11 +67,18 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
             _submitting = true;
             _applicant.HighSchoolIds = _highSchoolId > 0 ? [_highSchoolId] : [];
             _applicant.DateSubmitted = DateTimeOffset.Now;
-            var response = await _applicantService.PutAsync(_applicant);
-            if (response.IsSuccessStatusCode)
+            // A request that throws is a failure too, so the button is enabled again.
+            try
             {
-                _navigationManager.NavigateTo("/complete", false);
-                return;
+                var response = await _applicantService.PutAsync(_applicant);
+                if (response.IsSuccessStatusCode)
+                {
+                    _navigationManager.NavigateTo("/complete", false);
+                    return;
+                }
+            }
+            catch (HttpRequestException)
+            {
             }
             _applicant.DateSubmitted = null;
             _submitting = false;
