@@ -47,9 +47,9 @@ namespace WelreVio.Web.Shared.Framework
             builder.CloseElement();
 
             // The viewer renders only after OnInitializedAsync has set _reportsUrl, so the first
-            // render (before the token and script import finish) shows just the buttons; any
-            // ReportParameterValue of -1 or below also hides it.
-            if (ReportParameterValue > -1 && !string.IsNullOrEmpty(_reportsUrl) && !string.IsNullOrEmpty(ReportName))
+            // render (before the token and script import finish) shows just the buttons; a
+            // ReportParameterValue of -1 or below hides it unless MultipleParameters are supplied.
+            if ((ReportParameterValue > -1 || _multipleParameters.Count > 0) && !string.IsNullOrEmpty(_reportsUrl) && !string.IsNullOrEmpty(ReportName))
             {
                 builder.OpenComponent<ReportViewer>(22);
                 builder.AddAttribute(23, "AuthenticationToken", _authToken);
@@ -164,21 +164,23 @@ namespace WelreVio.Web.Shared.Framework
 
         /// <summary>
         /// These handlers dereference reportViewer1, which is only captured once the viewer has
-        /// rendered; clicking before then throws, and being async void the exception is not awaited
-        /// by the caller.
+        /// rendered; a click before then does nothing.
         /// </summary>
         private async void Print()
         {
+            if (reportViewer1 == null) return;
             await reportViewer1.Commands.Print.ExecuteAsync();
         }
 
         private async void Export()
         {
+            if (reportViewer1 == null) return;
             await reportViewer1.Commands.Export.ExecuteAsync("PDF");
         }
 
         private async void Refresh()
         {
+            if (reportViewer1 == null) return;
             await reportViewer1.Commands.Refresh.ExecuteAsync();
         }
 
