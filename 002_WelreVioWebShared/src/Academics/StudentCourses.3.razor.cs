@@ -337,9 +337,9 @@ namespace WelreVio.Web.Shared.Academics
             {
                 _termCredits += Convert.ToDouble(crse.CreditHours);
             }
-            // Sections with no meeting times show as one all-day item spanning the section's start
-            // and end dates.
-            if (tcs.MeetingTimes == null || !tcs.MeetingTimes.Any())
+            // Sections with no timed meetings (none, or only rows without times) show as one all-day
+            // item spanning the section's start and end dates.
+            if (tcs.MeetingTimes == null || !tcs.MeetingTimes.Any(m => m.StartTime.HasValue && m.EndTime.HasValue))
             {
                 list.Add(new()
                 {
@@ -357,7 +357,7 @@ namespace WelreVio.Web.Shared.Academics
             }
             else
             {
-                foreach (var tm in tcs.MeetingTimes)
+                foreach (var tm in tcs.MeetingTimes.Where(m => m.StartTime.HasValue && m.EndTime.HasValue))
                 {
                     // The recurrence runs through 23:59 UTC on the section's end date, so the last
                     // day's meetings are included.
@@ -373,7 +373,7 @@ namespace WelreVio.Web.Shared.Academics
                     if (tm.OnSaturday) days.Add("SA");
                     rrule += string.Join(",", days);
                     // Each meeting row becomes one weekly recurring event anchored on the section
-                    // start date. StartTime and EndTime must have values here or .Value throws.
+                    // start date.
                     list.Add(new()
                     {
                         Status = status,
