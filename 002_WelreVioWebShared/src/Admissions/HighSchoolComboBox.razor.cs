@@ -97,7 +97,14 @@ public class HighSchoolComboBox : ComponentBase
                     CancellationToken token = tokenSource.Token;
                     // A read only gets to the search if no newer keystroke arrives within 500 ms.
                     // For example, typing "abc" quickly sends a single search for "abc".
-                    await Task.Delay(500, token);
+                    try
+                    {
+                        await Task.Delay(500, token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        return;
+                    }
 
                     var request = new HighSchoolSearchRequest {Name = userInput };
                     // The same token also cancels an HTTP post already in flight if a newer
