@@ -73,9 +73,16 @@ public class ApplicantComboBox : ComponentBase
                 tokenSource = new CancellationTokenSource();
                 CancellationToken token = tokenSource.Token;
 
-                // A cancelled delay throws OperationCanceledException, which ends this call before
-                // the search and before args.Data is set.
-                await Task.Delay(500, token);
+                // A cancelled delay throws OperationCanceledException, which is caught and ends this
+                // call before the search and before args.Data is set.
+                try
+                {
+                    await Task.Delay(500, token);
+                }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
 
                 // The same typed text is passed for all three search fields, with the result size
                 // capped at ApplicantsToShow.
