@@ -95,7 +95,14 @@ public class UserComboBox : ComponentBase
 
                 // This is the typing pause. Only input that stays unchanged for 500 ms is sent to
                 // the server.
-                await Task.Delay(500, token);
+                try
+                {
+                    await Task.Delay(500, token);
+                }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
 
                 // The same text is passed for all three search fields, so one input matches any of
                 // them.
