@@ -145,4 +145,35 @@ public class RegistrationTests : IDisposable
         Assert.Null(Plan(17));
         Assert.Single(_api.Data.T("CoursePlans"));
     }
+
+    [Fact]
+    public void A_personal_time_just_added_can_be_removed_again()
+    {
+        using var portal = new PortalContext(_api);
+        var page = OpenRegistration(portal, "Spring 2027");
+        Click(page, "button:has(.fa-ellipsis-v)");
+        page.Act(() => page.FindAll(".k-context-menu div").First(d => d.TextContent == "ADD_STUDENT_PERSONAL_TIME").Click());
+        page.WaitForAssertion(() => page.Find(".k-form .k-textbox input").Input("Gym"), Wait);
+        page.Act(() => page.FindAll(".k-form input.k-checkbox")[2].Change(true));
+        page.Act(() => page.FindAll(".k-form input[type=time]")[0].Change("07:00"));
+        page.Act(() => page.FindAll(".k-form input[type=time]")[1].Change("08:00"));
+        page.Act(() => page.Find(".k-form").Submit());
+        page.WaitForAssertion(() => Assert.Contains(_api.Data.T("PersonalTimes"), p => p.S("Name") == "Gym"), Wait);
+
+        Click(page, "button:has(.fa-ellipsis-v)");
+        page.Act(() => page.FindAll(".k-context-menu div").First(d => d.TextContent == "VIEW_STUDENT_PERSONAL_TIMES").Click());
+        page.WaitForAssertion(() => page.FindAll("tr").First(tr => tr.TextContent.Contains("Gym")).QuerySelector(".fa-trash")!.ParentElement!.Click(), Wait);
+
+        page.WaitForAssertion(() => Assert.DoesNotContain(_api.Data.T("PersonalTimes"), p => p.S("Name") == "Gym"), Wait);
+        page.WaitForAssertion(() => Assert.DoesNotContain(page.FindAll("tr"), tr => tr.TextContent.Contains("Gym")), Wait);
+    }
+
+    [Fact]
+    public void The_current_program_tab_shows_the_degree_progress()
+    {
+        using var portal = new PortalContext(_api);
+        var page = portal.RenderPage<DegreePlanning>();
+        page.WaitForAssertion(() => Assert.Contains("BUS210", page.Markup), Wait);
+        page.WaitForAssertion(() => Assert.Contains("Overall GPA", page.Find(".k-tabstrip-content").TextContent), Wait);
+    }
 }
