@@ -88,6 +88,32 @@ public class AccountsTests : IDisposable
 
         session["Status"] = "PA";
         page.WaitForAssertion(() => Assert.Contains("COMPLETE_PAYMENT", page.Markup), TimeSpan.FromSeconds(10));
+        page.Act(() => page.Find("button:contains('COMPLETE_PAYMENT')").Click());
+        page.WaitForAssertion(() => Assert.Contains("$569.50", page.Find(".k-card").TextContent), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public void Clearing_a_standard_payment_description_asks_for_a_description()
+    {
+        using var portal = new PortalContext(_api);
+        portal.JSInterop.Setup<string>("getUserSessionInstitutionId").SetResult("1");
+        var page = portal.RenderPage<Account>();
+        page.WaitForElement("button:contains('ADD_PAYMENT')", TimeSpan.FromSeconds(10));
+        page.Act(() => page.Find("button:contains('ADD_PAYMENT')").Click());
+
+        page.WaitForAssertion(() => Assert.Equal(4, page.FindAll("input[type=radio]").Count), TimeSpan.FromSeconds(10));
+        void Act(Action action) => page.WaitForAssertion(action, TimeSpan.FromSeconds(10));
+        Act(() => page.FindAll("input[type=radio]")[0].Change(true));
+        Act(() => page.FindAll("input[type=radio]")[2].Change(true));
+        Act(() => page.Find("#transactiontypes + button").Click());
+        Act(() => page.FindAll(".k-popup li").First(li => li.TextContent.Contains("Card Payment")).MouseDown());
+        Act(() => Assert.Equal("Tuition payment", page.FindAll(".k-combobox input").Last().GetAttribute("value")));
+        page.FindAll(".k-combobox input").Last().Input("");
+        page.FindAll(".k-combobox input").Last().Change("");
+        Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "CONTINUE").Click());
+
+        page.WaitForAssertion(() => Assert.Contains("DESCRIPTION_CANNOT_BE_EMPTY", page.Markup), TimeSpan.FromSeconds(10));
+        Assert.Empty(_api.Data.T("PaymentSessions"));
     }
 
     [Fact]
