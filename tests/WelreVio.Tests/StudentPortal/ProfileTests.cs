@@ -101,6 +101,40 @@ public class ProfileTests : IDisposable
     }
 
     [Fact]
+    public void Consent_accepted_when_no_login_consent_is_active_shows_save_failed_and_nothing_is_stored()
+    {
+        _api.Data.Table("AcceptedTermsOfUse").Clear();
+        _api.Data.Table("TermsOfUse").Remove(_api.Data.Find("TermsOfUse", 1)!);
+        using var portal = new PortalContext(_api);
+        var page = portal.RenderPage<ConsentTextPage>();
+        // Without a login consent the page shows no text; it is loaded once OnInitializedAsync has set the student.
+        var student = typeof(ConsentTextPage).GetProperty("_student", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+        page.WaitForState(() => student.GetValue(page.FindComponent<ConsentTextPage>().Instance) is WelreVio.Sis.WebApp.Shared.Models.Academics.StudentDetailModel { FirstName: not null }, Wait);
+
+        page.Act(() => page.Find(".k-textbox input").Input("maria lopez"));
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
+
+        page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
+        Assert.Empty(_api.Data.T("AcceptedTermsOfUse"));
+    }
+
+    [Fact]
+    public void Consent_whose_term_is_withdrawn_before_accepting_shows_save_failed_and_stays_on_the_page()
+    {
+        using var portal = new PortalContext(_api);
+        var navigation = (Bunit.TestDoubles.BunitNavigationManager)portal.Services.GetRequiredService<NavigationManager>();
+        var page = portal.RenderPage<ConsentTextPage>();
+        page.WaitForAssertion(() => Assert.Contains("keep your sign-in private", page.Markup), Wait);
+
+        _api.Data.Table("TermsOfUse").Remove(_api.Data.Find("TermsOfUse", 1)!);
+        page.Act(() => page.Find(".k-textbox input").Input("maria lopez"));
+        page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
+
+        page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
+        Assert.Empty(navigation.History);
+    }
+
+    [Fact]
     public void A_student_whose_hold_blocks_login_lands_on_login_disabled_and_sees_the_holds()
     {
         using var portal = new PortalContext(_api, "jordan.price@students.northwind.example");

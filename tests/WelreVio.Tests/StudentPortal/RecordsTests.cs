@@ -114,6 +114,20 @@ public class RecordsTests : IDisposable
     }
 
     [Fact]
+    public void A_message_to_an_advisor_not_assigned_to_the_student_fails_to_send_and_nothing_is_stored()
+    {
+        using var portal = new PortalContext(_api);
+        var page = portal.RenderPage<AdvisorContact>(("advisorId", 999));
+
+        page.WaitForAssertion(() => Assert.Contains("ADVISOR - ADVISOR_UNKNOWN", page.Markup), Wait);
+        page.Act(() => page.Find("textarea").Input("Can we review my spring schedule?"));
+        page.Act(() => page.Find("form").Submit());
+
+        page.WaitForAssertion(() => Assert.Contains("FAILED_TO_SEND", page.Markup), Wait);
+        Assert.Empty(_api.Data.T("WebRequests"));
+    }
+
+    [Fact]
     public void The_class_schedule_keeps_active_registrations_only_including_next_terms_and_leaves_out_pending_ones()
     {
         Register(90, 601, "Active");
