@@ -1,3 +1,4 @@
+using System.Security.Claims;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
@@ -59,10 +60,41 @@ public class DashboardTests : IDisposable
     public void A_sign_in_with_no_student_account_shows_the_invalid_login_card()
     {
         using var portal = new PortalContext(_api, "nobody@students.northwind.example");
+        portal.AddAuthorization().SetAuthorized("nobody@students.northwind.example").SetClaims(new Claim("emails", "nobody@students.northwind.example"));
 
         var page = portal.RenderPage<Index>();
 
         page.WaitForAssertion(() => Assert.Contains("INVALID_LOGIN", page.Markup), TimeSpan.FromSeconds(10));
         Assert.Equal("http://localhost/", portal.Services.GetRequiredService<NavigationManager>().Uri);
+        Assert.Contains("YOU_ARE_CURRENTLY_LOGGED_IN_WITH nobody@students.northwind.example", page.Markup);
+    }
+
+    [Fact]
+    public void An_account_summary_that_fails_to_load_leaves_the_account_tile_empty_and_the_dashboard_shown()
+    {
+        _api.Data.Table("TransactionTypes").Clear();
+        using var portal = new PortalContext(_api);
+
+        var page = portal.RenderPage<Index>();
+
+        page.WaitForAssertion(() =>
+        {
+            Assert.Contains("Maria Lopez", page.Markup);
+            Assert.Contains("COM105", page.Markup);
+            var tile = page.Markup[page.Markup.IndexOf("MY_ACCOUNT")..];
+            Assert.DoesNotContain("LOADING", tile[..tile.IndexOf("ACADEMICS")]);
+        }, TimeSpan.FromSeconds(10));
+        Assert.DoesNotContain("STUDENT_ACCOUNT_BALANCE", page.Markup);
+    }
+
+    [Fact]
+    public void Without_organization_settings_the_student_still_sees_the_menu()
+    {
+        _api.Data.Root.Remove("Organization");
+        using var portal = new PortalContext(_api);
+
+        var page = portal.RenderPage<Index>();
+
+        page.WaitForAssertion(() => Assert.Contains("href=\"grades\"", page.Markup), TimeSpan.FromSeconds(10));
     }
 }
