@@ -30,6 +30,25 @@ public class RuleTests : PortalContext
     }
 
     [Fact]
+    public void Next_takes_a_required_number_custom_field_once_it_is_filled()
+    {
+        Db.Table("CustomFieldDefinitions").Add(new JsonObject { ["Id"] = 2, ["Code"] = "SIBLINGS", ["Name"] = "Siblings", ["FieldType"] = "Integer", ["IsActive"] = true,
+            ["IsReadonly"] = false, ["Modules"] = new JsonArray(new JsonObject { ["ModuleName"] = "Admissions" }), ["InstitutionIds"] = new JsonArray(1) });
+        Db.T("LeadApplications").Single()["LeadApplicationPages"]![0]!["LeadApplicationFields"]!.AsArray().Add(new JsonObject { ["Id"] = 10, ["Name"] = "Siblings",
+            ["ControlType"] = "Textbox", ["PropertySequence"] = 6, ["PropertyLabel"] = "Brothers and sisters", ["RequiredBeforeContinue"] = true, ["CustomFieldId"] = 2, ["IsActive"] = true });
+
+        var cut = Open("/leads/1/apply");
+        Wait(cut, "#FirstName");
+        cut.Act(() => cut.Find("#FirstName").Input("Avery"));
+        cut.Act(() => cut.Find("#LastName").Input("Stone"));
+        cut.Act(() => cut.Find("#EmailAddress").Input("avery@mail.example"));
+        cut.Act(() => cut.Find("[id='2']").Change("2"));
+        cut.Act(() => cut.FindAll("button").Single(b => b.TextContent.Trim() == "NEXT").Click());
+        Assert.DoesNotContain("PLEASE_ENTER_VALUES_FOR_ALL_REQUIRED_FIELDS", cut.Markup);
+        Wait(cut, "#ProgramId");
+    }
+
+    [Fact]
     public void Leads_waits_for_a_choice_when_several_institutions_take_requests()
     {
         Db.Table("Institutions").Add(new JsonObject { ["Id"] = 2, ["Name"] = "Southport College" });
