@@ -1,5 +1,6 @@
-// Another version's members of StudentCourseRegistrationForm.5.razor.cs (bundles, wait lists, overlays): they clash with
-// this version's members and use services that don't exist, so this file stays out of the build (see README).
+// Another version's members of StudentCourseRegistrationForm.CourseList.razor.cs (bundles, wait lists, overlays):
+// they clash with this version's members and use services that don't exist, so this file stays out of the build (see
+// README).
 using WelreVio.Web.Shared.Models.Common;
 using WelreVio.Web.Shared.Services.Academics;
         /// Set true, the course list is shown for viewing only, and the admin-only Add button in
