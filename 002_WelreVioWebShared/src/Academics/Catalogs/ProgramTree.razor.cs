@@ -331,22 +331,22 @@ public partial class ProgramTree
     {
         _level1Data = new List<ProgramCategoryModel>();
 
-        var newTheNewList = new List<ProgramCategoryModel>();
+        var categories = new List<ProgramCategoryModel>();
 
         // Add our category sort string
-        var fuck = new Dictionary<string, int>();
+        var siblingCounts = new Dictionary<string, int>();
         // Only category keys are counted, so courses and activities never take sequence numbers.
         foreach (var categoryItem in OrderParentsFirst(_fullProgramCategoryData.Where(w => w.Key.StartsWith("CAT")).ToList()))
         {
             // Siblings are grouped by ParentViewModelId; top-level groups all share the key "0".
-            if (fuck.TryGetValue(categoryItem.ParentViewModelId.GetValueOrDefault().ToString(), out int count))
+            if (siblingCounts.TryGetValue(categoryItem.ParentViewModelId.GetValueOrDefault().ToString(), out int count))
             {
                 categoryItem.SortString = (++count).ToString("0000");
-                fuck[categoryItem.ParentViewModelId.GetValueOrDefault().ToString()] = count;
+                siblingCounts[categoryItem.ParentViewModelId.GetValueOrDefault().ToString()] = count;
             }
             else
             {
-                fuck.Add(categoryItem.ParentViewModelId.GetValueOrDefault().ToString(), 1);
+                siblingCounts.Add(categoryItem.ParentViewModelId.GetValueOrDefault().ToString(), 1);
                 categoryItem.SortString = "0001";
             }
 
@@ -367,11 +367,11 @@ public partial class ProgramTree
             else
                 count++;
 
-            newTheNewList.Add(categoryItem);
+            categories.Add(categoryItem);
         }
 
         // CatalogProgramCategoryId breaks ties between equal sort strings.
-        _level1Data.AddRange(newTheNewList.OrderBy(o => o.SortString).ThenBy(o => o.CatalogProgramCategoryId));
+        _level1Data.AddRange(categories.OrderBy(o => o.SortString).ThenBy(o => o.CatalogProgramCategoryId));
     }
 
     private List<ProgramCategoryModel> OrderParentsFirst(List<ProgramCategoryModel> categories)
