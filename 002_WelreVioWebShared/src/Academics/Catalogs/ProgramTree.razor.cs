@@ -234,7 +234,7 @@ public partial class ProgramTree
             string categoryKey = "CAT" + category.CatalogProgramCategoryId;
             int categoryViewModelId = category.CatalogProgramCategoryId;
 
-            var childChildren = await AddChildren(level, category.CatalogProgramCategoryId, category.CatalogProgramCategoryId, categoryKey);
+            var hasChildren = await AddChildren(level, category.CatalogProgramCategoryId, category.CatalogProgramCategoryId, categoryKey);
 
             var model = new ProgramCategoryModel()
             {
@@ -243,7 +243,7 @@ public partial class ProgramTree
                 CatalogProgramCategoryId = category.CatalogProgramCategoryId,
                 Text = category.CategoryName,
                 Description = category.Description,
-                HasChildren = childChildren,
+                HasChildren = hasChildren,
                 RequiredCourses = category.RequiredCourses,
                 RequiredCredits = category.RequiredCredits,
                 NcesProgramCodeId = category.NcesProgramCodeId,
@@ -417,22 +417,22 @@ public partial class ProgramTree
 
         // Replacing the list with a new instance and rendering once while it is empty makes the
         // grid treat the refilled list as new data.
-        var foo1 = new ProgramCategoryModel[_fullProgramCategoryData.Count];
-        _fullProgramCategoryData.CopyTo(foo1);
+        var categoriesCopy = new ProgramCategoryModel[_fullProgramCategoryData.Count];
+        _fullProgramCategoryData.CopyTo(categoriesCopy);
         _fullProgramCategoryData = new List<ProgramCategoryModel>();
         StateHasChanged();
-        _fullProgramCategoryData.AddRange(foo1);
+        _fullProgramCategoryData.AddRange(categoriesCopy);
 
         // This nonsense is to get Blazor to recognize that the CheckState value changed
         foreach (var category in _fullProgramCategoryData)
         {
             if (category.Courses != null)
             {
-                var foo2 = new ProgramCourseModel[category.Courses.Count];
-                category.Courses.CopyTo(foo2);
+                var coursesCopy = new ProgramCourseModel[category.Courses.Count];
+                category.Courses.CopyTo(coursesCopy);
                 category.Courses = new List<ProgramCourseModel>();
                 StateHasChanged();
-                category.Courses.AddRange(foo2);
+                category.Courses.AddRange(coursesCopy);
                 StateHasChanged();
             }
         }
@@ -548,11 +548,11 @@ public partial class ProgramTree
     {
         _viewModelIdCounter = NextFreeViewModelId();
 
-        var theItems = new List<NodeItem>();
+        var nodes = new List<NodeItem>();
         var links = new List<NodeLink>();
 
         // "ROOT" is the key that top-level groups use as ParentKey, so their links attach here.
-        theItems.Add(new NodeItem() { Key = "ROOT", Type = "ROOT", Text = this.RootNode, Description = this.RootNode });
+        nodes.Add(new NodeItem() { Key = "ROOT", Type = "ROOT", Text = this.RootNode, Description = this.RootNode });
 
         foreach (var category in _fullProgramCategoryData)
         {
@@ -560,9 +560,9 @@ public partial class ProgramTree
 
             // A category key is added only once even if it appears twice in the list; its courses
             // and activities are still added on each pass.
-            if (!theItems.Any(w => w.Key == catKey))
+            if (!nodes.Any(w => w.Key == catKey))
             {
-                theItems.Add(new NodeItem() { Key = catKey, Type = "CAT", Text = category.ToString() });
+                nodes.Add(new NodeItem() { Key = catKey, Type = "CAT", Text = category.ToString() });
                 links.Add(new NodeLink() { From = category.ParentKey, To = catKey });
             }
 
@@ -579,7 +579,7 @@ public partial class ProgramTree
                     // Shows credits for credit programs and hours otherwise, with up to two
                     // decimals, e.g. "BIO101 - Biology (3.5)".
                     var courseText = $"{course.Code} - {course.Name} ({(_entity.ClockOrCredit == "C" ? course.Credits : course.Hours).ToString("0.##")})";
-                    theItems.Add(new NodeItem() { Key = courseKey, Type = courseType, Text = courseText });
+                    nodes.Add(new NodeItem() { Key = courseKey, Type = courseType, Text = courseText });
                     links.Add(new NodeLink() { From = catKey, To = courseKey });
                 }
             }
@@ -590,17 +590,17 @@ public partial class ProgramTree
                     var activityKey = activity.Key;
                     var activityType = activity.IsRequired ? "ACT:REQ" : "ACT";
                     var activityText = activity.Name;
-                    theItems.Add(new NodeItem() { Key = activityKey, Type = activityType, Text = activityText });
+                    nodes.Add(new NodeItem() { Key = activityKey, Type = activityType, Text = activityText });
                     links.Add(new NodeLink() { From = catKey, To = activityKey });
                 }
             }
         }
 
-        var aGoJsModel = new GoJsModel();
-        aGoJsModel.ModelItems[0] = theItems.ToArray();
-        aGoJsModel.ModelItems[1] = links.ToArray();
+        var goJsModel = new GoJsModel();
+        goJsModel.ModelItems[0] = nodes.ToArray();
+        goJsModel.ModelItems[1] = links.ToArray();
 
-        return aGoJsModel;
+        return goJsModel;
     }
 
     /// <summary>
@@ -612,25 +612,25 @@ public partial class ProgramTree
         _diagramSelected = false;
         _diagramDivClass = "component-hidden";
 
-        var foo1 = new ProgramCategoryModel[_fullProgramCategoryData.Count];
-        _fullProgramCategoryData.CopyTo(foo1);
+        var categoriesCopy = new ProgramCategoryModel[_fullProgramCategoryData.Count];
+        _fullProgramCategoryData.CopyTo(categoriesCopy);
         _fullProgramCategoryData = new List<ProgramCategoryModel>();
         StateHasChanged();
 
         _listSelected = true;
         _listDivClass = "component-visible";
 
-        _fullProgramCategoryData.AddRange(foo1);
+        _fullProgramCategoryData.AddRange(categoriesCopy);
         // This nonsense is to get Blazor to recognize that the CheckState value changed
         foreach (var category in _fullProgramCategoryData)
         {
             if (category.Courses != null)
             {
-                var foo2 = new ProgramCourseModel[category.Courses.Count];
-                category.Courses.CopyTo(foo2);
+                var coursesCopy = new ProgramCourseModel[category.Courses.Count];
+                category.Courses.CopyTo(coursesCopy);
                 category.Courses = new List<ProgramCourseModel>();
                 StateHasChanged();
-                category.Courses.AddRange(foo2);
+                category.Courses.AddRange(coursesCopy);
                 StateHasChanged();
             }
         }
@@ -744,7 +744,7 @@ public partial class ProgramTree
 
         if (parentCatModel != null)
         {
-            var newCat = new ProgramCourseModel
+            var newCourse = new ProgramCourseModel
             {
                 ViewModelId = newId,
                 Key = args.ChildNodeKey,
@@ -754,7 +754,7 @@ public partial class ProgramTree
                 Name = _loc["SELECT_A_COURSE"]
             };
 
-            parentCatModel.Courses.Add(newCat);
+            parentCatModel.Courses.Add(newCourse);
         }
     }
 
@@ -1115,10 +1115,10 @@ public partial class ProgramTree
 
         var oldArr = new ProgramCourseModel[selCat.Courses.Count];
         selCat.Courses.CopyTo(oldArr);
-        var newListNoTheNewOne = oldArr.ToList();
+        var courses = oldArr.ToList();
         var newViewModelId = _viewModelIdCounter++;
-        newListNoTheNewOne.Add(new ProgramCourseModel { ViewModelId = newViewModelId, Key = $"CRSE{newViewModelId}", CourseId = -1, Name = "" });
-        selCat.Courses = new List<ProgramCourseModel>(newListNoTheNewOne);
+        courses.Add(new ProgramCourseModel { ViewModelId = newViewModelId, Key = $"CRSE{newViewModelId}", CourseId = -1, Name = "" });
+        selCat.Courses = new List<ProgramCourseModel>(courses);
         Console.WriteLine($"ADD COURSE: {selCat.Text} - {selCat.Courses.Count}");
 
         _newCourseId = 0;
@@ -1150,11 +1150,11 @@ public partial class ProgramTree
     {
         using var client = _httpClientFactory.CreateClient("AcademicsAPI");
 
-        var theNewModel = new SaveProgramCatalogCommandRequest();
+        var saveRequest = new SaveProgramCatalogCommandRequest();
 
         var response = new HttpResponseMessage();
 
-        theNewModel.ProgramId = _entity.Id;
+        saveRequest.ProgramId = _entity.Id;
 
         foreach (var category in _fullProgramCategoryData)
         {
@@ -1171,13 +1171,13 @@ public partial class ProgramTree
                 ParentId = category.ParentViewModelId == 0 ? null : category.ParentViewModelId
             };
 
-            foreach (var cat in category.Courses)
+            foreach (var course in category.Courses)
             {
                 catSaveModel.Courses.Add(new CatalogProgramCourseItem()
                 {
-                    CourseId = cat.CourseId,
-                    RequiresAdvisement = cat.RequiresAdvisement,
-                    IsRequired = cat.IsRequired
+                    CourseId = course.CourseId,
+                    RequiresAdvisement = course.RequiresAdvisement,
+                    IsRequired = course.IsRequired
                 });
             }
             foreach (var act in category.Activities)
@@ -1190,10 +1190,10 @@ public partial class ProgramTree
                 });
             }
 
-            theNewModel.Categories.Add(catSaveModel);
+            saveRequest.Categories.Add(catSaveModel);
         }
 
-        response = await client.PutAsJsonAsync($"Programs/{_entity.Id}/catalogs/{CatalogId}/courses", theNewModel);
+        response = await client.PutAsJsonAsync($"Programs/{_entity.Id}/catalogs/{CatalogId}/courses", saveRequest);
 
         if (response.IsSuccessStatusCode)
         {
@@ -1226,8 +1226,8 @@ public partial class ProgramTree
             ViewModelId = newId
         });
 
-        var foo1 = _fullProgramCategoryData.ToArray();
-        _fullProgramCategoryData = new List<ProgramCategoryModel>(foo1);
+        var categoriesCopy = _fullProgramCategoryData.ToArray();
+        _fullProgramCategoryData = new List<ProgramCategoryModel>(categoriesCopy);
 
         _showNewGroupDiv = false;
         RebuildLevel1Data();
@@ -1239,10 +1239,10 @@ public partial class ProgramTree
 
         var oldArr = new ProgramActivityModel[selCat.Activities.Count];
         selCat.Activities.CopyTo(oldArr);
-        var newListNoTheNewOne = oldArr.ToList();
+        var activities = oldArr.ToList();
         var newViewModelId = _viewModelIdCounter++;
-        newListNoTheNewOne.Add(new ProgramActivityModel { ViewModelId = newViewModelId, Key = $"ACT{newViewModelId}", Id = -1, Name = "" });
-        selCat.Activities = new List<ProgramActivityModel>(newListNoTheNewOne);
+        activities.Add(new ProgramActivityModel { ViewModelId = newViewModelId, Key = $"ACT{newViewModelId}", Id = -1, Name = "" });
+        selCat.Activities = new List<ProgramActivityModel>(activities);
         Console.WriteLine($"ADD ACTIVITY: {selCat.Text} - {selCat.Activities.Count}");
 
         _newCourseId = 0;
