@@ -1152,8 +1152,6 @@ public partial class ProgramTree
 
         var saveRequest = new SaveProgramCatalogCommandRequest();
 
-        var response = new HttpResponseMessage();
-
         saveRequest.ProgramId = _entity.Id;
 
         foreach (var category in _fullProgramCategoryData)
@@ -1193,7 +1191,7 @@ public partial class ProgramTree
             saveRequest.Categories.Add(catSaveModel);
         }
 
-        response = await client.PutAsJsonAsync($"Programs/{_entity.Id}/catalogs/{CatalogId}/courses", saveRequest);
+        var response = await client.PutAsJsonAsync($"Programs/{_entity.Id}/catalogs/{CatalogId}/courses", saveRequest);
 
         if (response.IsSuccessStatusCode)
         {
