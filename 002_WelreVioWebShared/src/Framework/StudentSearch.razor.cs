@@ -1024,8 +1024,8 @@ public class StudentSearch : ComponentBase
         var programsTask = client.GetFromJsonAsync<ReferenceItemModel[]>("ReferenceTypes/Programs");
         var sapstatusesTask = client.GetFromJsonAsync<ReferenceItemModel[]>("ReferenceTypes/SapStatuses");
         var termsTask = client.GetFromJsonAsync<ReferenceItemModel[]>("ReferenceTypes/Terms");
-        var client2 = _httpClientFactory.CreateClient("SystemConfigurationAPI");
-        var visaStatusesTask = client2.GetFromJsonAsync<List<ReferenceItemModel>>("ReferenceTypes/VisaStatuses");
+        var systemConfigurationClient = _httpClientFactory.CreateClient("SystemConfigurationAPI");
+        var visaStatusesTask = systemConfigurationClient.GetFromJsonAsync<List<ReferenceItemModel>>("ReferenceTypes/VisaStatuses");
 
         // All reference lists are requested together, and the continuation reads the results only
         // after every request has completed. If any request failed, reading its Result throws

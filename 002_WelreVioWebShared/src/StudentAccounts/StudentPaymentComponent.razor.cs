@@ -360,7 +360,7 @@ public class StudentPaymentComponent : ComponentBase
         _submitEnabled = false;
         _paymentProcessing = true;
 
-        var civ_httpClient = _httpClientFactory!.CreateClient("StudentPortalAPI");
+        var studentPortalClient = _httpClientFactory!.CreateClient("StudentPortalAPI");
         //If no payment description supplied, add a default one            
         if (String.IsNullOrEmpty(_model.Description))
         {
@@ -369,7 +369,7 @@ public class StudentPaymentComponent : ComponentBase
         // The default text is applied before the post, so it goes out with the request.
         try
         {
-            var response = await civ_httpClient.PostAsJsonAsync<CreditCardPaymentInfoModel>("StudentAccount/Payments/CreditCard", _model);
+            var response = await studentPortalClient.PostAsJsonAsync<CreditCardPaymentInfoModel>("StudentAccount/Payments/CreditCard", _model);
             _paymentOk = response.IsSuccessStatusCode;
         }
         catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
