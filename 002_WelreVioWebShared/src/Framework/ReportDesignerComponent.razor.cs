@@ -45,16 +45,16 @@ namespace WelreVio.Web.Shared.Framework
 
             // The base address must end with a slash for these paths to join correctly;
             // AbsoluteUri is used as is, with no separator added.
-            var telerommReportViewerRef = $"{httpClient.BaseAddress.AbsoluteUri}api/reports/resources/js/telerikReportViewer";
-            await _jsRuntime.InvokeVoidAsync("import", telerommReportViewerRef);
+            var reportViewerRef = $"{httpClient.BaseAddress.AbsoluteUri}api/reports/resources/js/telerikReportViewer";
+            await _jsRuntime.InvokeVoidAsync("import", reportViewerRef);
 
             // The designer bundle is imported twice, once by the versioned file name and once by
             // the plain name; both imports run in this order before the URL is set.
             var reportDesignerRef = $"{httpClient.BaseAddress.AbsoluteUri}api/reportdesigner/designerresources/js/webReportDesigner-16.1.22.511.min.js/";
             await _jsRuntime.InvokeVoidAsync("import", reportDesignerRef);
 
-            var reportDesignerRef1 = $"{httpClient.BaseAddress.AbsoluteUri}api/reportdesigner/designerresources/js/webReportDesigner";
-            await _jsRuntime.InvokeVoidAsync("import", reportDesignerRef1);
+            var plainReportDesignerRef = $"{httpClient.BaseAddress.AbsoluteUri}api/reportdesigner/designerresources/js/webReportDesigner";
+            await _jsRuntime.InvokeVoidAsync("import", plainReportDesignerRef);
 
             base.OnInitialized();
 
