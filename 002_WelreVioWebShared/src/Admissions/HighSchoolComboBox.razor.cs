@@ -129,9 +129,9 @@ public class HighSchoolComboBox : ComponentBase
                 {
                     // Loads just the selected school so the combo box can show its name without a
                     // search.
-                    var highschoolOutgoind = await _highSchoolsService.GetAsync(HighSchoolId);
+                    var highSchool = await _highSchoolsService.GetAsync(HighSchoolId);
                     HighSchools = new List<HighSchoolListModel>();
-                    HighSchools.Add(new HighSchoolListModel {  Name = highschoolOutgoind.Name, Id = highschoolOutgoind.Id });
+                    HighSchools.Add(new HighSchoolListModel {  Name = highSchool.Name, Id = highSchool.Id });
                 }
             }
 

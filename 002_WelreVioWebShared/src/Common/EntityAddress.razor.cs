@@ -143,18 +143,18 @@ namespace WelreVio.Web.Shared.Common {
         /// copied, but edit mode is still closed.
         /// </summary>
         private async System.Threading.Tasks.Task HandleFormSubmit() {
-            var curAddrss = Addresses.FirstOrDefault(w => w.AddressTypeId == Data.AddressTypeId && w.Id == Data.Id);
-            if(curAddrss != null) {
-                curAddrss.Address = Data.Address;
-                curAddrss.Address2 = Data.Address2;
-                curAddrss.City = Data.City;
-                curAddrss.State = Data.State;
-                curAddrss.Zip = Data.Zip;
-                curAddrss.CountryId = Data.CountryId;
+            var currentAddress = Addresses.FirstOrDefault(w => w.AddressTypeId == Data.AddressTypeId && w.Id == Data.Id);
+            if(currentAddress != null) {
+                currentAddress.Address = Data.Address;
+                currentAddress.Address2 = Data.Address2;
+                currentAddress.City = Data.City;
+                currentAddress.State = Data.State;
+                currentAddress.Zip = Data.Zip;
+                currentAddress.CountryId = Data.CountryId;
                 // CountryName is taken from the loaded country list, not from the combo box. It
                 // becomes null when CountryId is null or is not in the list of active countries,
                 // for example a country that has since been deactivated.
-                curAddrss.CountryName = countryList.FirstOrDefault(w => w.Id == Data.CountryId)?.Name;
+                currentAddress.CountryName = countryList.FirstOrDefault(w => w.Id == Data.CountryId)?.Name;
             }
             // Runs whether or not a row was found, so a save always closes the editor.
             await ExitEditMode();

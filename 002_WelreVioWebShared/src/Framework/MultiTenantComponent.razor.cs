@@ -142,22 +142,22 @@ namespace WelreVio.Web.Shared.Framework
 
                 // 0 is passed when there is still no default. Branding is set only if a campus
                 // comes back, so the organization-level heading stays otherwise.
-                InstitutionModel? default_inst_object = await _institutionService.GetAsync(userPref.DefaultInstitutionId ?? 0);
-                if(default_inst_object != null)
+                InstitutionModel? defaultInstitution = await _institutionService.GetAsync(userPref.DefaultInstitutionId ?? 0);
+                if(defaultInstitution != null)
                 {
-                    _defaultInstitutionId = default_inst_object.Id;
+                    _defaultInstitutionId = defaultInstitution.Id;
 
-                    _pageHeading = default_inst_object.PageHeading;
-                    _logoBackgroundColor = default_inst_object.LogoBackgroundColor;
-                    _menuBackgroundColor = default_inst_object.MenuBackgroundColor;
+                    _pageHeading = defaultInstitution.PageHeading;
+                    _logoBackgroundColor = defaultInstitution.LogoBackgroundColor;
+                    _menuBackgroundColor = defaultInstitution.MenuBackgroundColor;
                     // Campuses without a logo fall back to the bundled default image.
-                    _logoFileUrl = default_inst_object.LogoFileUrl ?? "global-university-logo.png";
-                    _studentPortalpageHeading = default_inst_object.StudentPortalPageHeading;
-                    _studentPortallogoFileUrl = default_inst_object.StudentPortalLogoFileUrl;
-                    _studentPortallogoBackgroundColor = default_inst_object.StudentPortalLogoBackgroundColor;
-                    _allowRegistration = default_inst_object.StudentPortalAllowStudentRegistration;
-                    _requireRegistrationReview = default_inst_object.StudentPortalRegistrationMustBeReviewed;
-                    _showDegreePlanning = default_inst_object.StudentPortalShowDegreePlanning;
+                    _logoFileUrl = defaultInstitution.LogoFileUrl ?? "global-university-logo.png";
+                    _studentPortalpageHeading = defaultInstitution.StudentPortalPageHeading;
+                    _studentPortallogoFileUrl = defaultInstitution.StudentPortalLogoFileUrl;
+                    _studentPortallogoBackgroundColor = defaultInstitution.StudentPortalLogoBackgroundColor;
+                    _allowRegistration = defaultInstitution.StudentPortalAllowStudentRegistration;
+                    _requireRegistrationReview = defaultInstitution.StudentPortalRegistrationMustBeReviewed;
+                    _showDegreePlanning = defaultInstitution.StudentPortalShowDegreePlanning;
                 }
                 
             }
