@@ -569,8 +569,7 @@ namespace WelreVio.Web.Shared.Academics
                 {
                     foreach (var advisor in _advisorListByAdvisementArea)
                     {
-                        AdvisorMessage temp = new AdvisorMessage(advisor.PersonId, advisor.AdvisementArea);
-                        _selectedAdvisor.AdvisorsToReplace.Add(temp);
+                        _selectedAdvisor.AdvisorsToReplace.Add(new AdvisorMessage(advisor.PersonId, advisor.AdvisementArea));
                     }
                 }
                 else
