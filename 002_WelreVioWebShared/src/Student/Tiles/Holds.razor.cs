@@ -1,4 +1,3 @@
-using asp = System.Web.HttpUtility;
 using WelreVio.Sis.WebApp.Shared.Extensions;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
