@@ -136,20 +136,20 @@ namespace WelreVio.Web.Shared.Academics
                 {
                     percentage = (double)unrecordedCt / totalCt;
                 }
-                _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#488cfe", Source = UnrecordedTime, Percentage = percentage, Count = (int)unrecordedCt });
+                _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#488cfe", Source = UnrecordedTime, Percentage = percentage, Count = unrecordedCt });
             }
 
             if (totalCt > 0)
             {
                 percentage = (double)attendedCt / totalCt;
             }
-            _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#60d4ac", Source = AttendedTime, Percentage = percentage, Count = (int)attendedCt });
+            _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#60d4ac", Source = AttendedTime, Percentage = percentage, Count = attendedCt });
             
             if (totalCt > 0)
             {
                 percentage = (double)absentCt / totalCt;
             }
-            _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#8c6ace", Source = AbsentTime, Percentage = percentage, Count = (int)absentCt });
+            _enrollmentChartData.Add(new AttendanceChartModelData { Color = "#8c6ace", Source = AbsentTime, Percentage = percentage, Count = absentCt });
         }
 
         /// <summary>

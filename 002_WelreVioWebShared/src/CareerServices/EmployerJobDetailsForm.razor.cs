@@ -66,7 +66,7 @@ public class EmployerJobDetailsForm : ComponentBase
         builder.AddAttribute(1, "disabled", isReadonly);
 
         builder.OpenComponent<TelerikForm>(2);
-        builder.AddAttribute(3, "Model", (object)_entity);
+        builder.AddAttribute(3, "Model", _entity);
         builder.AddAttribute(4, "Columns", 1);
         // OnValidSubmit runs SaveItem only after the data annotations validation has passed.
         builder.AddAttribute(5, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, SaveItem));
@@ -99,7 +99,7 @@ public class EmployerJobDetailsForm : ComponentBase
             builder.AddAttribute(11, "class", "pt-2");
             builder.OpenComponent<TelerikButton>(12);
             builder.AddAttribute(13, "ButtonType", ButtonType.Button);
-            builder.AddAttribute(14, "Icon", (object)FontIcon.Cancel);
+            builder.AddAttribute(14, "Icon", FontIcon.Cancel);
             builder.AddAttribute(15, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClear));
             builder.AddAttribute(16, "ChildContent", (RenderFragment)(content =>
             {
@@ -199,7 +199,7 @@ public class EmployerJobDetailsForm : ComponentBase
                 AddSetupLabel(item, "programs", "/settings/config/{instid}/academics/programs", _loc["ASSOCIATED_PROGRAMS"].Value);
                 item.OpenComponent<TelerikMultiSelect<ProgramListModel, int>>(10);
                 item.AddAttribute(11, "Id", "programs");
-                item.AddAttribute(12, "Data", (IEnumerable<ProgramListModel>)_programList);
+                item.AddAttribute(12, "Data", _programList);
                 item.AddAttribute(13, "TextField", "Name");
                 item.AddAttribute(14, "ValueField", "Id");
                 item.AddAttribute(15, "Enabled", !isReadonly);

@@ -220,7 +220,7 @@ namespace WelreVio.Web.Shared.Common
             {
                 commandBuilder.OpenComponent<GridCommandButton>(0);
                 commandBuilder.AddAttribute(1, "Command", "Edit");
-                commandBuilder.AddAttribute(2, "Icon", (object)FontIcon.Pencil);
+                commandBuilder.AddAttribute(2, "Icon", FontIcon.Pencil);
                 commandBuilder.AddAttribute(3, "ChildContent", (RenderFragment)(textBuilder =>
                 {
                     textBuilder.AddContent(0, Medium || Large ? _buttonText : "");

@@ -85,7 +85,7 @@ namespace WelreVio.Web.Shared.Common
 
                 builder.OpenComponent<TelerikButton>(17);
                 builder.AddAttribute(18, "Class", "button-attachment");
-                builder.AddAttribute(19, "Icon", (object)FontIcon.Trash);
+                builder.AddAttribute(19, "Icon", FontIcon.Trash);
                 builder.AddAttribute(20, "ButtonType", ButtonType.Button);
                 builder.AddAttribute(21, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => RemoveFileHandler(uploadFile)));
                 builder.CloseComponent();
@@ -96,7 +96,7 @@ namespace WelreVio.Web.Shared.Common
                 {
                     builder.OpenComponent<TelerikButton>(22);
                     builder.AddAttribute(23, "Class", "button-attachment");
-                    builder.AddAttribute(24, "Icon", (object)FontIcon.Eye);
+                    builder.AddAttribute(24, "Icon", FontIcon.Eye);
                     builder.AddAttribute(25, "Title", _loc["PREVIEW_FILE"].Value);
                     builder.AddAttribute(26, "ButtonType", ButtonType.Button);
                     builder.AddAttribute(27, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => PreviewFileHandler(uploadFile)));
@@ -119,7 +119,7 @@ namespace WelreVio.Web.Shared.Common
             if (Multiple || UploadFiles.Where(x => !x.IsRemoved).Count() == 0)
             {
                 builder.OpenComponent<TelerikButton>(32);
-                builder.AddAttribute(33, "Icon", (object)FontIcon.Plus);
+                builder.AddAttribute(33, "Icon", FontIcon.Plus);
                 builder.AddAttribute(34, "ButtonType", ButtonType.Button);
                 builder.AddAttribute(35, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, AddFileHandler));
                 builder.AddAttribute(36, "ChildContent", (RenderFragment)(childBuilder =>
@@ -207,7 +207,7 @@ namespace WelreVio.Web.Shared.Common
                 builder.CloseComponent();
 
                 builder.OpenComponent<TelerikButton>(76);
-                builder.AddAttribute(77, "Icon", (object)FontIcon.X);
+                builder.AddAttribute(77, "Icon", FontIcon.X);
                 builder.AddAttribute(78, "ButtonType", ButtonType.Button);
                 builder.AddAttribute(79, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, ClosePreviewHandler));
                 builder.AddAttribute(80, "ChildContent", (RenderFragment)(childBuilder =>

@@ -170,7 +170,7 @@ namespace WelreVio.Web.Shared.Communications
                     {
                         builder.OpenComponent<TelerikTextArea>(31);
                         builder.AddComponentParameter(32, "Enabled", def.IsActive);
-                        builder.AddComponentParameter(33, "MaxLength", (int?)def.FieldLength);
+                        builder.AddComponentParameter(33, "MaxLength", def.FieldLength);
                         builder.AddComponentParameter(34, "Value", fld.FieldValue);
                         builder.AddComponentParameter(35, "ValueChanged", EventCallback.Factory.Create<string>(this, value => fld.FieldValue = value));
                         builder.AddComponentParameter(36, "ValueExpression", (Expression<Func<string>>)(() => fld.FieldValue));
@@ -180,7 +180,7 @@ namespace WelreVio.Web.Shared.Communications
                     {
                         builder.OpenComponent<TelerikTextBox>(37);
                         builder.AddComponentParameter(38, "Enabled", def.IsActive);
-                        builder.AddComponentParameter(39, "MaxLength", (int?)def.FieldLength);
+                        builder.AddComponentParameter(39, "MaxLength", def.FieldLength);
                         builder.AddComponentParameter(40, "Value", fld.FieldValue);
                         builder.AddComponentParameter(41, "ValueChanged", EventCallback.Factory.Create<string>(this, value => fld.FieldValue = value));
                         builder.AddComponentParameter(42, "ValueExpression", (Expression<Func<string>>)(() => fld.FieldValue));
@@ -243,7 +243,7 @@ namespace WelreVio.Web.Shared.Communications
                 {
                     builder.OpenComponent<TelerikTextArea>(66);
                     builder.AddComponentParameter(67, "Enabled", false);
-                    builder.AddComponentParameter(68, "MaxLength", (int?)def.FieldLength);
+                    builder.AddComponentParameter(68, "MaxLength", def.FieldLength);
                     builder.AddComponentParameter(69, "Value", fld.FieldValue);
                     builder.AddComponentParameter(70, "ValueChanged", EventCallback.Factory.Create<string>(this, value => fld.FieldValue = value));
                     builder.AddComponentParameter(71, "ValueExpression", (Expression<Func<string>>)(() => fld.FieldValue));
@@ -264,7 +264,7 @@ namespace WelreVio.Web.Shared.Communications
                     // Boolean fields show their string value here.
                     builder.OpenComponent<TelerikTextBox>(77);
                     builder.AddComponentParameter(78, "Enabled", false);
-                    builder.AddComponentParameter(79, "MaxLength", (int?)def.FieldLength);
+                    builder.AddComponentParameter(79, "MaxLength", def.FieldLength);
                     builder.AddComponentParameter(80, "ValueExpression", (Expression<Func<string>>)(() => fld.FieldValue));
                     builder.AddComponentParameter(81, "Value", fld.FieldValue);
                     builder.CloseComponent();

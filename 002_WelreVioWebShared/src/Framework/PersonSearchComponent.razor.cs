@@ -50,7 +50,7 @@ namespace WelreVio.Web.Shared.Framework
 			builder.AddAttribute(5, "ColumnSpacing", "20px");
 			// Under 300px labels stack above their fields.
 			builder.AddAttribute(6, "Orientation", _width < 300 ? FormOrientation.Vertical : FormOrientation.Horizontal);
-			builder.AddAttribute(7, "Model", (object)Model);
+			builder.AddAttribute(7, "Model", Model);
 			builder.AddAttribute(8, "FormItems", (RenderFragment)(items =>
 			{
 				items.OpenComponent<FormItem>(9);

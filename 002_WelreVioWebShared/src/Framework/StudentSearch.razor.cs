@@ -531,7 +531,7 @@ public class StudentSearch : ComponentBase
         if (!isReadonly)
         {
             builder.OpenComponent<GridCommandButton>(7);
-            builder.AddAttribute(8, "Icon", (object)FontIcon.Plus);
+            builder.AddAttribute(8, "Icon", FontIcon.Plus);
             builder.AddAttribute(9, "OnClick", EventCallback.Factory.Create<GridCommandEventArgs>(this, HandleAddNewProspectClick));
             builder.AddAttribute(10, "ChildContent", (RenderFragment)(contentBuilder => contentBuilder.AddContent(0, (string)_loc["Add New"])));
             builder.CloseComponent();

@@ -68,7 +68,7 @@ namespace WelreVio.Web.Shared.Student
             builder.AddAttribute(2, "class", "p-4");
             builder.AddAttribute(3, "style", "height: calc(100vh - 6rem); overflow-y: scroll; scroll-behavior: auto;");
             builder.OpenComponent<TelerikForm>(4);
-            builder.AddAttribute(5, "Model", (object)_entity);
+            builder.AddAttribute(5, "Model", _entity);
             builder.AddAttribute(6, "ColumnSpacing", "20px");
             builder.AddAttribute(7, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, HandleSendEmail));
             builder.AddAttribute(8, "FormValidation", (RenderFragment)RenderFormValidation);
@@ -93,7 +93,7 @@ namespace WelreVio.Web.Shared.Student
         {
             builder.OpenComponent<FormGroup>(13);
             builder.AddAttribute(14, "LabelText", (string)_loc["SEND_EMAIL"]);
-            builder.AddAttribute(15, "Columns", (object)1);
+            builder.AddAttribute(15, "Columns", 1);
             builder.AddAttribute(16, "ColumnSpacing", "20px");
             builder.AddAttribute(17, "ChildContent", (RenderFragment)(items =>
             {
@@ -125,12 +125,12 @@ namespace WelreVio.Web.Shared.Student
             builder.CloseElement();
             builder.AddMarkupContent(25, "\n                        ");
             builder.OpenComponent<TelerikComboBox<EmailDefinitionListModel, int>>(26);
-            builder.AddAttribute(27, "Data", (object)_emailDefinitionList);
+            builder.AddAttribute(27, "Data", _emailDefinitionList);
             builder.AddAttribute(28, "Id", "emaildefinition");
             builder.AddAttribute(29, "TextField", "Name");
             builder.AddAttribute(30, "ValueField", "Id");
             builder.AddAttribute(31, "ValueExpression", (Expression<Func<int>>)(() => _emailDefinitionId));
-            builder.AddAttribute(32, "Value", (object)_emailDefinitionId);
+            builder.AddAttribute(32, "Value", _emailDefinitionId);
             builder.AddAttribute(33, "ValueChanged", EventCallback.Factory.Create<int>(this, HandleEmailDefinitionIdValueChanged));
             builder.CloseComponent();
         }
@@ -157,13 +157,13 @@ namespace WelreVio.Web.Shared.Student
         private void RenderFormButtons(RenderTreeBuilder builder)
         {
             builder.OpenComponent<TelerikButton>(54);
-            builder.AddAttribute(55, "ButtonType", (object)ButtonType.Submit);
+            builder.AddAttribute(55, "ButtonType", ButtonType.Submit);
             builder.AddAttribute(56, "ThemeColor", "primary");
             builder.AddAttribute(57, "ChildContent", (RenderFragment)(content => content.AddContent(58, (string)_loc["SEND"])));
             builder.CloseComponent();
             builder.AddMarkupContent(59, "\n            ");
             builder.OpenComponent<TelerikButton>(60);
-            builder.AddAttribute(61, "ButtonType", (object)ButtonType.Button);
+            builder.AddAttribute(61, "ButtonType", ButtonType.Button);
             builder.AddAttribute(62, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClear));
             builder.AddAttribute(63, "ChildContent", (RenderFragment)(content => content.AddContent(64, (string)_loc["CANCEL"])));
             builder.CloseComponent();

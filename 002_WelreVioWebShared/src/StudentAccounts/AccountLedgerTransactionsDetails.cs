@@ -253,12 +253,12 @@ namespace WelreVio.Web.Shared.StudentAccounts
         private void RenderFormButtons(RenderTreeBuilder buttons)
         {
             buttons.OpenComponent<TelerikButton>(0);
-            buttons.AddAttribute(1, "Icon", (object)"Save");
+            buttons.AddAttribute(1, "Icon", "Save");
             buttons.AddAttribute(2, "ChildContent", (RenderFragment)(content => content.AddContent(3, "Save")));
             buttons.CloseComponent();
 
             buttons.OpenComponent<TelerikButton>(4);
-            buttons.AddAttribute(5, "Icon", (object)"Cancel");
+            buttons.AddAttribute(5, "Icon", "Cancel");
             // Set as a plain button so Cancel neither submits the form nor runs validation. The
             // Save button keeps the default submit type, which triggers OnValidSubmit.
             buttons.AddAttribute(6, "ButtonType", ButtonType.Button);

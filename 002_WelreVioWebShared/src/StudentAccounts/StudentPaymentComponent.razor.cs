@@ -100,7 +100,7 @@ public class StudentPaymentComponent : ComponentBase
             builder.OpenElement(25, "div");
             builder.AddAttribute(26, "class", "p-2");
             builder.OpenComponent<TelerikForm>(27);
-            builder.AddAttribute(28, "Model", (object)_model);
+            builder.AddAttribute(28, "Model", _model);
             builder.AddAttribute(29, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, HandlePaymentButtonClick));
             // With form-level messages turned off, only the explicit TelerikValidationMessage for
             // Amount displays a message.

@@ -209,7 +209,7 @@ namespace WelreVio.Web.Shared.Academics.Catalogs
                 template.CloseComponent();
 
                 template.OpenComponent<TelerikComboBox<ReferenceItemModel, int>>(4);
-                template.AddComponentParameter(5, "Data", (IEnumerable<ReferenceItemModel>)catalogYearsData);
+                template.AddComponentParameter(5, "Data", catalogYearsData);
                 template.AddComponentParameter(6, "Id", "catalogyearid");
                 template.AddComponentParameter(7, "Enabled", !isReadonly);
                 template.AddComponentParameter(8, "TextField", "Name");

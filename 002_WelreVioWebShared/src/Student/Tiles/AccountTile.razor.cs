@@ -54,7 +54,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
             // can match elements across renders. Adding a branch needs new numbers, not reused
             // ones.
             __builder.OpenComponent<PortalTileComponent>(0);
-            __builder.AddComponentParameter(1, "Title", (object)(string)_loc["MY_ACCOUNT"]);
+            __builder.AddComponentParameter(1, "Title", (string)_loc["MY_ACCOUNT"]);
             __builder.AddAttribute(2, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 // While a load is in flight, only the label and spinner are drawn. The early
@@ -67,7 +67,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
                     __builder2.CloseElement();
                     __builder2.AddMarkupContent(6, "\n            ");
                     __builder2.OpenComponent<TelerikLoader>(7);
-                    __builder2.AddComponentParameter(8, "Type", (object)LoaderType.InfiniteSpinner);
+                    __builder2.AddComponentParameter(8, "Type", LoaderType.InfiniteSpinner);
                     __builder2.CloseComponent();
                     __builder2.CloseElement();
                     return;

@@ -17,10 +17,9 @@ namespace WelreVio.Web.Shared.Student.Tiles
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
     {
         __builder.OpenComponent<PortalTileComponent>(0);
-        // Casting to the non-generic IStringLocalizer uses its string indexer. The explicit string
-        // cast takes the LocalizedString value, which falls back to the key when no resource
-        // matches.
-        __builder.AddComponentParameter(1, "Title", (object) (string) ((IStringLocalizer) _loc)["ASSIGNMENTS"]);
+        // The explicit string cast takes the LocalizedString value, which falls back to the key
+        // when no resource matches.
+        __builder.AddComponentParameter(1, "Title", (string) _loc["ASSIGNMENTS"]);
         __builder.AddAttribute(2, "ChildContent", (RenderFragment) (__builder2 =>
         {
           __builder2.OpenElement(3, "div");
@@ -36,7 +35,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
           __builder2.AddAttribute(11, "class", "announcement-date");
           // Only the "DUE_BY" label is localized. The date and time that follow are fixed English
           // text and are not formatted by culture.
-          __builder2.AddContent(12, (string) ((IStringLocalizer) _loc)["DUE_BY"]);
+          __builder2.AddContent(12, (string) _loc["DUE_BY"]);
           __builder2.AddContent(13, " Mar 11, 2022 - 11:59pm");
           __builder2.CloseElement();
           __builder2.AddMarkupContent(14, "\n                ");
@@ -50,7 +49,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
           __builder2.AddMarkupContent(19, "<div class=\"announcement-title\"><i style=\"color: red;\" title=\"Due soon!\" class=\"fad fa-2x fa-alarm-clock\"></i> Economics Worksheet #12  </div>\n                ");
           __builder2.OpenElement(20, "div");
           __builder2.AddAttribute(21, "class", "announcement-date");
-          __builder2.AddContent(22, (string) ((IStringLocalizer) _loc)["DUE_BY"]);
+          __builder2.AddContent(22, (string) _loc["DUE_BY"]);
           __builder2.AddContent(23, " Mar 14, 2022 - 5:00pm");
           __builder2.CloseElement();
           __builder2.AddMarkupContent(24, "\n                ");
@@ -64,7 +63,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
           __builder2.AddMarkupContent(29, "<div class=\"announcement-title\">Management Chapter 4 assignment</div>\n                ");
           __builder2.OpenElement(30, "div");
           __builder2.AddAttribute(31, "class", "announcement-date");
-          __builder2.AddContent(32, (string) ((IStringLocalizer) _loc)["DUE_BY"]);
+          __builder2.AddContent(32, (string) _loc["DUE_BY"]);
           __builder2.AddContent(33, " Apr 14, 2022 - 11:59pm");
           __builder2.CloseElement();
           __builder2.AddMarkupContent(34, "\n                ");
@@ -76,7 +75,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
           __builder2.AddMarkupContent(39, "<div class=\"announcement-title\">Finance Banking Exam</div>\n                ");
           __builder2.OpenElement(40, "div");
           __builder2.AddAttribute(41, "class", "announcement-date");
-          __builder2.AddContent(42, (string) ((IStringLocalizer) _loc)["DUE_BY"]);
+          __builder2.AddContent(42, (string) _loc["DUE_BY"]);
           __builder2.AddContent(43, " May 12, 2022 - 2:00pm");
           __builder2.CloseElement();
           __builder2.AddMarkupContent(44, "\n                ");

@@ -32,7 +32,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
                 builder.AddComponentParameter(4, "Class", "myPanelBarClass");
                 // A single-item list so exactly one collapsible panel renders; its item is passed
                 // to the templates but ignored by them.
-                builder.AddComponentParameter(5, "Data", (IEnumerable<object>)_enrollmentPanelData);
+                builder.AddComponentParameter(5, "Data", _enrollmentPanelData);
                 builder.AddComponentParameter(6, "PanelBarBindings", (RenderFragment)(bindings =>
                 {
                     bindings.OpenComponent<PanelBarBinding>(0);
@@ -113,7 +113,7 @@ namespace WelreVio.Web.Shared.Student.Tiles
             header.AddAttribute(29, "title", _loc["START_DATE"].Value);
             // Boxed to object so AddContent formats it with the current culture's default date and
             // time format.
-            header.AddContent(30, (object)_selectedEnrollment.StartDate);
+            header.AddContent(30, _selectedEnrollment.StartDate);
             header.CloseElement();
             header.AddMarkupContent(31, " &nbsp; | &nbsp;\n");
 
