@@ -475,12 +475,12 @@ namespace WelreVio.Web.Shared.Framework
 			ReplaceOrAppendOptions.Add(new SelectOptionModel() { Name = _loc["APPEND_TO_GROUP"], Code = "A" });
 			ReplaceOrAppendOptions.Add(new SelectOptionModel() { Name = _loc["REPLACE_GROUP"], Code = "R" });
 
-			// The Id values 0, 1 and 2 feed a radio group typed as StudentGroupType, so they must
-			// match that enum. The code checks only Shared, to decide whether users and roles are
+			// The Id values feed a radio group typed as StudentGroupType, so they are taken from
+			// that enum. The code checks only Shared, to decide whether users and roles are
 			// shown.
-			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["PRIVATE"], Id = 0 });
-			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["PUBLIC"], Id = 1 });
-			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["SHARED"], Id = 2 });
+			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["PRIVATE"], Id = (int)StudentGroupType.Private });
+			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["PUBLIC"], Id = (int)StudentGroupType.Public });
+			StudentGroupTypeOptions.Add(new SelectOptionModel() { Name = _loc["SHARED"], Id = (int)StudentGroupType.Shared });
 
 			// Starts both lists empty rather than null, so the multiselects and the sharing
 			// updates see a list from the start.
