@@ -337,10 +337,10 @@ namespace WelreVio.Web.Shared.Communications
             var replyMessage = new SendWebRequestMessage()
             {
                 SenderId = userProfile.Id,
-                SenderRoleTypeId = 7,
+                SenderRoleTypeId = (int)RoleTypeCommunication.Staff,
                 SenderEntityId = userProfile.UserId,
                 RecipientId = _studentProfile.PersonId,
-                RecipientRoleTypeId = 2,
+                RecipientRoleTypeId = (int)RoleTypeCommunication.Student,
                 RecipientEntityId = _studentProfile.Id,
                 ReplyToMessageId = msg.Id,
                 Text = msg.ReplyText
