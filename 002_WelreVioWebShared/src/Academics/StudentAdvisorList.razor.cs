@@ -1,3 +1,4 @@
+using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
@@ -56,7 +57,7 @@ namespace WelreVio.Web.Shared.Academics
         #region Private Properties
         private string isPrimaryLabel { get; set; }
 
-        private int AdvisorRoleId { get; set; } = 4;
+        private int AdvisorRoleId { get; set; } = GlobalConstants.AdvisorRoleId;
 
         private List<AdvisorListModel> _studentCurrentAdvisorList = new List<AdvisorListModel>();
         private List<AdvisorEditModel> _advisorList = new List<AdvisorEditModel>();
