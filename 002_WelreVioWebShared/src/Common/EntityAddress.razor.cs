@@ -20,16 +20,16 @@ namespace WelreVio.Web.Shared.Common {
             __builder.OpenComponent<Telerik.Blazor.Components.TelerikForm>(0);
             // Validation and OnValidSubmit run against Data, which is the object the fields bind
             // to.
-            __builder.AddComponentParameter(1, "Model", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<object>((object)this.Data));
-            __builder.AddComponentParameter(2, "OnValidSubmit", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Forms.EditContext>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>((object)this, new System.Func<System.Threading.Tasks.Task>(this.HandleFormSubmit))));
-            __builder.AddAttribute(3, "FormItems", (System.MulticastDelegate)new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
+            __builder.AddComponentParameter(1, "Model", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<object>(this.Data));
+            __builder.AddComponentParameter(2, "OnValidSubmit", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Forms.EditContext>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>(this, new System.Func<System.Threading.Tasks.Task>(this.HandleFormSubmit))));
+            __builder.AddAttribute(3, "FormItems", new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormGroup>(4);
-                __builder2.AddComponentParameter(5, "LabelText", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(this.Data.AddressTypeName));
+                __builder2.AddComponentParameter(5, "LabelText", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(this.Data.AddressTypeName));
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(6, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(7);
                 __builder2.AddComponentParameter(8, "Field", "Address");
-                __builder2.AddComponentParameter(9, "LabelText", (string)((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["ADDRESS"]);
+                __builder2.AddComponentParameter(9, "LabelText", (string)this._loc["ADDRESS"]);
                 // The cascading isReadonly flag disables every field and hides the Update button.
                 // Cancel stays available, so a read-only view can still be closed.
                 __builder2.AddComponentParameter(10, "Enabled", !this.isReadonly);
@@ -37,37 +37,37 @@ namespace WelreVio.Web.Shared.Common {
                 __builder2.AddMarkupContent(11, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(12);
                 __builder2.AddComponentParameter(13, "Field", "Address2");
-                __builder2.AddComponentParameter(14, "LabelText", (string)((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["APARTMENT_UNIT_SUITE_OR_FLOOR"]);
+                __builder2.AddComponentParameter(14, "LabelText", (string)this._loc["APARTMENT_UNIT_SUITE_OR_FLOOR"]);
                 __builder2.AddComponentParameter(15, "Enabled", !this.isReadonly);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(16, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(17);
                 __builder2.AddComponentParameter(18, "Field", "City");
-                __builder2.AddComponentParameter(19, "LabelText", (string)((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["CITY"]);
+                __builder2.AddComponentParameter(19, "LabelText", (string)this._loc["CITY"]);
                 __builder2.AddComponentParameter(20, "Enabled", !this.isReadonly);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(21, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(22);
                 __builder2.AddComponentParameter(23, "Field", "State");
-                __builder2.AddComponentParameter(24, "LabelText", (string)((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["STATE_PROVINCE"]);
+                __builder2.AddComponentParameter(24, "LabelText", (string)this._loc["STATE_PROVINCE"]);
                 __builder2.AddComponentParameter(25, "Enabled", !this.isReadonly);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(26, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(27);
                 __builder2.AddComponentParameter(28, "Field", "Zip");
-                __builder2.AddComponentParameter(29, "LabelText", (string)((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["POSTAL_CODE"]);
+                __builder2.AddComponentParameter(29, "LabelText", (string)this._loc["POSTAL_CODE"]);
                 __builder2.AddComponentParameter(30, "Enabled", !this.isReadonly);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(31, "\n        ");
                 __builder2.OpenComponent<Telerik.Blazor.Components.FormItem>(32);
                 __builder2.AddComponentParameter(33, "Field", "CountryId");
-                __builder2.AddAttribute(34, "Template", (System.MulticastDelegate)new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
+                __builder2.AddAttribute(34, "Template", new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
                     __builder3.OpenElement(35, "label");
                     // The "for" value must match the combo box Id set below, so the label targets
                     // that control.
                     __builder3.AddAttribute(36, "for", "country");
                     __builder3.AddAttribute(37, "class", "k-label k-form-label");
-                    __builder3.AddContent(38, ((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["COUNTRY_REGION"]);
+                    __builder3.AddContent(38, this._loc["COUNTRY_REGION"]);
                     __builder3.CloseElement();
                     __builder3.AddMarkupContent(39, "\n                ");
                     // The value type is a nullable int so the country can be left empty. In that
@@ -86,7 +86,7 @@ namespace WelreVio.Web.Shared.Common {
                     // Writes the chosen country straight into Data.CountryId. Because of this, a
                     // cancel does not undo the choice in Data; it only skips copying it into
                     // Addresses.
-                    __builder3.AddComponentParameter(49, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Nullable<int>>((object)this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<global::System.Nullable<int>>((object)this, new System.Action<global::System.Nullable<int>>((global::System.Nullable<int> __value) => {
+                    __builder3.AddComponentParameter(49, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.Nullable<int>>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<global::System.Nullable<int>>(this, new System.Action<global::System.Nullable<int>>((global::System.Nullable<int> __value) => {
                         this.Data.CountryId = __value;
                     }), this.Data.CountryId)));
                     // ValueExpression ties the combo box to the CountryId field of the form model,
@@ -96,12 +96,12 @@ namespace WelreVio.Web.Shared.Common {
                 }));
                 __builder2.CloseComponent();
             }));
-            __builder.AddAttribute(51, "FormButtons", (System.MulticastDelegate)new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
+            __builder.AddAttribute(51, "FormButtons", new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
                 if (!this.isReadonly) {
                     __builder2.OpenComponent<Telerik.Blazor.Components.TelerikButton>(52);
                     __builder2.AddComponentParameter(53, "Icon", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<object>("Save"));
-                    __builder2.AddAttribute(54, "ChildContent", (System.MulticastDelegate)new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
-                        __builder3.AddContent(55, ((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["UPDATE"]);
+                    __builder2.AddAttribute(54, "ChildContent", new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
+                        __builder3.AddContent(55, this._loc["UPDATE"]);
                     }));
                     __builder2.CloseComponent();
                 }
@@ -109,10 +109,10 @@ namespace WelreVio.Web.Shared.Common {
                 __builder2.AddComponentParameter(57, "Icon", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<object>("Cancel"));
                 // Cancel is a plain button so that clicking it runs only HandleCancelClick and
                 // never submits the form.
-                __builder2.AddComponentParameter(58, "ButtonType", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Telerik.Blazor.ButtonType>(Telerik.Blazor.ButtonType.Button));
-                __builder2.AddComponentParameter(59, "OnClick", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, new System.Func<System.Threading.Tasks.Task>(this.HandleCancelClick))));
-                __builder2.AddAttribute(60, "ChildContent", (System.MulticastDelegate)new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
-                    __builder3.AddContent(61, ((Microsoft.Extensions.Localization.IStringLocalizer)this._loc)["CANCEL"]);
+                __builder2.AddComponentParameter(58, "ButtonType", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Telerik.Blazor.ButtonType>(Telerik.Blazor.ButtonType.Button));
+                __builder2.AddComponentParameter(59, "OnClick", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, new System.Func<System.Threading.Tasks.Task>(this.HandleCancelClick))));
+                __builder2.AddAttribute(60, "ChildContent", new Microsoft.AspNetCore.Components.RenderFragment((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) => {
+                    __builder3.AddContent(61, this._loc["CANCEL"]);
                 }));
                 __builder2.CloseComponent();
             }));
