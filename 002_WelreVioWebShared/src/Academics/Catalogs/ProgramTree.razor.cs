@@ -947,11 +947,11 @@ public partial class ProgramTree
             }
             if (args.NodeKey.StartsWith("CRSE"))
             {
-                foreach (var program in _fullProgramCategoryData)
+                foreach (var category in _fullProgramCategoryData)
                 {
-                    if (program.Courses != null)
+                    if (category.Courses != null)
                     {
-                        _selectedProgramCourse = program.Courses.FirstOrDefault(w => w.Key == args.NodeKey);
+                        _selectedProgramCourse = category.Courses.FirstOrDefault(w => w.Key == args.NodeKey);
                         if (_selectedProgramCourse != null)
                         {
                             // _selectedCourse supplies the grade-level, minimum-complete and
@@ -965,11 +965,11 @@ public partial class ProgramTree
             }
             if (args.NodeKey.StartsWith("ACT"))
             {
-                foreach (var program in _fullProgramCategoryData)
+                foreach (var category in _fullProgramCategoryData)
                 {
-                    if (program.Activities != null)
+                    if (category.Activities != null)
                     {
-                        _selectedProgramActivity = program.Activities.FirstOrDefault(w => w.Key == args.NodeKey);
+                        _selectedProgramActivity = category.Activities.FirstOrDefault(w => w.Key == args.NodeKey);
                         if (_selectedProgramActivity != null)
                         {
                             _selectedActivity = _availableActivities.FirstOrDefault(w => w.Id == _selectedProgramActivity.ActivityDefinitionId);
