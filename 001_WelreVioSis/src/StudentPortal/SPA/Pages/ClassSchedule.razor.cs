@@ -99,15 +99,13 @@ public class ClassSchedule : ComponentBase
 
         // The profile request finishes before the courses request starts; they are sent one after
         // the other.
-        var studentProfile = await httpClient.GetFromJsonAsync<StudentProfileModel>($"Profile");
-        _studentProfile = studentProfile;
+        _studentProfile = await httpClient.GetFromJsonAsync<StudentProfileModel>($"Profile");
 
-        // The result holds the student's courses, although the variable name says profile.
-        var profile = await httpClient.GetFromJsonAsync<List<StudentCourseModel>>($"Students/courses");
+        var courses = await httpClient.GetFromJsonAsync<List<StudentCourseModel>>($"Students/courses");
 
         // Keeps only courses whose Status starts with "A", case sensitive, sorted by CourseCode;
         // e.g. statuses "A", "W", "Active" keep the first and third. A null Status throws here.
-        data = profile.Where(w => w.Status.StartsWith("A")).OrderBy(o => o.CourseCode).ToList();
+        data = courses.Where(w => w.Status.StartsWith("A")).OrderBy(o => o.CourseCode).ToList();
     }
 
     private void HandleReportButtonClick()
