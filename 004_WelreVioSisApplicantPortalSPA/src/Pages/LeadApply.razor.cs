@@ -382,8 +382,7 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
                 {
                     // An HTTP success code alone is not enough. The response body must be exactly the
                     // text "true".
-                    var responseSuccess = await response.Content.ReadAsStringAsync() == "true";
-                    isSuccess = responseSuccess;
+                    isSuccess = await response.Content.ReadAsStringAsync() == "true";
                 }
                 if (isSuccess)
                 {

@@ -173,8 +173,7 @@ public class DynamicReport : ComponentBase
 
         try
         {
-            StudentProfileModel result = await client.GetFromJsonAsync<StudentProfileModel>("Profile");
-            _studentProfile = result;
+            _studentProfile = await client.GetFromJsonAsync<StudentProfileModel>("Profile");
 
             // Only the requests of the profile's SelectedStudentId are searched, so a route id for
             // someone else's request resolves to null, not to that document.

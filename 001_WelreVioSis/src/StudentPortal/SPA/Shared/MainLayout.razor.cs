@@ -259,8 +259,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Shared
             {
                 // "isDevice" is a JavaScript function on the host page. If it fails or is missing,
                 // the layout treats the client as not a device.
-                bool device = await _jsRuntime.InvokeAsync<bool>("isDevice");
-                isDevice = device;
+                isDevice = await _jsRuntime.InvokeAsync<bool>("isDevice");
             }
             catch
             {

@@ -118,8 +118,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Tiles
         var client = _httpClientFactory.CreateClient("AcademicsAPI");
         using(client)
         {
-            var data = await client.GetFromJsonAsync<List<AdvisorListModel>>($"Students/{StudentId}/Advisors");
-            _data = data;
+            _data = await client.GetFromJsonAsync<List<AdvisorListModel>>($"Students/{StudentId}/Advisors");
         }
     }
     private string PrimaryAdvisorText(bool isPrimary)
