@@ -19,6 +19,7 @@ using WelreVio.Sis.WebApp.Shared.Services.Communication;
 using WelreVio.Sis.WebApp.Shared.Models.FinancialAid;
 using WelreVio.Sis.WebApp.Shared.Models.Student;
 using WelreVio.Sis.WebApp.Shared.Models.Communication;
+using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 
 namespace WelreVio.Sis.StudentPortal.SPA.Pages;
 [Route("/contactadvisor")]
@@ -260,20 +261,20 @@ public class AdvisorContact : ComponentBase
         var sendRequest = new SendWebRequestMessage
         {
             SenderId = _studentProfile.PersonId,
-            SenderRoleTypeId = 2,
+            SenderRoleTypeId = (int)RoleTypeCommunication.Student,
             SenderEntityId = _studentProfile.DefaultStudentId,
             RecipientId = AdvisorPersonId.Value,
-            RecipientRoleTypeId = 4,
+            RecipientRoleTypeId = (int)RoleTypeCommunication.AcademicsAdvisor,
             RecipientEntityId = selectedAdvisorId,
             Text = Model.IssueText
         };
 
         //Call the advisor request async method
-        var emsg = await _personService.SendWebRequestAsync(_studentProfile.PersonId, sendRequest);
+        var response = await _personService.SendWebRequestAsync(_studentProfile.PersonId, sendRequest);
 
         // On success the student is told and sent home; on failure the response body is shown with
         // the error so the server's reason is visible.
-        if (emsg.IsSuccessStatusCode)
+        if (response.IsSuccessStatusCode)
         {
             notifier.ShowSuccess(_loc["YOUR_REQUEST_HAS_BEEN_SUBMITTED"]);
             // In-app navigation keeps the cascaded notifier alive so the success message can still
@@ -282,7 +283,7 @@ public class AdvisorContact : ComponentBase
         }
         else
         {
-            var result = await emsg.Content.ReadAsStringAsync();
+            var result = await response.Content.ReadAsStringAsync();
             notifier.ShowError(_loc["FAILED_TO_SEND"], result);
         }
     }
