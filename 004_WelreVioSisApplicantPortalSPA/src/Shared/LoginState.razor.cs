@@ -62,10 +62,10 @@ public class LoginState : ComponentBase
                 return false;
             }
 
-            var inmemorydata = await localStorage.GetItemAsync<LoginState>("sessinfo");
+            var storedState = await localStorage.GetItemAsync<LoginState>("sessinfo");
             // Restoring copies into this instance and re-renders, so cascaded consumers see the
             // restored token.
-            await SetLoginState(inmemorydata);
+            await SetLoginState(storedState);
         }
 
         // Also returns true when the stored entry deserialised to null and nothing was restored.
