@@ -14,9 +14,9 @@ public static class GroupDataHelpers
         // A null list is returned as null; an empty list comes back unchanged.
         if (groups is not null)
         {
-            for (int tmp = 0; tmp < groups.Count; tmp++)
+            for (int i = 0; i < groups.Count; i++)
             {
-                var currentGroup = groups[tmp];
+                var currentGroup = groups[i];
                 // Items arrive as raw JsonElement values after transport; any other element type
                 // makes this cast throw.
                 var itemsAsJe = currentGroup.Items.Cast<JsonElement>().ToList();
