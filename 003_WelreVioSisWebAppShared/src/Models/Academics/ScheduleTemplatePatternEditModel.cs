@@ -44,7 +44,7 @@ namespace WelreVio.Sis.WebApp.Shared.Models.Academics
             var meetingTimes = new List<TermCourseSectionSpecificMeetingTimeModel>();
             // In the weekly branch itemDaysOfWeek picks the days, not the On* flags. Values follow
             // DayOfWeek, with Sunday as 0.
-            if (PatternType == 0) // Weekly
+            if (PatternType == (int)PatternTypeEnum.Weekly)
             {
                 // Holds one skip counter per weekday, indexed by DayOfWeek. Each weekday keeps its
                 // own every-N-weeks rhythm, starting from its first match in the range.
@@ -90,7 +90,7 @@ namespace WelreVio.Sis.WebApp.Shared.Models.Academics
                     }
                 }
             }
-            else if (PatternType == 1) // Monthly
+            else if (PatternType == (int)PatternTypeEnum.Monthly)
             {
                 // The walk goes month by month from the first of startDate's month. Partial first
                 // and last months are filtered out below.
