@@ -202,7 +202,7 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
                 templateBuilder.AddComponentParameter(38, "Value", modelProperty);
                 // The dictionary indexer throws KeyNotFoundException if no list was supplied under
                 // this field's Code.
-                templateBuilder.AddComponentParameter(39, "Data", (IEnumerable<SelectOptionModel>)ListOfDropdowns[fieldItem.Code]);
+                templateBuilder.AddComponentParameter(39, "Data", ListOfDropdowns[fieldItem.Code]);
                 templateBuilder.AddComponentParameter(40, "ValueField", "Id");
                 templateBuilder.AddComponentParameter(41, "TextField", "Name");
                 templateBuilder.CloseComponent();

@@ -230,7 +230,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
                 body.OpenComponent<TelerikPanelBar>(0);
                 // ExpandMode.Single lets only one term be open at a time, which keeps the captured
                 // grid references tied to the open term.
-                body.AddComponentParameter(1, "Data", (IEnumerable<object>)_accountLedgers);
+                body.AddComponentParameter(1, "Data", _accountLedgers);
                 body.AddComponentParameter(2, "ExpandMode", PanelBarExpandMode.Single);
                 body.AddAttribute(3, "PanelBarBindings", (RenderFragment)(bindings =>
                 {
