@@ -1,6 +1,7 @@
 using WelreVio.Sis.WebApp.Shared;
 using WelreVio.Sis.WebApp.Shared.Models;
 using WelreVio.Sis.WebApp.Shared.Models.Academics;
+using WelreVio.Sis.WebApp.Shared.Models.ConstantLists;
 using WelreVio.Sis.WebApp.Shared.Models.Student;
 using WelreVio.Sis.WebApp.Shared.Models.SystemConfiguration;
 using WelreVio.Sis.WebApp.Shared.Services.Academics;
@@ -227,7 +228,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
 
             var pa = await configClient.GetFromJsonAsync<List<PersonAddressModel>>($"People/{_data.PersonId}/Addresses");
 
-            var permanent = pa.FirstOrDefault(w => w.AddressTypeId == 1);
+            var permanent = pa.FirstOrDefault(w => w.AddressTypeId == (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Permanent);
             // A missing address type gets a blank row with Id 0 and no country. The editor then
             // always shows all three, and the save can send the row as a new address.
             if (permanent == null)
@@ -235,33 +236,33 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
                 permanent = new PersonAddressModel()
                 {
                     Id = 0,
-                    AddressTypeId = 1,
+                    AddressTypeId = (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Permanent,
                     CountryId = null,
                     AddressTypeName = _loc["PERMANENT"],
                     PersonId = _data.PersonId,
                 };
             }
 
-            var local = pa.FirstOrDefault(w => w.AddressTypeId == 2);
+            var local = pa.FirstOrDefault(w => w.AddressTypeId == (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Local);
             if (local == null)
             {
                 local = new PersonAddressModel()
                 {
                     Id = 0,
-                    AddressTypeId = 2,
+                    AddressTypeId = (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Local,
                     CountryId = null,
                     AddressTypeName = _loc["LOCAL"],
                     PersonId = _data.PersonId,
                 };
             }
 
-            var mailing = pa.FirstOrDefault(w => w.AddressTypeId == 4);
+            var mailing = pa.FirstOrDefault(w => w.AddressTypeId == (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Mailing);
             if (mailing == null)
             {
                 mailing = new PersonAddressModel()
                 {
                     Id = 0,
-                    AddressTypeId = 4,
+                    AddressTypeId = (int)SystemConfigurationConstantListsValues.AddressTypeEnum.Mailing,
                     CountryId = null,
                     AddressTypeName = _loc["MAILING"],
                     PersonId = _data.PersonId,
