@@ -170,11 +170,11 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
 
                 // Uses _loginTermOfUse.Id, so this step needs an active LOGIN consent to have been
                 // found during initialization.
-                var comittedConsent = new AcceptedTermOfUseModel(_loginTermOfUse.Id, _data.DefaultStudentId, DateTime.Now, _studentSignature, _studentSignatureImage);
+                var acceptedTermOfUse = new AcceptedTermOfUseModel(_loginTermOfUse.Id, _data.DefaultStudentId, DateTime.Now, _studentSignature, _studentSignatureImage);
 
                 using (var client = _httpClientFactory.CreateClient("StudentPortalAPI"))
                 {
-                    var response = await client.PostAsJsonAsync<AcceptedTermOfUseModel>($"Institutions/AcceptedTermsOfUse/{_data.DefaultStudentId}", comittedConsent);
+                    var response = await client.PostAsJsonAsync<AcceptedTermOfUseModel>($"Institutions/AcceptedTermsOfUse/{_data.DefaultStudentId}", acceptedTermOfUse);
                     // A forced reload to the profile page, so the app starts again from the server
                     // after the acceptance is stored; it only navigates when the response reports
                     // success, else the server's error is shown.
