@@ -131,7 +131,8 @@ public class ProfileTests : IDisposable
         page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
 
         page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
-        Assert.Empty(navigation.History);
+        // The layout may send the student to consent itself; only a move on to the profile would claim the consent was stored.
+        Assert.DoesNotContain(navigation.History, h => h.Uri.Contains("profile"));
     }
 
     [Fact]
