@@ -491,14 +491,7 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
             using var client = _httpClientFactory.CreateClient("StudentPortalAPI");
             _studentProfile = await client.GetFromJsonAsync<StudentProfileModel>($"Profile");
 
-            _accountLedgers = await client.GetFromJsonAsync<List<AccountTermModel>>($"StudentAccount/AccountLedgers/Transactions");
-            if (_accountLedgers != null)
-            {
-                // The total balance is the plain sum of the per-term balances returned by the API,
-                // not a sum of the transaction rows. If the ledger request returns null, the total
-                // stays at its default of zero and the term list renders empty.
-                _accountBalance = _accountLedgers.Sum(s=> s.Balance);
-            }
+            await LoadAccountLedgers(client);
 
             var integrationSection = await _integrationSectionsService.GetIntegrationPreferencesAsync(PaymentSectionId);
             // Only an integration preference that is both enabled and marked default supplies the
@@ -545,14 +538,22 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
             // The ledgers and total balance are requested again, then the grids currently
             // referenced are rebound to the reloaded data.
             using var client = _httpClientFactory.CreateClient("StudentPortalAPI");
-            _accountLedgers = await client.GetFromJsonAsync<List<AccountTermModel>>($"StudentAccount/AccountLedgers/Transactions");
-            if (_accountLedgers != null)
-            {
-                _accountBalance = _accountLedgers.Sum(s=> s.Balance);
-            }
+            await LoadAccountLedgers(client);
 
             gridRefPayment?.Rebind();
             gridRefCharge?.Rebind();
+        }
+
+        async Task LoadAccountLedgers(HttpClient client)
+        {
+            _accountLedgers = await client.GetFromJsonAsync<List<AccountTermModel>>($"StudentAccount/AccountLedgers/Transactions");
+            if (_accountLedgers != null)
+            {
+                // The total balance is the plain sum of the per-term balances returned by the API,
+                // not a sum of the transaction rows. If the ledger request returns null, the total
+                // stays at its default of zero and the term list renders empty.
+                _accountBalance = _accountLedgers.Sum(s=> s.Balance);
+            }
         }
 
         async Task OpenReportClick(int accountLedgerTransactionId, int transactionNumber)
