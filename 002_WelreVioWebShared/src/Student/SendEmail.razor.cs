@@ -186,13 +186,10 @@ namespace WelreVio.Web.Shared.Student
         private async Task HandleSendEmail()
         {
             var emailAddress = "";
-            var Client = _httpClientFactory.CreateClient("StudentPortalAPI");
             if (StudentId > 0)
             {
-                // The recipient address is the UserName of the profile returned by the portal's
-                // Profile endpoint, not a field of _student.
-                var profile = await Client.GetFromJsonAsync<WelreVio.Sis.WebApp.Shared.Models.Student.StudentProfileModel>("Profile");
-                emailAddress = profile.UserName;
+                // The recipient address is the student's own, loaded with the student details.
+                emailAddress = _student.EmailAddress;
             }
             else
             {
