@@ -173,6 +173,24 @@ public class ProfileTests : IDisposable
     }
 
     [Fact]
+    public void A_birth_date_the_server_refuses_stops_the_save_and_keeps_the_page()
+    {
+        using var portal = new PortalContext(_api);
+        var writes = Record(portal);
+        var page = RenderProfile(portal);
+
+        page.Act(() => Field(page, "BIRTH_DATE").Change("2030-01-01"));
+        page.Act(() => page.FindAll("form")[0].Submit());
+
+        Assert.True(SpinWait.SpinUntil(() => writes.Contains("PUT /People/100/Addresses"), TimeSpan.FromSeconds(20)));
+        // The releases would follow a second after the addresses, and then the move off the page.
+        Thread.Sleep(3000);
+        Assert.DoesNotContain("PUT /Students/1000/StudentInformationReleases", writes);
+        Assert.DoesNotContain("2030", _api.Data.Find("People", 100)!.S("DateOfBirth"));
+        Assert.Contains("2030", Field(page, "BIRTH_DATE").GetAttribute("value"));
+    }
+
+    [Fact]
     public void A_contact_added_in_the_grid_is_stored_when_the_profile_is_saved()
     {
         using var portal = new PortalContext(_api);

@@ -393,8 +393,8 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
                 using HttpClient httpClient = _httpClientFactory.CreateClient("StudentPortalAPI");
                 response = await httpClient.PostAsync("Profile/ProfilePicture", content);
                 // Only an explicit Uploaded = false adds a message. A null result, or a
-                // non-success status whose body is not this model, adds nothing here.
-                var uploadResult = await response.Content.ReadFromJsonAsync<UploadResultModel>();
+                // non-success status, whose body is not read as this model, adds nothing here.
+                var uploadResult = response.IsSuccessStatusCode ? await response.Content.ReadFromJsonAsync<UploadResultModel>() : null;
                 if (uploadResult != null && !uploadResult.Uploaded)
                 {
                     _uploadResult += "Upload failed, error code: " + uploadResult.ErrorCode;
@@ -473,22 +473,22 @@ namespace WelreVio.Sis.StudentPortal.SPA.Pages
 
                 using HttpClient httpClient = _httpClientFactory.CreateClient("StudentPortalAPI");
 
-                // This is the only response the caller inspects. The person and address PUTs below
-                // do not affect what is returned.
+                // The caller inspects the profile response, or instead the first of the person and
+                // address PUTs below that fails.
                 response = await httpClient.PutAsJsonAsync($"Profile", _data);
 
                 HttpClient configClient = _httpClientFactory.CreateClient("SystemConfigurationAPI");
 
                 // The person record is sent as a one-element Values array.
-                await configClient.PutAsJsonAsync($"People", new { Values = new PersonEditModel[] { personEntity } });
+                HttpResponseMessage personResponse = await configClient.PutAsJsonAsync($"People", new { Values = new PersonEditModel[] { personEntity } });
 
-                await configClient.PutAsJsonAsync($"People/{_data.PersonId}/Addresses", new { addresses.Values });
+                HttpResponseMessage addressesResponse = await configClient.PutAsJsonAsync($"People/{_data.PersonId}/Addresses", new { addresses.Values });
                 // Keeps the loader shown for one more second before the save returns.
                 await Task.Delay(1000);
 
                 loaderVisible = false;
 
-                return response;
+                return !personResponse.IsSuccessStatusCode ? personResponse : !addressesResponse.IsSuccessStatusCode ? addressesResponse : response;
             }
 
             catch
