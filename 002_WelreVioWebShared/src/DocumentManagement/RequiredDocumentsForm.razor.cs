@@ -397,10 +397,11 @@ namespace WelreVio.Web.Shared.DocumentManagement
         /// </summary>
         private async void HandleRemoveFileConfirm()
         {
-            // The file fields and status are cleared on the local entity before the server call.
-            // They therefore stay cleared even when the update does not return OK.
+            // The file fields and status are cleared on the local entity before the server call,
+            // which sends them, and are put back when the update does not return OK.
             int id = deletingId;
             DocumentModel? entity = Documents.FirstOrDefault(x => x.Id == id);
+            var (originalFileName, storageIdentifier, documentStatusId) = (entity.OriginalFileName, entity.StorageIdentifier, entity.DocumentStatusId);
             entity.OriginalFileName = null;
             entity.StorageIdentifier = null;
             entity.DocumentStatusId = 0;
@@ -418,6 +419,11 @@ namespace WelreVio.Web.Shared.DocumentManagement
                     if (item.IsRequired)
                         await UpdateSubmitEnabledParam(false);
                     entity.DocumentStatusName = _loc["PENDING"];
+                }
+                else
+                {
+                    (entity.OriginalFileName, entity.StorageIdentifier, entity.DocumentStatusId) = (originalFileName, storageIdentifier, documentStatusId);
+                    notifier.ShowError(_loc["SAVE_FAILED"], await result.Content.ReadAsStringAsync());
                 }
             }
             isDeletingFile = false;
@@ -527,10 +533,11 @@ namespace WelreVio.Web.Shared.DocumentManagement
                     content.Add(fileContent, "\"files\"", _file.Name);
                     // Save the file to the server
                     System.Net.Http.HttpResponseMessage response_doc_image = await _documentService.SaveDocumentImageAsync(entity.Id, content);
-                    var uploadResult = await response_doc_image.Content.ReadFromJsonAsync<UploadResultModel>();
+                    // An error status carries no upload result, and its body need not be JSON.
+                    var uploadResult = response_doc_image.IsSuccessStatusCode ? await response_doc_image.Content.ReadFromJsonAsync<UploadResultModel>() : null;
                     // An ErrorCode of 0 means the file was stored. Only then are the storage
                     // identifier and original name written to the entity.
-                    if (uploadResult.ErrorCode == 0)
+                    if (uploadResult?.ErrorCode == 0)
                     {
                         entity.StorageIdentifier = uploadResult.StoredFileName;
                         entity.OriginalFileName = _file.Name;
@@ -549,12 +556,16 @@ namespace WelreVio.Web.Shared.DocumentManagement
                         item.IsValid = true;
                         // The document record was already updated at this point. Only the file
                         // upload failed, which the message says.
-                        notifier.ShowError(_loc["DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD"] + " (result code:" + uploadResult.ErrorCode + ")");
+                        notifier.ShowError(_loc["DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD"] + " (result code:" + (uploadResult?.ErrorCode ?? (int)response_doc_image.StatusCode) + ")");
                     }
                 }
                 else
                 {
                     var content = await response.Content.ReadAsStringAsync();
+                    item.Color = Color.Red.Name;
+                    item.Icon = IconFailed;
+                    item.IsValid = false;
+                    notifier.ShowError(_loc["SAVE_FAILED"], content);
                 }
         }
         /// <summary>

@@ -90,6 +90,60 @@ public class DocumentsTests : IDisposable
         form.WaitForAssertion(() => Assert.True(submit), Wait);
     }
 
+    /// <summary>Answers the document image upload with a server error whose body is plain text.</summary>
+    private sealed class FailingImageUpload : DelegatingHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>
+            request.Method == HttpMethod.Post && request.RequestUri!.AbsolutePath.EndsWith("/Image")
+                ? Task.FromResult(new HttpResponseMessage(System.Net.HttpStatusCode.InternalServerError) { Content = new StringContent("Storage is unavailable") })
+                : base.SendAsync(request, cancellationToken);
+    }
+
+    [Fact]
+    public void An_upload_the_server_refuses_or_fails_to_store_shows_the_failure_and_stores_no_file()
+    {
+        using var portal = new PortalContext(_api);
+        portal.Services.ConfigureHttpClientDefaults(b => b.AddHttpMessageHandler(() => new FailingImageUpload()));
+        var page = portal.RenderPage<Documents>();
+        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
+        var form = page.FindComponent<RequiredDocumentsForm>();
+        Pick(form, 0, "Immunization record");
+        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+
+        // The document record is refused: its definition no longer takes uploads from the portal.
+        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = false;
+        Upload(form, "immunization-scan.pdf");
+        page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
+        Assert.Null(Row("Documents", 1)["DateReceived"]);
+
+        // The record is taken, but the file's upload fails with a plain-text error.
+        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = true;
+        Upload(form, "immunization-scan.pdf");
+        page.WaitForAssertion(() => Assert.Contains("DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD (result code:500)", page.Markup), Wait);
+        Assert.Null(Row("Documents", 1)["StorageIdentifier"]);
+    }
+
+    [Fact]
+    public void A_removal_the_server_refuses_keeps_the_file_shown_and_says_so()
+    {
+        using var portal = new PortalContext(_api);
+        var page = portal.RenderPage<Documents>();
+        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
+        var form = page.FindComponent<RequiredDocumentsForm>();
+        Pick(form, 0, "Immunization record");
+        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        Upload(form, "immunization-scan.pdf");
+        page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
+
+        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = false;
+        form.Act(() => form.FindAll("li").Single(l => l.TextContent.StartsWith("Immunization record")).QuerySelector(".remove-file")!.Click());
+        Click(form, b => b.TextContent.Trim() == "YES");
+
+        page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
+        form.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
+        Assert.NotNull(Row("Documents", 1)["StorageIdentifier"]);
+    }
+
     [Fact]
     public void A_free_dynamic_document_is_requested_and_opens_as_a_dynamic_report()
     {
