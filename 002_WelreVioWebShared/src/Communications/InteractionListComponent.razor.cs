@@ -636,14 +636,9 @@ public class InteractionListComponent : ComponentBase
         else
             _cardStyle = "width: calc(83vw - 23rem); height: calc(100vh - 20rem);";
 
-        // For a single-person list, PersonId is replaced by the PersonId of the applicant looked
-        // up with StudentId. An applicant with no PersonId yields 0, and the filter below then
-        // compares against 0.
+        // For a single-person list, the rows are filtered on the PersonId given.
         if (PersonId > 0)
         {
-            var interactionStudent = await _applicantsService.GetAsync(StudentId);
-            PersonId = interactionStudent.PersonId.GetValueOrDefault();
-
             // When Filters is null, the null-conditional makes this test true and the filter is
             // added. When the user already filters on this member, no second descriptor is added.
             if (!args.Request.Filters?.GetFiltersForMember("PersonId").Any() ?? true)

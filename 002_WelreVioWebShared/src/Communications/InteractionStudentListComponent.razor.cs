@@ -108,13 +108,7 @@ namespace WelreVio.Web.Shared.Communications
 
             if (PersonId > 0)
             {
-                var person = await _applicantsService.GetAsync(StudentId);
-                // This overwrites the PersonId parameter with the id of the applicant found by
-                // StudentId, so later reads filter on that value. It also decides whether names
-                // are links and what HandleNameClick does. An applicant with no PersonId gives 0,
-                // and after that this branch no longer runs.
-                PersonId = person.PersonId.GetValueOrDefault();
-                // This check is true only when Filters is non-null and has no PersonId entry. If
+                // The rows are filtered on the PersonId given. This check is true only when Filters is non-null and has no PersonId entry. If
                 // Filters is null, the null-conditional makes the expression null, so the filter
                 // is not added. The check also stops a second PersonId filter from being appended
                 // on repeated reads.
