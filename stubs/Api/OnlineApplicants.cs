@@ -133,9 +133,11 @@ public static class OnlineApplicants
             });
         });
 
-        // Always OK, so the answer does not tell whether the address is known; a known one gets a new link.
+        // Always OK once a captcha token comes with it (Google's check of the token is not rebuilt), so the answer does not
+        // tell whether the address is known; a known one gets a new link.
         applicants.MapPost("RecoverPassword", (Store db, HttpContext context, JsonObject body) =>
         {
+            if (string.IsNullOrEmpty(body.S("CaptchaResponse"))) return Results.BadRequest();
             if (FindByEmail(db, body.S("Email"), body.N("InstitutionId") ?? 0) is { } applicant)
             {
                 applicant["AuthToken"] = Guid.NewGuid().ToString();

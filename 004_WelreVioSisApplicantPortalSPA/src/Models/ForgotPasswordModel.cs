@@ -7,4 +7,5 @@ public class ForgotPasswordModel
     [Required, EmailAddress]
     public string Email { get; set; } = string.Empty;
     public int InstitutionId { get; set; }
+    public string CaptchaResponse { get; set; } = string.Empty;
 }

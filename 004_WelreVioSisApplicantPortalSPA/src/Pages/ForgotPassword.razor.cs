@@ -90,6 +90,8 @@ namespace WelreVio.Sis.ApplicantPortal.SPA.Pages
             _submitting = true;
             // submitMessage is used as a localization key for the button text.
             submitMessage = "Sending...";
+            // The captcha token goes with the request, so the server can verify it.
+            _model.CaptchaResponse = captchaResponse;
 
             var response = await _applicantService.PostRecoverPasswordAsync(_model);
 
