@@ -111,10 +111,10 @@ namespace WelreVio.Web.Shared.Academics
                         c.Percentage = (double)c.Count / totalMeetingCount;
                     }
                 }
-                // Course names become dictionary keys and chart titles. Dictionary.Add throws on a
-                // duplicate name, so each name must be unique among the student's sectioned
-                // courses.
-                _courseChartData.Add(studentCourse.CourseName, ccd);
+                // Course names become dictionary keys and chart titles. A course taken again, such
+                // as a retake in another term, gets its term name beside the course name.
+                if (!_courseChartData.TryAdd(studentCourse.CourseName, ccd))
+                    _courseChartData.Add($"{studentCourse.CourseName} ({studentCourse.TermName})", ccd);
             }
             
             var unrecordedCt = 0;
