@@ -496,10 +496,9 @@ namespace WelreVio.Web.Shared.Communications
 
                     case "Date":
 
-                        // Dates have no empty exemption. A default DateTime is compared too, so it
-                        // fails any range whose minimum is later than it. Bounds that do not parse
-                        // skip the check.
-                        if (DateTime.TryParse(field_split[0], out DateTime min_dt) && DateTime.TryParse(field_split[1], out DateTime max_dt))
+                        // An empty date (the default DateTime) is not checked. Bounds that do not
+                        // parse skip the check.
+                        if (item.FieldDateTimeValue != default && DateTime.TryParse(field_split[0], out DateTime min_dt) && DateTime.TryParse(field_split[1], out DateTime max_dt))
                         {
                             if (item.FieldDateTimeValue < min_dt || item.FieldDateTimeValue > max_dt)
                                 fieldValidationMessages.Add(fieldDef.Name + " is out of range.");
