@@ -295,7 +295,10 @@ namespace WelreVio.Web.Shared.Student.Tiles
             // request shows the spinner instead of stale data.
             _loading = true;
 
+            // Both are reset, so a failed request shows a blank card instead of the previous
+            // student's enrollment.
             _data = new StudentProfileModel();
+            _selectedEnrollment = new StudentEnrollmentModel();
 
             try
             {
