@@ -42,7 +42,6 @@ public class InteractionListComponent : ComponentBase
     [Inject] private ICommunicationsConstantLists _lists { get; set; }
     [Inject] private IAdvisorsService _advisorService { get; set; }
     [Inject] private IStudentsService _studentsService { get; set; }
-    [Inject] private IApplicantsService _applicantsService { get; set; }
     [Inject] private IHttpClientFactory _httpClientFactory { get; set; }
     [Inject] private IUsersService _userService { get; set; }
     [Inject] private IInteractionResultsService _interactionResultService { get; set; }

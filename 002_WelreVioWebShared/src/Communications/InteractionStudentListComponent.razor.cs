@@ -40,8 +40,6 @@ namespace WelreVio.Web.Shared.Communications
         [Inject]
         IStudentsService _studentsService { get; set; }
         [Inject]
-        IApplicantsService _applicantsService { get; set; }
-        [Inject]
         IHttpClientFactory _httpClientFactory { get; set; }
         [Inject]
         IUsersService _userService { get; set; }
@@ -108,9 +106,9 @@ namespace WelreVio.Web.Shared.Communications
 
             if (PersonId > 0)
             {
-                // The rows are filtered on the PersonId given. This check is true only when Filters is non-null and has no PersonId entry. If
-                // Filters is null, the null-conditional makes the expression null, so the filter
-                // is not added. The check also stops a second PersonId filter from being appended
+                // The rows are filtered on the PersonId given. This check is true only when
+                // Filters is non-null and has no PersonId entry. If Filters is null, the
+                // null-conditional makes the expression null, so the filter is not added. The check also stops a second PersonId filter from being appended
                 // on repeated reads.
                 if (!args.Request.Filters?.GetFiltersForMember("PersonId").Any() == true)
                 {

@@ -35,7 +35,6 @@ namespace WelreVio.Web.Shared.Student
         [CascadingParameter] public NotificationComponent notifier { get; set; }
         [Inject] private IStringLocalizer<SharedResourceStrings> _loc { get; set; } = default!;
         [Inject] private NavigationManager _navigationManager { get; set; } = default!;
-        [Inject] private IHttpClientFactory _httpClientFactory { get; set; } = default!;
         [Inject] private IUserProfileService _userProfileService { get; set; }
         [Inject] private WelreVio.Sis.WebApp.Shared.Services.SystemConfiguration.IUsersService _userService { get; set; } = default!;
         [Inject] private IStudentsService _studentService { get; set; } = default!;
