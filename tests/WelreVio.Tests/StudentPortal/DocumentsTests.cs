@@ -43,16 +43,22 @@ public class DocumentsTests : IDisposable
 
     private JsonObject Row(string table, int id) => _api.Data.Find(table, id)!;
 
+    /// <summary>Opens /documents and picks the immunization record, whose formats then show.</summary>
+    private static (IRenderedComponent<MainLayout> Page, IRenderedComponent<RequiredDocumentsForm> Form) PickImmunizationRecord(PortalContext portal)
+    {
+        var page = portal.RenderPage<Documents>();
+        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
+        var form = page.FindComponent<RequiredDocumentsForm>();
+        Pick(form, 0, "Immunization record");
+        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        return (page, form);
+    }
+
     [Fact]
     public void A_required_document_is_uploaded_and_shown_as_received()
     {
         using var portal = new PortalContext(_api);
-        var page = portal.RenderPage<Documents>();
-        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
-        var form = page.FindComponent<RequiredDocumentsForm>();
-
-        Pick(form, 0, "Immunization record");
-        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        var (page, form) = PickImmunizationRecord(portal);
         Upload(form, "immunization-scan.pdf");
 
         page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
@@ -104,11 +110,7 @@ public class DocumentsTests : IDisposable
     {
         using var portal = new PortalContext(_api);
         portal.Services.ConfigureHttpClientDefaults(b => b.AddHttpMessageHandler(() => new FailingImageUpload()));
-        var page = portal.RenderPage<Documents>();
-        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
-        var form = page.FindComponent<RequiredDocumentsForm>();
-        Pick(form, 0, "Immunization record");
-        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        var (page, form) = PickImmunizationRecord(portal);
 
         // The document record is refused: its definition no longer takes uploads from the portal.
         Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = false;
@@ -127,11 +129,7 @@ public class DocumentsTests : IDisposable
     public void A_removal_the_server_refuses_keeps_the_file_shown_and_says_so()
     {
         using var portal = new PortalContext(_api);
-        var page = portal.RenderPage<Documents>();
-        page.WaitForAssertion(() => Assert.Contains("Immunization record", page.Markup), Wait);
-        var form = page.FindComponent<RequiredDocumentsForm>();
-        Pick(form, 0, "Immunization record");
-        page.WaitForAssertion(() => Assert.Contains("pdf, jpg, png", form.Markup), Wait);
+        var (page, form) = PickImmunizationRecord(portal);
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
 
