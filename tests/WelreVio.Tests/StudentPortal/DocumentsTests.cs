@@ -193,11 +193,11 @@ public class DocumentsTests : IDisposable
         Assert.Equal((0, 5m, 5), ((int)request["StatusId"]!, (decimal)request["ChargeAmount"]!, (int)request["TermId"]!));
 
         var session = new JsonObject { ["EntityType"] = "document", ["EntityId"] = 5, ["Status"] = "PM" };
-        _api.Data.Table("PaymentSessions").Add(session);
+        _api.Change(db => db.Table("PaymentSessions").Add(session));
         Click(form, b => b.GetAttribute("title") == "REFRESH");
         form.WaitForAssertion(() => Assert.Contains("PAY_FOR_THIS_DOCUMENT ($5.00)", form.Markup), Wait);
 
-        session["Status"] = "CO";
+        _api.Change(_ => session["Status"] = "CO");
         Click(form, b => b.GetAttribute("title") == "REFRESH");
         form.WaitForAssertion(() => Assert.DoesNotContain("PAY_FOR_THIS_DOCUMENT", form.Markup), Wait);
         Assert.Equal(7, (int)Row("DocumentationRequests", 5)["StatusId"]!);

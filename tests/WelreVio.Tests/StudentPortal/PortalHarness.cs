@@ -34,6 +34,14 @@ public sealed class ApiHost : WebApplicationFactory<Program>
 
     public Store Data => Services.GetRequiredService<Store>();
 
+    /// <summary>Changes the data between requests, as the stand-in's own handlers do, while a page may be loading.</summary>
+    public void Change(Action<Store> change)
+    {
+        Data.Gate.Wait();
+        try { change(Data); }
+        finally { Data.Gate.Release(); }
+    }
+
     /// <summary>
     /// Signs in through the stand-in's authorize and token endpoints, as MSAL does, and answers the access token.
     /// </summary>

@@ -126,7 +126,7 @@ public class ProfileTests : IDisposable
         var page = portal.RenderPage<ConsentTextPage>();
         page.WaitForAssertion(() => Assert.Contains("keep your sign-in private", page.Markup), Wait);
 
-        _api.Data.Table("TermsOfUse").Remove(_api.Data.Find("TermsOfUse", 1)!);
+        _api.Change(db => db.Table("TermsOfUse").Remove(db.Find("TermsOfUse", 1)!));
         page.Act(() => page.Find(".k-textbox input").Input("maria lopez"));
         page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
 
