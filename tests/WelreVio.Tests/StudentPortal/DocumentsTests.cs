@@ -113,13 +113,13 @@ public class DocumentsTests : IDisposable
         var (page, form) = PickImmunizationRecord(portal);
 
         // The document record is refused: its definition no longer takes uploads from the portal.
-        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = false;
+        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
         Assert.Null(Row("Documents", 1)["DateReceived"]);
 
         // The record is taken, but the file's upload fails with a plain-text error.
-        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = true;
+        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = true);
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD (result code:500)", page.Markup), Wait);
         Assert.Null(Row("Documents", 1)["StorageIdentifier"]);
@@ -133,7 +133,7 @@ public class DocumentsTests : IDisposable
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
 
-        Row("DocumentDefinitions", 1)["CanBeUploadedFromPortal"] = false;
+        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
         form.Act(() => form.FindAll("li").Single(l => l.TextContent.StartsWith("Immunization record")).QuerySelector(".remove-file")!.Click());
         Click(form, b => b.TextContent.Trim() == "YES");
 
