@@ -113,13 +113,13 @@ public class DocumentsTests : IDisposable
         var (page, form) = PickImmunizationRecord(portal);
 
         // The document record is refused: its definition no longer takes uploads from the portal.
-        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
+        _api.Exclusive(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("SAVE_FAILED", page.Markup), Wait);
         Assert.Null(Row("Documents", 1)["DateReceived"]);
 
         // The record is taken, but the file's upload fails with a plain-text error.
-        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = true);
+        _api.Exclusive(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = true);
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("DOCUMENT_INFORMATION_UPDATED_BUT_THE_DOCUMENT_IMAGE_FAILED_TO_UPLOAD (result code:500)", page.Markup), Wait);
         Assert.Null(Row("Documents", 1)["StorageIdentifier"]);
@@ -133,7 +133,7 @@ public class DocumentsTests : IDisposable
         Upload(form, "immunization-scan.pdf");
         page.WaitForAssertion(() => Assert.Contains("[immunization-scan.pdf]", form.Markup), Wait);
 
-        _api.Change(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
+        _api.Exclusive(db => db.Find("DocumentDefinitions", 1)!["CanBeUploadedFromPortal"] = false);
         form.Act(() => form.FindAll("li").Single(l => l.TextContent.StartsWith("Immunization record")).QuerySelector(".remove-file")!.Click());
         Click(form, b => b.TextContent.Trim() == "YES");
 
@@ -193,11 +193,11 @@ public class DocumentsTests : IDisposable
         Assert.Equal((0, 5m, 5), ((int)request["StatusId"]!, (decimal)request["ChargeAmount"]!, (int)request["TermId"]!));
 
         var session = new JsonObject { ["EntityType"] = "document", ["EntityId"] = 5, ["Status"] = "PM" };
-        _api.Change(db => db.Table("PaymentSessions").Add(session));
+        _api.Exclusive(db => db.Table("PaymentSessions").Add(session));
         Click(form, b => b.GetAttribute("title") == "REFRESH");
         form.WaitForAssertion(() => Assert.Contains("PAY_FOR_THIS_DOCUMENT ($5.00)", form.Markup), Wait);
 
-        _api.Change(_ => session["Status"] = "CO");
+        _api.Exclusive(_ => session["Status"] = "CO");
         Click(form, b => b.GetAttribute("title") == "REFRESH");
         form.WaitForAssertion(() => Assert.DoesNotContain("PAY_FOR_THIS_DOCUMENT", form.Markup), Wait);
         Assert.Equal(7, (int)Row("DocumentationRequests", 5)["StatusId"]!);

@@ -34,13 +34,18 @@ public sealed class ApiHost : WebApplicationFactory<Program>
 
     public Store Data => Services.GetRequiredService<Store>();
 
-    /// <summary>Changes the data between requests, as the stand-in's own handlers do, while a page may be loading.</summary>
-    public void Change(Action<Store> change)
+    /// <summary>
+    /// Works on the data between requests, as the stand-in's own handlers do, so that neither a page still
+    /// loading nor the test meets a table mid-change.
+    /// </summary>
+    public T Exclusive<T>(Func<Store, T> work)
     {
         Data.Gate.Wait();
-        try { change(Data); }
+        try { return work(Data); }
         finally { Data.Gate.Release(); }
     }
+
+    public void Exclusive(Action<Store> work) => Exclusive(db => { work(db); return true; });
 
     /// <summary>
     /// Signs in through the stand-in's authorize and token endpoints, as MSAL does, and answers the access token.

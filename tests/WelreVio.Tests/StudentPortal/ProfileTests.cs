@@ -126,7 +126,7 @@ public class ProfileTests : IDisposable
         var page = portal.RenderPage<ConsentTextPage>();
         page.WaitForAssertion(() => Assert.Contains("keep your sign-in private", page.Markup), Wait);
 
-        _api.Change(db => db.Table("TermsOfUse").Remove(db.Find("TermsOfUse", 1)!));
+        _api.Exclusive(db => db.Table("TermsOfUse").Remove(db.Find("TermsOfUse", 1)!));
         page.Act(() => page.Find(".k-textbox input").Input("maria lopez"));
         page.Act(() => page.FindAll("button").First(b => b.TextContent.Trim() == "ACCEPT").Click());
 
@@ -208,7 +208,7 @@ public class ProfileTests : IDisposable
         contacts.WaitForAssertion(() => Assert.Contains("Luis", contacts.Find("tbody").TextContent), Wait);
         page.Act(() => page.FindAll("form")[0].Submit());
 
-        Assert.True(SpinWait.SpinUntil(() => _api.Data.T("Contacts").Any(c => c.S("FirstName") == "Luis"), TimeSpan.FromSeconds(20)));
+        Assert.True(SpinWait.SpinUntil(() => _api.Exclusive(db => db.T("Contacts").Any(c => c.S("FirstName") == "Luis")), TimeSpan.FromSeconds(20)));
         var added = _api.Data.T("Contacts").Single(c => c.S("FirstName") == "Luis");
         Assert.Equal((100, "Lopez", "555-0142", 2), (added.I("PersonId"), added.S("LastName"), added.S("PhoneNumber"), added.I("RelationshipTypeId")));
         Assert.Contains(_api.Data.T("Contacts"), c => c.S("FirstName") == "Rosa");
@@ -257,6 +257,8 @@ public class ProfileTests : IDisposable
         Enter("X1234567", "X1234567");
         page.WaitForAssertion(() => Assert.Empty(page.FindAll(".k-window")), Wait);
 
+        // The window closes before the identifier's request has been answered.
+        Assert.True(SpinWait.SpinUntil(() => _api.Exclusive(db => db.T("PersonIdentifiers").Any(i => i.I("IdentificationTypeId") == 3)), Wait));
         Assert.Equal("X1234567", _api.Data.T("PersonIdentifiers").Single(i => i.I("IdentificationTypeId") == 3).S("IdentificationValue"));
         Assert.Equal("512-44-7781", _api.Data.T("PersonIdentifiers").Single(i => i.I("IdentificationTypeId") == 1).S("IdentificationValue"));
     }
@@ -280,6 +282,6 @@ public class ProfileTests : IDisposable
         page.WaitForElement(".remove-icon", Wait);
         page.Act(() => page.Find(".remove-icon").Click());
         page.Act(() => page.FindAll("form")[0].Submit());
-        Assert.True(SpinWait.SpinUntil(() => _api.Data.Find("People", 100)!.S("PathToPicture") == "", TimeSpan.FromSeconds(20)));
+        Assert.True(SpinWait.SpinUntil(() => _api.Exclusive(db => db.Find("People", 100)!.S("PathToPicture") == ""), TimeSpan.FromSeconds(20)));
     }
 }
